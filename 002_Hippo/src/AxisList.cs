@@ -1,0 +1,12 @@
+using System;
+
+namespace Hippo
+{
+	/// <summary>
+	/// CoolChartAxisList 的摘要说明。
+	/// </summary>
+	[Serializable]
+	public class AxisList : HippoCollectionBase<Axis>
+	{
+	}
+}

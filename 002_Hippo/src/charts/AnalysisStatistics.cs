@@ -1,0 +1,12 @@
+namespace Hippo.charts
+{
+	/// <summary>
+	/// Holds no state or members.
+	/// </summary>
+	internal class AnalysisStatistics
+	{
+		public AnalysisStatistics()
+		{
+		}
+	}
+}
