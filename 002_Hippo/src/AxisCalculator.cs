@@ -158,7 +158,7 @@ namespace Hippo
                 }
             }
 
-            if (returnFactor.XAxis.IsAutoSetting && (returnFactor.XAxis.DataType == AxisDataType.Scalar))
+            if (returnFactor.XAxis.IsAutoSetting && (returnFactor.XAxis.DataType == AxisDataType.Number))
             {
                 if ((serieslist.ChartType == ChartType.Column) || (serieslist.ChartType == ChartType.Spline) || (serieslist.ChartType == ChartType.Scatter))
                 {
@@ -170,7 +170,7 @@ namespace Hippo
             // makes itemCount + 1 labels.
             returnFactor.YAxis.itemCount = (int)Math.Round(((returnFactor.YAxis.MaxUnitValue - returnFactor.YAxis.MinUnitValue) / returnFactor.YAxis.Interval), 0);
 
-            if (returnFactor.XAxis.DataType == AxisDataType.Scalar)
+            if (returnFactor.XAxis.DataType == AxisDataType.Number)
             {
                 if ((serieslist.ChartType == ChartType.Column) || (serieslist.ChartType == ChartType.Spline) || (serieslist.ChartType == ChartType.Scatter))
                 {
@@ -371,10 +371,10 @@ namespace Hippo
             }
             else if (sl.StackType == StackType.Stacked)
             {
-                foreach (Series temp in sl.SeriesCollection)
+                foreach (Series tempSeries in sl.SeriesCollection)
                 {
                     acIndex = 0;
-                    foreach (SeriesItem temp1 in temp.items)
+                    foreach (SeriesItem temp1 in tempSeries.items)
                     {
                         stackeditem[acIndex] += temp1.YValue;
                         acIndex++;
@@ -698,7 +698,7 @@ namespace Hippo
 
                 tempLabel.Font = returnFactor.YAxis.Font;
 
-                if (returnFactor.YAxis.DataType == AxisDataType.Scalar)
+                if (returnFactor.YAxis.DataType == AxisDataType.Number)
                 {
                     if (serieslist.AxisFactor.IsScaleBreak)
                     {
@@ -729,7 +729,7 @@ namespace Hippo
                         if (!isSkipRangeMethod)
                         {
                             tempValue = returnFactor.YAxis.MinUnitValue + (returnFactor.YAxis.Interval * i);
-                            tempLabel.Text = tempValue.ToString(formatString, new CultureInfo(serieslist.CultureInfo.Name));
+                            tempLabel.Text = tempValue.ToString(formatString, new System.Globalization.CultureInfo(serieslist.CultureInfo.Name));
                             returnFactor.YAxis.LabelItems.Add(tempLabel);
                             removeBreakIndex = 0;
                         }
@@ -737,14 +737,14 @@ namespace Hippo
                     else
                     {
                         tempValue = returnFactor.YAxis.MinUnitValue + (returnFactor.YAxis.Interval * i);
-                        tempLabel.Text = tempValue.ToString(formatString, new CultureInfo(serieslist.CultureInfo.Name));
+                        tempLabel.Text = tempValue.ToString(formatString, new System.Globalization.CultureInfo(serieslist.CultureInfo.Name));
                         returnFactor.YAxis.LabelItems.Add(tempLabel);
                     }
                 }
                 else if (returnFactor.YAxis.DataType == AxisDataType.DateTime)
                 {
                     tempDateTime = (returnFactor.YAxis.MinUnitDateTimeValue).AddDays(returnFactor.YAxis.Interval * i);
-                    tempLabel.Text = tempDateTime.ToString(returnFactor.YAxis.DateTimeFormat, new CultureInfo(serieslist.CultureInfo.Name));
+                    tempLabel.Text = tempDateTime.ToString(returnFactor.YAxis.DateTimeFormat, new System.Globalization.CultureInfo(serieslist.CultureInfo.Name));
                     returnFactor.YAxis.LabelItems.Add(tempLabel);
                 }
             }
@@ -778,7 +778,7 @@ namespace Hippo
             }
 
             // X축 라벨아이템 생성
-            if (returnFactor.XAxis.DataType == AxisDataType.Scalar)
+            if (returnFactor.XAxis.DataType == AxisDataType.Number)
             {
                 if ((serieslist.ChartType == ChartType.Column) || (serieslist.ChartType == ChartType.Spline) || (serieslist.ChartType == ChartType.Scatter))
                 {
@@ -796,7 +796,7 @@ namespace Hippo
                         Label xTempLabel = new Label();
                         xTempLabel.Font = returnFactor.XAxis.Font;
                         tempValue = returnFactor.XAxis.MinUnitValue + (returnFactor.XAxis.Interval * i);
-                        xTempLabel.Text = tempValue.ToString(formatString, new CultureInfo(serieslist.CultureInfo.Name));
+                        xTempLabel.Text = tempValue.ToString(formatString, new System.Globalization.CultureInfo(serieslist.CultureInfo.Name));
 
                         returnFactor.XAxis.LabelItems.Add(xTempLabel);
 

@@ -481,12 +481,12 @@ namespace Hippo
                         // in that direction. The second does the same for the top-placed X axis
                         // case. The line is the same either way, so with All or Horizontal grids
                         // each line is drawn twice.
-                        if (this.InnerAreas.Grid.GridDirection == GridDirection.All || this.InnerAreas.Grid.GridDirection == GridDirection.Horizontal || (l == this.factor.YAxis.itemCount - 1 && this.factor.XAxis.Direction == AxisDirection.Bottom && this.factor.XAxis.Visible))
+                        if (this.InnerAreas.Grid.GridDirection == GridDirection.Both || this.InnerAreas.Grid.GridDirection == GridDirection.Horizontal || (l == this.factor.YAxis.itemCount - 1 && this.factor.XAxis.Direction == AxisDirection.Bottom && this.factor.XAxis.Visible))
                         {
                             this.chartgraphic.DrawLine(this.PenGridLineColor, new PointF(minAdFOR, yPos), new PointF(maxAdFOR, yPos));
                         }
 
-                        if (this.InnerAreas.Grid.GridDirection == GridDirection.All || this.InnerAreas.Grid.GridDirection == GridDirection.Horizontal || (l == 0 && this.factor.XAxis.Direction == AxisDirection.Top && this.factor.XAxis.Visible))
+                        if (this.InnerAreas.Grid.GridDirection == GridDirection.Both || this.InnerAreas.Grid.GridDirection == GridDirection.Horizontal || (l == 0 && this.factor.XAxis.Direction == AxisDirection.Top && this.factor.XAxis.Visible))
                         {
                             this.chartgraphic.DrawLine(this.PenGridLineColor, new PointF(minAdFOR, yPos), new PointF(maxAdFOR, yPos));
                         }
@@ -506,7 +506,7 @@ namespace Hippo
                         }
                     }//y axis grid
                     //x axis grid
-                    if (this.InnerAreas.Grid.GridDirection == GridDirection.All || this.InnerAreas.Grid.GridDirection == GridDirection.Vertical)
+                    if (this.InnerAreas.Grid.GridDirection == GridDirection.Both || this.InnerAreas.Grid.GridDirection == GridDirection.Vertical)
                     {
                         for (int l = 0; l < this.factor.XAxis.itemCount; l++)
                         {
@@ -547,7 +547,7 @@ namespace Hippo
 
 
                     //x축 grid
-                    if (this.InnerAreas.Grid.GridDirection == GridDirection.All || this.InnerAreas.Grid.GridDirection == GridDirection.Horizontal)
+                    if (this.InnerAreas.Grid.GridDirection == GridDirection.Both || this.InnerAreas.Grid.GridDirection == GridDirection.Horizontal)
                     {
                         //y축 x 그리드
                         for (int l = 0; l < this.factor.XAxis.itemCount; l++)
@@ -587,7 +587,7 @@ namespace Hippo
                             xPos = this.factor.CoordinateRectangle.Right - (l + 1) * this.factor.YAxis.UnitPixel + k_xPos;
                         }
 
-                        if (this.InnerAreas.Grid.GridDirection == GridDirection.All || this.InnerAreas.Grid.GridDirection == GridDirection.Vertical || (l == this.factor.YAxis.itemCount - 1 && this.factor.XAxis.Visible))
+                        if (this.InnerAreas.Grid.GridDirection == GridDirection.Both || this.InnerAreas.Grid.GridDirection == GridDirection.Vertical || (l == this.factor.YAxis.itemCount - 1 && this.factor.XAxis.Visible))
                         {
                             chartgraphic.DrawLine(this.PenGridLineColor, new PointF(xPos, this.factor.CoordinateRectangle.Top), new PointF(xPos, this.factor.CoordinateRectangle.Bottom));
                         }

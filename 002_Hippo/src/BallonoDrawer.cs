@@ -90,7 +90,7 @@ namespace Hippo
             borderPen.Width = this.Balloon.Line.LineWidth;
 
             // 气球
-            if (this.Balloon.BalloonType == BalloonType.Bubble)
+            if (this.Balloon.BalloonType == BalloonType.Default)
             {
                 // 气球形状
                 PointF[] curvePoints =

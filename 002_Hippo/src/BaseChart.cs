@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Web.UI;
-using Hippo.Resources;
 
 namespace Hippo
 {

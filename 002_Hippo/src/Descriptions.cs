@@ -7,7 +7,6 @@ using System.ComponentModel.Design;
 using System.Web.UI;
 using System.Resources;
 
-using Hippo.Resources;
 using System.Drawing.Design;
 
 namespace Hippo

@@ -1423,7 +1423,7 @@ namespace Hippo
                                                                 whatFormat = ChartUtility.GetFigureFormatString(series_list.AxisFactor.YAxis.FigureFormat) + series_list.AxisFactor.YAxis.Decimalpoint.ToString();
                                                             }
 
-                                                            seriesValue = pm.YValue.ToString(whatFormat, new CultureInfo(series_list.CultureInfo.Name));
+                                                            seriesValue = pm.YValue.ToString(whatFormat, new System.Globalization.CultureInfo(series_list.CultureInfo.Name));
 
                                                             if (s.ChartType == ChartType.Gantt)
                                                             {
@@ -1984,7 +1984,7 @@ namespace Hippo
                                     // in the list. If that sum is zero, the division gives
                                     // infinity or NaN.
                                     resultVal = 100 * (seriesTotal / all);
-                                    wit.Item.Percent = resultVal.ToString(format, new CultureInfo(sizliste.CultureInfo.Name));
+                                    wit.Item.Percent = resultVal.ToString(format, new System.Globalization.CultureInfo(sizliste.CultureInfo.Name));
 
                                     if (this.LegendBox.ValueType == LegendValueType.Sum)
                                     {
@@ -2224,7 +2224,7 @@ namespace Hippo
 
                                         wit.Item.Value = ssi.YValue.ToString();
 
-                                        wit.Item.Percent = resultVal.ToString(format, new CultureInfo(sizliste.CultureInfo.Name));
+                                        wit.Item.Percent = resultVal.ToString(format, new System.Globalization.CultureInfo(sizliste.CultureInfo.Name));
                             
                                         aBoxItem.Rows.Add(wit);
                                         seColorI++;

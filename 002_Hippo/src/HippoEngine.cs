@@ -304,7 +304,7 @@ namespace Hippo
 					{
 						item.Name = dr[name].ToString();
 					}
-					else if(datatype == AxisDataType.Int)
+					else if(datatype == AxisDataType.Number)
 					{
 						item.XValue = float.Parse(dr[name].ToString());
 					}
@@ -356,7 +356,7 @@ namespace Hippo
 					{
 						item.Name = dr[name].ToString();
 					}
-					else if(datatype == AxisDataType.Int)
+					else if(datatype == AxisDataType.Number)
 					{
 						item.XValue = float.Parse(dr[name].ToString());
 					}
@@ -495,7 +495,7 @@ namespace Hippo
 					item.Name = dr[name].ToString();
 					// Only Int and DateTime fill the bar ends. Any other format yields items with
 					// a name but no start or end.
-					if(dataFormat == AxisDataType.Int)
+					if(dataFormat == AxisDataType.Number)
 					{
 						item.YStartValue = float.Parse(dr[values[i]].ToString());
 						item.YValue = float.Parse(dr[values[i+1]].ToString());
@@ -525,7 +525,7 @@ namespace Hippo
 				{
 					SeriesItem item = new SeriesItem();
 					item.Name = dr[name].ToString();
-					if(dataFormat == AxisDataType.Int)
+					if(dataFormat == AxisDataType.Number)
 					{
 						item.YStartValue = float.Parse(dr[values[i]].ToString());
 						item.YValue = float.Parse(dr[values[i+1]].ToString());

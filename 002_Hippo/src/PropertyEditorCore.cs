@@ -10,7 +10,7 @@ namespace Hippo
     /// <summary>
     /// PropertyEditorCore
     /// </summary>
-    internal class PropertyEditorCore : UITypeEditor
+    public class PropertyEditorCore : UITypeEditor
     {
         private IWindowsFormsEditorService edSvc;
 

@@ -724,8 +724,8 @@ namespace Hippo.ChartControl
         private IContainer components = null;
         private float _width = 400;  // 차트 너비
         private float _height = 270;  // 차트 높이        
-        private ChartDesignType _designType = ChartDesignType.Desinable;  // 차트 디자인 종류       
-        private GraphAreaLocation _Direction = GraphAreaLocation.Left;
+        private ChartDesignType _designType = ChartDesignType.Designable;  // 차트 디자인 종류       
+        private GraphAreaLocation _Direction = GraphAreaLocation.Vertical;
         private bool _IsUseContextMenu = true;
 
         /// <summary>
@@ -928,7 +928,7 @@ namespace Hippo.ChartControl
 
             switch (DesignType)
             {
-                case ChartDesignType.Desinable:
+                case ChartDesignType.Designable:
                     desinableToolStripMenuItem.Checked = true;
                     defaultToolStripMenuItem.Checked = false;
                     classicToolStripMenuItem.Checked = false;
@@ -949,7 +949,7 @@ namespace Hippo.ChartControl
                     folderToolStripMenuItem.Checked = false;
                     noneToolStripMenuItem.Checked = false;
                     break;
-                case ChartDesignType.Folders:
+                case ChartDesignType.Flat:
                     desinableToolStripMenuItem.Checked = false;
                     defaultToolStripMenuItem.Checked = false;
                     classicToolStripMenuItem.Checked = false;
@@ -1131,7 +1131,7 @@ namespace Hippo.ChartControl
         public void DrawChart(DataTable ChartSource, string nameColumn, params string[] valueColumns)
         {
             HippoEngine HippoEngine = new HippoEngine();
-            HippoEngine.DataType = DataSourceType.DataTable;
+            HippoEngine.DataType = DataSourceType.Default;
             DrawChart(HippoEngine.GetSeriesList(ChartSource, nameColumn, valueColumns));
         }
 
@@ -1378,7 +1378,7 @@ namespace Hippo.ChartControl
                     foreach (SeriesItem item in series.items)
                     {
 
-                        Label lbl = new Label();
+                        System.Windows.Forms.Label lbl = new System.Windows.Forms.Label();
 
 
 
@@ -1388,7 +1388,7 @@ namespace Hippo.ChartControl
                         // point at (100, 40) gives left 93 and top 33, since 15 / 2 is 7 in
                         // integer division. Other types leave the label at its default position
                         // and size.
-                        if (series.ChartType == ChartType.Step || series.ChartType == ChartType.Line
+                        if (series.ChartType == ChartType.Kagi || series.ChartType == ChartType.Line
                             || series.ChartType == ChartType.Spline
                             || series.ChartType == ChartType.StackedLine || series.ChartType == ChartType.StackedSpline
                             || series.ChartType == ChartType.Scatter
@@ -1404,14 +1404,14 @@ namespace Hippo.ChartControl
                             series.ChartType == ChartType.Cone ||
                             series.ChartType == ChartType.StackedColumn ||
 
-                            series.ChartType == ChartType.Column3D ||
+                            series.ChartType == ChartType.ImageBar ||
                             series.ChartType == ChartType.StackedCircular ||
-                            series.ChartType == ChartType.StackedCone)
+                            series.ChartType == ChartType.StackedColumn)
                         {
 
                         }
-                        else if (series.ChartType == ChartType.GanttBar3D ||
-                            series.ChartType == ChartType.Gantt2D)
+                        else if (series.ChartType == ChartType.Bar ||
+                            series.ChartType == ChartType.Gantt)
                         {
 
                         }
@@ -1507,7 +1507,7 @@ namespace Hippo.ChartControl
         }
 
         /// <summary>
-        /// Works in two passes. First every Series gets ChartType.Area, then every SeriesList gets
+        /// Works in two passes. First every Series gets ChartType.None, then every SeriesList gets
         /// the requested type, so any per-series type set earlier is replaced. The index loops only
         /// bound the walk; the enumerators supply the items, and e1.Reset rewinds for the second
         /// pass. In the parameter type, Hippo names the namespace, not the field of that name.
@@ -1533,7 +1533,7 @@ namespace Hippo.ChartControl
                         {
                             Series Series = e2.Current;
 
-                            Series.ChartType = ChartType.Area;
+                            Series.ChartType = ChartType.None;
 
 
                         }
@@ -1605,7 +1605,7 @@ namespace Hippo.ChartControl
             folderToolStripMenuItem.Checked = false;
             noneToolStripMenuItem.Checked = false;
             simpleToolStripMenuItem.Checked = false;
-            DesignType = ChartDesignType.Desinable;
+            DesignType = ChartDesignType.Designable;
 
             DrawChart();
 
@@ -1647,7 +1647,7 @@ namespace Hippo.ChartControl
             folderToolStripMenuItem.Checked = true;
             noneToolStripMenuItem.Checked = false;
             simpleToolStripMenuItem.Checked = false;
-            DesignType = ChartDesignType.Folders;
+            DesignType = ChartDesignType.Flat;
 
             DrawChart();
 
@@ -1865,38 +1865,38 @@ namespace Hippo.ChartControl
         /// </summary>
         private void valueToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (LegendBox.LegendFormat == LegendFormat.Value)
+            if (LegendBox.LegendFormat == LegendFormat.Value_Icon_Name)
             {
                 valueToolStripMenuItem.Checked = false;
                 percentToolStripMenuItem.Checked = false;
                 valuepercentToolStripMenuItem.Checked = false;
-                LegendBox.LegendFormat = LegendFormat.None;
+                LegendBox.LegendFormat = LegendFormat.Icon_Name;
             }
             else
             {
                 valueToolStripMenuItem.Checked = true;
                 percentToolStripMenuItem.Checked = false;
                 valuepercentToolStripMenuItem.Checked = false;
-                LegendBox.LegendFormat = LegendFormat.Value;
+                LegendBox.LegendFormat = LegendFormat.Value_Icon_Name;
             }
             DrawChart();
         }
 
         private void percentToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (LegendBox.LegendFormat == LegendFormat.Percent)
+            if (LegendBox.LegendFormat == LegendFormat.Percent_Icon_Name)
             {
                 valueToolStripMenuItem.Checked = false;
                 percentToolStripMenuItem.Checked = false;
                 valuepercentToolStripMenuItem.Checked = false;
-                LegendBox.LegendFormat = LegendFormat.None;
+                LegendBox.LegendFormat = LegendFormat.Icon_Name;
             }
             else
             {
                 valueToolStripMenuItem.Checked = false;
                 percentToolStripMenuItem.Checked = true;
                 valuepercentToolStripMenuItem.Checked = false;
-                LegendBox.LegendFormat = LegendFormat.Percent;
+                LegendBox.LegendFormat = LegendFormat.Percent_Icon_Name;
             }
 
 
@@ -1905,19 +1905,19 @@ namespace Hippo.ChartControl
 
         private void valuepercentToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (LegendBox.LegendFormat == LegendFormat.ValuePercent)
+            if (LegendBox.LegendFormat == LegendFormat.Value_Percent_Icon_Name)
             {
                 valueToolStripMenuItem.Checked = false;
                 percentToolStripMenuItem.Checked = false;
                 valuepercentToolStripMenuItem.Checked = false;
-                LegendBox.LegendFormat = LegendFormat.None;
+                LegendBox.LegendFormat = LegendFormat.Icon_Name;
             }
             else
             {
                 valueToolStripMenuItem.Checked = false;
                 percentToolStripMenuItem.Checked = false;
                 valuepercentToolStripMenuItem.Checked = true;
-                LegendBox.LegendFormat = LegendFormat.ValuePercent;
+                LegendBox.LegendFormat = LegendFormat.Value_Percent_Icon_Name;
             }
 
 
@@ -2224,7 +2224,7 @@ namespace Hippo.ChartControl
 
         private void stepToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ChangeChartTypes(ChartType.Step);
+            ChangeChartTypes(ChartType.Kagi);
 
         }
 
@@ -2248,7 +2248,7 @@ namespace Hippo.ChartControl
 
         private void ganttToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ChangeChartTypes(ChartType.GanttBar3D);
+            ChangeChartTypes(ChartType.Bar);
 
         }
 
@@ -2561,7 +2561,7 @@ namespace Hippo.ChartControl
         }
 
         [Browsable(true)]
-        [Editor(typeof(PropertyEditor), typeof(UITypeEditor))]
+        [Editor(typeof(PropertyEditorCore), typeof(UITypeEditor))]
         [Bindable(true)]
         [Category("ElvoLio Design")]
         [Description("차트 디자이너를 설정하고 가져옵니다.")]
@@ -2579,7 +2579,7 @@ namespace Hippo.ChartControl
         [Category("ElvoLio Design")]
         [Browsable(true)]
         [Description("차트 타이틀를 설정하고 가져옵니다.")]
-        [Editor(typeof(PropertyEditor), typeof(UITypeEditor))]
+        [Editor(typeof(PropertyEditorCore), typeof(UITypeEditor))]
         public Title Titles
         {
             get
@@ -2595,7 +2595,7 @@ namespace Hippo.ChartControl
         [Browsable(true)]
         [Category("ElvoLio Design")]
         [Description("범례를 설정하고 가져옵니다.")]
-        [Editor(typeof(PropertyEditor), typeof(UITypeEditor))]
+        [Editor(typeof(PropertyEditorCore), typeof(UITypeEditor))]
         public LegendBox LegendBox
         {
             get
@@ -2609,7 +2609,7 @@ namespace Hippo.ChartControl
         }
 
         [Category("ElvoLio Design")]
-        [Editor(typeof(PropertyEditor), typeof(UITypeEditor))]
+        [Editor(typeof(PropertyEditorCore), typeof(UITypeEditor))]
         [Browsable(true)]
         [Description("로고를 설정하고 가져옵니다.")]
         public Logo Logo

@@ -698,7 +698,7 @@ namespace APMMonitor
             this.hElvoLioApache.ChartImage = null;
             this.hElvoLioApache.ChartRectangle = ((System.Drawing.RectangleF)(resources.GetObject("hElvoLioApache.ChartRectangle")));
             this.hElvoLioApache.Designer = ((Hippo.ChartDesigner)(resources.GetObject("hElvoLioApache.Designer")));
-            this.hElvoLioApache.DesignType = Hippo.ChartDesignType.RealTime;
+            this.hElvoLioApache.DesignType = Hippo.ChartDesignType.Designable;
             this.hElvoLioApache.Direction = Hippo.GraphAreaLocation.Vertical;
             this.hElvoLioApache.Height2 = 270F;
             this.hElvoLioApache.IsEventLog = false;
@@ -727,7 +727,7 @@ namespace APMMonitor
             this.hElvoLioMySQL.ChartImage = null;
             this.hElvoLioMySQL.ChartRectangle = ((System.Drawing.RectangleF)(resources.GetObject("hElvoLioMySQL.ChartRectangle")));
             this.hElvoLioMySQL.Designer = ((Hippo.ChartDesigner)(resources.GetObject("hElvoLioMySQL.Designer")));
-            this.hElvoLioMySQL.DesignType = Hippo.ChartDesignType.RealTime;
+            this.hElvoLioMySQL.DesignType = Hippo.ChartDesignType.Designable;
             this.hElvoLioMySQL.Direction = Hippo.GraphAreaLocation.Vertical;
             this.hElvoLioMySQL.Height2 = 270F;
             this.hElvoLioMySQL.IsEventLog = false;

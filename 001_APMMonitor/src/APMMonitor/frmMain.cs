@@ -178,7 +178,7 @@ namespace APMMonitor
             hElvoLioApache.Designer.IsShowBorder = false;		                // Border
             hElvoLioApache.Designer.BackColor = Color.Black;
             hElvoLioApache.Designer.IsGradation = false;
-            hElvoLioApache.DesignType = Hippo.ChartDesignType.RealTime;
+            hElvoLioApache.DesignType = Hippo.ChartDesignType.Designable;
             // Both charts share this one series list, so the axis and grid styling above applies
             // to both.
             hElvoLioApache.SeriesListDictionary.Add(slist);
@@ -187,7 +187,7 @@ namespace APMMonitor
             hElvoLioMySQL.Designer.IsShowBorder = false;		                // Border
             hElvoLioMySQL.Designer.BackColor = Color.Black;
             hElvoLioMySQL.Designer.IsGradation = false;
-            hElvoLioMySQL.DesignType = Hippo.ChartDesignType.RealTime;
+            hElvoLioMySQL.DesignType = Hippo.ChartDesignType.Designable;
             hElvoLioMySQL.SeriesListDictionary.Add(slist);
         }
         #endregion

@@ -265,7 +265,7 @@ namespace Hippo.charts
 						// which builds up the visible depth.
 						if (timeStep == 0)
 						{
-							if (ValObject.Column.DesignType == AreaDesignType.Normal)
+							if (ValObject.Column.DesignType == AreaDesignType.Default)
 							{
 								g.FillRectangle(tempSol, rect[count]);
 							}
@@ -315,7 +315,7 @@ namespace Hippo.charts
 							}
 							
 
-							if(ValObject.Column.DesignType == AreaDesignType.Normal)
+							if(ValObject.Column.DesignType == AreaDesignType.Default)
 							{
 								g.FillRectangle(tempSol, rect[count]);
 							}
@@ -434,7 +434,7 @@ namespace Hippo.charts
 			// bars gives 18 px.
 			eWidth = (stepWidth * 3 / 5 / valueCnt);
 
-			if (item.Column.WidthType == ColumnWidthType.Normal )
+			if (item.Column.WidthType == ColumnWidthType.Default )
 			{
 				// Normal width is capped at Figures.ColumnValueRecWidth; Dynamic keeps the
 				// uncapped value.

@@ -138,7 +138,7 @@ namespace Hippo.charts
                         string strValidData = ChartUtility.CheckDataValidation(item.YValue.ToString());
                         // Converts the value to pixels. With UnitPixel 40 and Interval 50, a value
                         // of 150 gives 120 px.
-                        float ValueFigure = tempFactor.FlagDirectionTop * (float.Parse(strValidData) * (tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
+                        float ValueFigure = tempFactor.FlagDirectionTop * (float.Parse(strValidData) * (float)(tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
 
                         // The scale break works as in the spline graph. With ranges 100..300 and
                         // 500..700, a value of 750 maps to 300 + 750 - 700 = 350, and the last
@@ -165,13 +165,13 @@ namespace Hippo.charts
                                 {
 
                                     strValidData = ChartUtility.CheckDataValidation(rangeStart.ToString());
-                                    ValueFigure = tempFactor.FlagDirectionTop * (float.Parse(strValidData) * (tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
+                                    ValueFigure = tempFactor.FlagDirectionTop * (float.Parse(strValidData) * (float)(tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
 
                                 }
                                 else if (item.YValue > scaleRange.RangeEnd)
                                 {
                                     strValidData = ChartUtility.CheckDataValidation(System.Convert.ToString(rangeStart + (float)item.YValue - (float)scaleRange.RangeEnd));
-                                    ValueFigure = tempFactor.FlagDirectionTop * (float.Parse(strValidData) * (tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
+                                    ValueFigure = tempFactor.FlagDirectionTop * (float.Parse(strValidData) * (float)(tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
                                 }
                                 i2++;
                             }

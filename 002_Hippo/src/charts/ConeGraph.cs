@@ -393,7 +393,7 @@ namespace Hippo.charts
 
             // In 3D, for Bar or Gantt, or when stacked, cones do not share the slot, so the full
             // width is used.
-            if (_seriesList.IsShow3D || tempseries.ChartType == ChartType.Bar || tempseries.ChartType == ChartType.Gantt || _seriesList.StackType != StackType.Normal)
+            if (_seriesList.IsShow3D || tempseries.ChartType == ChartType.Bar || tempseries.ChartType == ChartType.Gantt || _seriesList.StackType != StackType.None)
             {
                 valC = 1;
             }
@@ -401,7 +401,7 @@ namespace Hippo.charts
 
             w = unit * 3 / 5 / valC;
 
-            if (this.tempseries.Column.WidthType == ColumnWidthType.Static)
+            if (this.tempseries.Column.WidthType == ColumnWidthType.Default)
             {
                 // Static width is capped at a fixed maximum; Dynamic keeps the 3/5 share.
                 if (w > Figures.ColumnValueRecWidth)
@@ -415,7 +415,7 @@ namespace Hippo.charts
                 // Tight fills the slot less a 2-pixel gap; e.g. 100/2 - 2 = 48.
                 w = unit / valC - 2;
 
-                if (_seriesList.IsShow3D && _seriesList.StackType != StackType.Normal)
+                if (_seriesList.IsShow3D && _seriesList.StackType != StackType.None)
                 {
                     w = unit * 7 / 9 / valC;
                 }

@@ -326,7 +326,7 @@ namespace Hippo.charts
             float xu = tempFactor.XAxis.UnitPixel;
             int totalCalls = valCount;
            
-            if(_seriesList.IsShow3D || tempseries.ChartType == ChartType.Bar || tempseries.ChartType == ChartType.Gantt || _seriesList.StackType != StackedType.NoStack )
+            if(_seriesList.IsShow3D || tempseries.ChartType == ChartType.Bar || tempseries.ChartType == ChartType.Gantt || _seriesList.StackType != StackType.None )
             {
                 totalCalls = 1;
             }
@@ -347,7 +347,7 @@ namespace Hippo.charts
                 // the slot instead.
                 validWidth = (xu)/(totalCalls) - 2;
 
-                if(_seriesList.IsShow3D && _seriesList.StackType != StackedType.NoStack )
+                if(_seriesList.IsShow3D && _seriesList.StackType != StackType.None )
                 {
                     validWidth = (xu*7/9)/(totalCalls); 
                 }

@@ -114,7 +114,7 @@ namespace Hippo.charts
                         string FirstTrueY = ChartUtility.CheckDataValidation(SimpleItem.YValue.ToString());
                         // Value converted to pixels as value × UnitPixel / Interval. For example,
                         // 30 × 40 / 10 gives 120 px, and the sign comes from FlagDirectionTop.
-                        float FirstY = tempFactor.FlagDirectionTop * (float.Parse(FirstTrueY) * (tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
+                        float FirstY = tempFactor.FlagDirectionTop * (float.Parse(FirstTrueY) * (float)(tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
 
                         // With scale breaks, the value is remapped onto the compressed axis. z
                         // adds up each range's start less the previous end, so a value past a
@@ -138,12 +138,12 @@ namespace Hippo.charts
                                 if (SimpleItem.YValue >= range.RangeStart && SimpleItem.YValue <= range.RangeEnd)
                                 {
                                     FirstTrueY = ChartUtility.CheckDataValidation(z.ToString());
-                                    FirstY = tempFactor.FlagDirectionTop * (float.Parse(FirstTrueY) * (tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
+                                    FirstY = tempFactor.FlagDirectionTop * (float.Parse(FirstTrueY) * (float)(tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
                                 }
                                 else if (SimpleItem.YValue > range.RangeEnd)
                                 {
                                     FirstTrueY = ChartUtility.CheckDataValidation(Convert.ToString(z + SimpleItem.YValue - range.RangeEnd));
-                                    FirstY = tempFactor.FlagDirectionTop * (float.Parse(FirstTrueY) * (tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
+                                    FirstY = tempFactor.FlagDirectionTop * (float.Parse(FirstTrueY) * (float)(tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
                                 }
                                 j++;
                             }

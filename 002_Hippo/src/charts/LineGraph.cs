@@ -245,7 +245,7 @@ namespace Hippo.charts
                                 flgStart = 1;
                                 // Stacked series do not shift with the column and, after the first
                                 // column, start their back edge at zero depth.
-                                if (_seriesList.StackType != StackType.Group)
+                                if (_seriesList.StackType != StackType.None)
                                 {
                                     DrawDepthMovint = 0;
                                     if (ColumnIndex > 0)
@@ -321,7 +321,7 @@ namespace Hippo.charts
                                             || tempFactor.YAxis.MinUnitValue < 0
                                             || tempFactor.YAxis.MaxUnitValue < 0)
                                         {
-                                            if (this._seriesList.StackType != StackType.Group)
+                                            if (this._seriesList.StackType != StackType.None)
                                             {
                                                 if (ColumnIndex == 0)
                                                 {

@@ -288,13 +288,13 @@ namespace Hippo.charts
             string displayname = string.Empty;
 
             float curPercent = tempFactor.Percentages[adx];
-            string strPercent = curPercent.ToString(ValueFormatString, new CultureInfo(_seriesList.CultureInfo.Name)) + "%";
+            string strPercent = curPercent.ToString(ValueFormatString, new System.Globalization.CultureInfo(_seriesList.CultureInfo.Name)) + "%";
 
             string strItemName = tempFactor.ItemNames[adx].ToString();
 
             float curValue = tempFactor.PieFigures[adx];
-            string strValue = curValue.ToString(ValueFormatString, new CultureInfo(_seriesList.CultureInfo.Name));
-            string strAngles = tempFactor.Angles[adx].ToString(ValueFormatString, new CultureInfo(_seriesList.CultureInfo.Name)) + "。";
+            string strValue = curValue.ToString(ValueFormatString, new System.Globalization.CultureInfo(_seriesList.CultureInfo.Name));
+            string strAngles = tempFactor.Angles[adx].ToString(ValueFormatString, new System.Globalization.CultureInfo(_seriesList.CultureInfo.Name)) + "。";
 
             switch (tempFactor.UnAxisDisplayItemType)
             {

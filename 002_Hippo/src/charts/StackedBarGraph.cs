@@ -348,7 +348,7 @@ namespace Hippo.charts
 
                             if (j == 0)
                             {
-                                if (item.Column.DesignType == AreaDesignType.Flat)
+                                if (item.Column.DesignType == AreaDesignType.Default)
                                 {
                                     this.g.FillRectangle(tempSol, recs[count]);
                                 }
@@ -388,7 +388,7 @@ namespace Hippo.charts
                                     this.g.DrawLine(tempOutLinePen, topRight[count], tTopRight[count]);
                                     this.g.DrawLine(tempOutLinePen, bottomRight[count], tBottomRight[count]);
                                 }
-                                if (item.Column.DesignType == AreaDesignType.Flat)
+                                if (item.Column.DesignType == AreaDesignType.Default)
                                 {
                                     this.g.FillRectangle(tempSol, recs[count]);
                                 }
@@ -496,7 +496,7 @@ namespace Hippo.charts
             float unitpixel = tempFactor.XAxis.UnitPixel;
             // default
             WidthValue = unitpixel * 3 / 5f;
-            if (item.Column.WidthType == ColumnWidthType.Fixed)
+            if (item.Column.WidthType == ColumnWidthType.Default)
             {
                 if (WidthValue > Figures.ColumnValueRecWidth)
                     WidthValue = Figures.ColumnValueRecWidth;

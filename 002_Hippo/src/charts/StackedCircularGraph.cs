@@ -351,7 +351,7 @@ namespace Hippo.charts
 			varWidth = unit * 3 / 5;
 			// Fix caps the default at Figures.ColumnValueRecWidth, Dynamic keeps 3/5, and Tight
 			// fills the slot less 2 px, or 8/9 of it in 3D.
-			if (tempseries.Column.WidthType == ColumnWidthType.Fix)
+			if (tempseries.Column.WidthType == ColumnWidthType.Default)
 			{
 				if (varWidth > Figures.ColumnValueRecWidth)
 				{

@@ -309,7 +309,7 @@ namespace Hippo.charts
                         {
                             if (i == 0)
                             {
-                                if (item.Column.DesignType == AreaDesignType.Normal)
+                                if (item.Column.DesignType == AreaDesignType.Default)
                                 {
                                     // The back layer is filled and outlined here.
                                     this.g.FillRectangle(tempSol, BarRects[count]);
@@ -346,7 +346,7 @@ namespace Hippo.charts
                                     this.g.DrawLine(tempOutLinePen, PairTopT2[count], PairLeftT2[count]);
                                     this.g.DrawLine(tempOutLinePen, PairTopB1[count], PairLeftB1[count]);
                                 }
-                                if (item.Column.DesignType == AreaDesignType.Normal)
+                                if (item.Column.DesignType == AreaDesignType.Default)
                                 {
                                     this.g.FillRectangle(tempSol, BarRects[count]);
                                 }
@@ -443,7 +443,7 @@ namespace Hippo.charts
             // in 3D so the depth shift still fits. For example, with a 45 px unit: normal 27,
             // tight 43, tight 3D 35. Other width types keep 3/5 with no cap.
             returnWidth = XUnitWidth * 3 / 5; //If has only TwinSeries has.
-            if (item.Column.WidthType == ColumnWidthType.Normal)//By Specified
+            if (item.Column.WidthType == ColumnWidthType.Default)//By Specified
             {
                 if (returnWidth > Figures.ColumnValueRecWidth)
                 {

@@ -108,7 +108,7 @@ namespace Hippo.charts
 
                         // Converts the value to pixels. With UnitPixel 40 and Interval 50, a value
                         // of 150 gives 120 px.
-                        float YFigure = FlagDirection * (float.Parse(strValidData) * (tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
+                        float YFigure = FlagDirection * (float.Parse(strValidData) * (float)(tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
                         // Each range may overwrite YFigure, so the last range the value falls in
                         // or lies above decides it. A value below every range keeps the unbroken
                         // figure.
@@ -139,7 +139,7 @@ namespace Hippo.charts
                                 {
 
                                     strValidData = ChartUtility.CheckDataValidation(rangeStart.ToString());
-                                    YFigure = tempFactor.FlagDirectionTop * (float.Parse(strValidData) * (tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
+                                    YFigure = tempFactor.FlagDirectionTop * (float.Parse(strValidData) * (float)(tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
                                 }
                                 else if (item.YValue > scaleRange.RangeEnd)
                                 {
@@ -148,7 +148,7 @@ namespace Hippo.charts
                                     // With range 100..300, a value of 350 lands at 100 + 350 - 300
                                     // = 150.
                                     strValidData = ChartUtility.CheckDataValidation(System.Convert.ToString(rangeStart + (float)item.YValue - (float)scaleRange.RangeEnd));
-                                    YFigure = tempFactor.FlagDirectionTop * (float.Parse(strValidData) * (tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
+                                    YFigure = tempFactor.FlagDirectionTop * (float.Parse(strValidData) * (float)(tempFactor.YAxis.UnitPixel / tempFactor.YAxis.Interval));
                                 }
                                 i2 = i2 + 1;
                             }

@@ -202,7 +202,7 @@ namespace Hippo.specialcharts
                         {
                             if (index == 0)
                             {
-                                if (item.Column.DesignType == AreaDesignType.Plain)
+                                if (item.Column.DesignType == AreaDesignType.Default)
                                     g.FillRectangle(tempSol, rectangles[i]);
                                 else if (item.Column.DesignType == AreaDesignType.Gradation)
                                 {
@@ -244,7 +244,7 @@ namespace Hippo.specialcharts
                                     g.DrawLine(tempOutLinePen, topUps[i], topbras[i]);
                                     g.DrawLine(tempOutLinePen, rights[i], rightbras[i]);
                                 }
-                                if (item.Column.DesignType == AreaDesignType.Plain)
+                                if (item.Column.DesignType == AreaDesignType.Default)
                                     g.FillRectangle(tempSol, rectangles[i]);
                                 else if (item.Column.DesignType == AreaDesignType.Gradation)
                                 {
@@ -335,12 +335,12 @@ namespace Hippo.specialcharts
             float VarWidth = 0;
             float temp = tempFactor.XAxis.UnitPixel;
             int valC = valCount;
-            if (_seriesList.IsShow3D || tempseries.ChartType == ChartType.Gantt || _seriesList.StackType != StackType.NoneStack)
+            if (_seriesList.IsShow3D || tempseries.ChartType == ChartType.Gantt || _seriesList.StackType != StackType.None)
             {
                 valC = 1;
             }
             VarWidth = temp * 3 / 5 / valC;
-            if (item.Column.WidthType == ColumnWidthType.Special)
+            if (item.Column.WidthType == ColumnWidthType.Default)
             {
                 // Special width is capped at the shared Figures.ColumnValueRecWidth.
                 if (VarWidth > Figures.ColumnValueRecWidth)
@@ -356,7 +356,7 @@ namespace Hippo.specialcharts
             {
                 // Tight fills the row minus 2 pixels, or 7/9 of the row in 3D stacked mode.
                 VarWidth = temp / valC - 2;
-                if (_seriesList.IsShow3D && _seriesList.StackType != StackType.NoneStack)
+                if (_seriesList.IsShow3D && _seriesList.StackType != StackType.None)
                     VarWidth = temp * 7 / 9 / valC;
             }
             return VarWidth;

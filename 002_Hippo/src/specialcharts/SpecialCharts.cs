@@ -6,10 +6,6 @@ using System.Web;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 
-using Hippo.chartobject;
-using Hippo.chartgraph;
-using Hippo.chartenumeration;
-using Hippo.chartutility;
 
 
 namespace Hippo.specialcharts
@@ -274,7 +270,7 @@ namespace Hippo.specialcharts
 
 					tempDrawingRectangle = new RectangleF( new PointF( VerPointx, VerPointy ), 
 						new SizeF( DrawingRectangle.Width, tv + ThermometerStratWidth ) );
-					if(tempseries.Gauge.GaugeType == GaugeType.Horizon)
+					if(tempseries.Gauge.GaugeType == GaugeType.Horizontal)
 					{
 						VerPointx = DrawingRectangle.Left - (float)ffff;
 						VerPointy = DrawingRectangle.Top;
@@ -292,7 +288,7 @@ namespace Hippo.specialcharts
 						DrawingRectangle.Y+1, 
 						DrawingRectangle.Width+2,
 						DrawingRectangle.Height+ThermometerStratWidth);
-					if(tempseries.Gauge.GaugeType == GaugeType.Horizon)
+					if(tempseries.Gauge.GaugeType == GaugeType.Horizontal)
 					{
 						FlameRectangle = new RectangleF( DrawingRectangle.X+1, 
 							DrawingRectangle.Y-1, 
@@ -303,7 +299,7 @@ namespace Hippo.specialcharts
 					//
 					// Shape により異なる。
 					//
-					if(tempseries.Gauge.ShapeType == ShapeType.Normal)
+					if(tempseries.Gauge.ShapeType == ShapeType.Default)
 					{
 						g.SetClip(FlameRectangle);
 						g.DrawRectangle( tempOutLinePen, 
@@ -379,7 +375,7 @@ namespace Hippo.specialcharts
 						float CIRCLECENTERLENGTH = (CIRCLELENGTH - tempDrawingRectangle.Width)/2;
 						RectangleF TempCircleRect = new RectangleF( tempDrawingRectangle.Left-CIRCLECENTERLENGTH, DrawingRectangle.Bottom - (CIRCLELENGTH/6) + ThermometerStratWidth, CIRCLELENGTH, CIRCLELENGTH );
 						RectangleF TempCircleRect_Hikari = new RectangleF( TempCircleRect.Left+7, TempCircleRect.Top+7, CIRCLELENGTH, CIRCLELENGTH );
-						if(tempseries.Gauge.GaugeType == GaugeType.Horizon)
+						if(tempseries.Gauge.GaugeType == GaugeType.Horizontal)
 						{
 							CIRCLELENGTH = tempDrawingRectangle.Height*1.3f;
 							CIRCLECENTERLENGTH = (CIRCLELENGTH - tempDrawingRectangle.Height)/2;
@@ -454,7 +450,7 @@ namespace Hippo.specialcharts
 						SolidBrush FrontSol = new SolidBrush( tempForeColor );
 						try
 						{
-							if(tempseries.Gauge.GaugeType == GaugeType.Horizon)
+							if(tempseries.Gauge.GaugeType == GaugeType.Horizontal)
 							{
 								if(tempItem.YValue > tempseries.UnAxisFactor.Axis.MaxUnitValue)
 								{
