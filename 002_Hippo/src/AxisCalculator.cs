@@ -160,7 +160,7 @@ namespace Hippo
 
             if (returnFactor.XAxis.IsAutoSetting && (returnFactor.XAxis.DataType == AxisDataType.Number))
             {
-                if ((serieslist.ChartType == ChartType.Column) || (serieslist.ChartType == ChartType.Spline) || (serieslist.ChartType == ChartType.Scatter))
+                if ((serieslist.ChartType == ChartType.Line) || (serieslist.ChartType == ChartType.Spline) || (serieslist.ChartType == ChartType.Scatter))
                 {
                     GetUnitValue(serieslist, returnFactor.XAxis, location);
                 }
@@ -172,7 +172,7 @@ namespace Hippo
 
             if (returnFactor.XAxis.DataType == AxisDataType.Number)
             {
-                if ((serieslist.ChartType == ChartType.Column) || (serieslist.ChartType == ChartType.Spline) || (serieslist.ChartType == ChartType.Scatter))
+                if ((serieslist.ChartType == ChartType.Line) || (serieslist.ChartType == ChartType.Spline) || (serieslist.ChartType == ChartType.Scatter))
                 {
                     returnFactor.XAxis.itemCount = (int)Math.Round(((returnFactor.XAxis.MaxUnitValue - returnFactor.XAxis.MinUnitValue) / returnFactor.XAxis.Interval), 0);
                 }
@@ -780,7 +780,7 @@ namespace Hippo
             // X축 라벨아이템 생성
             if (returnFactor.XAxis.DataType == AxisDataType.Number)
             {
-                if ((serieslist.ChartType == ChartType.Column) || (serieslist.ChartType == ChartType.Spline) || (serieslist.ChartType == ChartType.Scatter))
+                if ((serieslist.ChartType == ChartType.Line) || (serieslist.ChartType == ChartType.Spline) || (serieslist.ChartType == ChartType.Scatter))
                 {
                     for (int i = 0; i < returnFactor.XAxis.itemCount + 1; i++)
                     {

@@ -84,7 +84,7 @@ namespace Hippo
             this.chartTypes = seriesList.ChartType;
             this.cooDirection = seriesList.CoordinativeDirection;
 
-            if (seriesList.AxisFactor.YAxis.DataType == AxisDataType.String)
+            if (seriesList.AxisFactor.YAxis.DataType == AxisDataType.Number)
             {
                 this.factor = calc.AnalysisDataSource(seriesList, location);
             }
@@ -837,7 +837,7 @@ namespace Hippo
             float axisPointYAdder = 0;
             int itemCounter = 0;
 
-            if (this.factor.XAxis.DataType == AxisDataType.String)
+            if (this.factor.XAxis.DataType == AxisDataType.Number)
             {
                 if (this.chartTypes == ChartType.Line || this.chartTypes == ChartType.Spline || this.chartTypes == ChartType.Scatter)
                 {
@@ -866,9 +866,9 @@ namespace Hippo
             }
 
             int i2 = 0;
-            // Line, spline and scatter charts with string X put labels on points, not slots. They
-            // step one item at a time over itemCount + 1 positions, with the layout moved back
-            // half a unit. Other charts step by Interval and centre the label in the slot.
+            // Line, spline and scatter charts with a number X axis put labels on the ticks, not
+            // in slots. They step one tick at a time over itemCount + 1 positions, with the layout
+            // moved back half a unit. Other charts step by Interval and centre the label in the slot.
             while (i2 < this.factor.XAxis.itemCount + itemCounter)
             {
                 if (this.cooDirection == CoordinativeDirection.Vertical)
