@@ -36,12 +36,19 @@ namespace HippoExample
             {
                 list = engine.GetSeriesListOfGantt(table, AxisDataType.DateTime, table.Columns[0].ColumnName, values);
                 list.AxisFactor.YAxis.DataType = AxisDataType.DateTime;
+                list.AxisFactor.YAxis.Interval = 7;
             }
             else
             {
                 list = engine.GetSeriesList(table, table.Columns[0].ColumnName, values);
             }
             list.ChartType = type;
+            // Image bars are drawn with the caller's image.
+            if (type == ChartType.ImageBar)
+            {
+                foreach (Series series in list.SeriesCollection)
+                    series.Column.ImagesBarPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bar.png");
+            }
 
             ElvoLio chart = new ElvoLio(600, 400);
             bool form = false;

@@ -679,7 +679,17 @@ namespace Hippo
             string formatString = string.Empty;
 
 
-            int removeBreakIndex = 0;
+            // 스케일 브레이크인 경우 생략 구간을 뺀 Y축 분할 개수: the graphs draw a value past a
+            // range lowered by the range's length, so the axis is shortened by the same amount.
+            if (serieslist.AxisFactor.IsScaleBreak)
+            {
+                double removedSpan = 0;
+                foreach (AxisScaleRange axisScaleRange in serieslist.AxisFactor.YAxis.AxisScaleRanges)
+                {
+                    removedSpan += axisScaleRange.RangeEnd - axisScaleRange.RangeStart;
+                }
+                returnFactor.YAxis.itemCount = (int)Math.Round(((returnFactor.YAxis.MaxUnitValue - returnFactor.YAxis.MinUnitValue - removedSpan) / returnFactor.YAxis.Interval), 0);
+            }
 
             // Y축 라벨아이템 생성
             for (int i = 0; i < returnFactor.YAxis.itemCount + 1; i++)
@@ -702,37 +712,24 @@ namespace Hippo
                 {
                     if (serieslist.AxisFactor.IsScaleBreak)
                     {
-                        // Break ranges are tested against the offset from zero, not from
-                        // MinUnitValue.
-                        float tempvalue = (float)(i * returnFactor.YAxis.Interval);
-
-                        bool isSkipRangeMethod = false;
-
+                        // Each tick shows its value plus the length of every range below it. The
+                        // first tick at or past a range's start marks the break with an empty
+                        // label, where AxisDrawer draws the break line.
+                        tempValue = returnFactor.YAxis.MinUnitValue + (returnFactor.YAxis.Interval * i);
+                        bool isBreak = false;
                         foreach (AxisScaleRange axisScaleRange in serieslist.AxisFactor.YAxis.AxisScaleRanges)
                         {
-                            if (tempvalue >= axisScaleRange.RangeStart && tempvalue <= axisScaleRange.RangeEnd)
+                            if (tempValue >= axisScaleRange.RangeStart && tempValue - returnFactor.YAxis.Interval < axisScaleRange.RangeStart)
                             {
-                                // A run of ticks inside a break adds one empty label, not one per
-                                // tick; removeBreakIndex clears again at the next visible tick.
-                                if (removeBreakIndex == 0)
-                                {
-                                    tempLabel.Text = "";
-                                    returnFactor.YAxis.LabelItems.Add(tempLabel);
-                                    removeBreakIndex = 1;
-                                }
-
-                                isSkipRangeMethod = true;
-                                break;
+                                isBreak = true;
+                            }
+                            else if (tempValue > axisScaleRange.RangeStart)
+                            {
+                                tempValue += axisScaleRange.RangeEnd - axisScaleRange.RangeStart;
                             }
                         }
-
-                        if (!isSkipRangeMethod)
-                        {
-                            tempValue = returnFactor.YAxis.MinUnitValue + (returnFactor.YAxis.Interval * i);
-                            tempLabel.Text = tempValue.ToString(formatString, new System.Globalization.CultureInfo(serieslist.CultureInfo.Name));
-                            returnFactor.YAxis.LabelItems.Add(tempLabel);
-                            removeBreakIndex = 0;
-                        }
+                        tempLabel.Text = isBreak ? "" : tempValue.ToString(formatString, new System.Globalization.CultureInfo(serieslist.CultureInfo.Name));
+                        returnFactor.YAxis.LabelItems.Add(tempLabel);
                     }
                     else
                     {
@@ -747,34 +744,6 @@ namespace Hippo
                     tempLabel.Text = tempDateTime.ToString(returnFactor.YAxis.DateTimeFormat, new System.Globalization.CultureInfo(serieslist.CultureInfo.Name));
                     returnFactor.YAxis.LabelItems.Add(tempLabel);
                 }
-            }
-
-            // 스케일 브레이크인 경우 생략 구간을 제외한 Y축 분할 개수 재계산
-            if (serieslist.AxisFactor.IsScaleBreak)
-            {
-                int visibleCount = 0;
-                for (int i = 0; i < returnFactor.YAxis.itemCount; i++)
-                {
-                    float divUnitValue = (float)(i * returnFactor.YAxis.Interval);
-                    bool isInRange = false;
-
-                    foreach (AxisScaleRange axisScaleRange in serieslist.AxisFactor.YAxis.AxisScaleRanges)
-                    {
-                        if (divUnitValue >= axisScaleRange.RangeStart && divUnitValue <= axisScaleRange.RangeEnd)
-                        {
-                            isInRange = true;
-                            break;
-                        }
-                    }
-
-                    if (!isInRange)
-                    {
-                        visibleCount++;
-                    }
-                }
-                // itemCount becomes the visible ticks plus one slot per break range, matching the
-                // labels added above.
-                returnFactor.YAxis.itemCount = visibleCount + serieslist.AxisFactor.YAxis.AxisScaleRanges.Count;
             }
 
             // X축 라벨아이템 생성

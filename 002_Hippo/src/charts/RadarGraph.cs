@@ -154,7 +154,7 @@ namespace Hippo.charts
 				// The polygon uses the marker centre, not its top-left corner, so the outline
 				// passes through the middle of each marker.
 				pp.SetValue(new PointF(pointarea.X + pointarea.Width / 2,pointarea.Y + pointarea.Height / 2),xcount);
-                if (c <= tempFactor.Axis.MaxUnitValue)
+                if (float.Parse(YValue) <= tempFactor.Axis.MaxUnitValue)
                 {
                     // A marker without its own colour takes the series outline and main colours.
                     if (item.Points.Color == Color.Empty)
