@@ -1,4 +1,6 @@
-using System.Drawing;
+using System;
+using System.Data;
+using System.IO;
 using Hippo;
 using Xunit;
 
@@ -6,18 +8,212 @@ namespace Tests
 {
     public class EngineTests
     {
-        [Fact]
-        public void PieDrawsItsSlices()
+        internal static DataTable Table()
         {
-            SeriesList list = new HippoEngine().GetSeriesList(new string[] { "a", "b", "c" }, new string[] { "10", "20", "30" });
-            list.ChartType = ChartType.Pie;
-            ElvoLio chart = new ElvoLio(400, 300);
+            DataTable table = new DataTable();
+            table.Columns.Add("name");
+            table.Columns.Add("sales");
+            table.Columns.Add("cost");
+            table.Rows.Add("a", "10", "5");
+            table.Rows.Add("b", "30", "5");
+            table.Rows.Add("c", "20", "5");
+            return table;
+        }
+
+        internal static SeriesList Sales(ChartType type)
+        {
+            SeriesList list = new HippoEngine().GetSeriesList(Table(), "name", "sales", "cost");
+            list.ChartType = type;
+            foreach (Series series in list.SeriesCollection)
+                series.Column.ImagesBarPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bar.png");
+            return list;
+        }
+
+        static ElvoLio Draw(SeriesList list)
+        {
+            ElvoLio chart = new ElvoLio(600, 400);
             chart.DrawChart(list);
             Assert.True(chart.IsComplete, chart.ErrorMessage);
+            return chart;
+        }
+
+        [Theory]
+        [InlineData(ChartType.Line, false)]
+        [InlineData(ChartType.Spline, false)]
+        [InlineData(ChartType.Column, false)]
+        [InlineData(ChartType.ImageBar, false)]
+        [InlineData(ChartType.Circular, false)]
+        [InlineData(ChartType.Cone, false)]
+        [InlineData(ChartType.Kagi, false)]
+        [InlineData(ChartType.Scatter, false)]
+        [InlineData(ChartType.StackedColumn, false)]
+        [InlineData(ChartType.StackedCircular, false)]
+        [InlineData(ChartType.StackedLine, false)]
+        [InlineData(ChartType.StackedSpline, false)]
+        [InlineData(ChartType.Bar, true)]
+        [InlineData(ChartType.StackedBar, true)]
+        public void AxisChartsPlaceItemsByValue(ChartType type, bool horizontal)
+        {
+            foreach (bool is3D in new bool[] { false, true })
+            {
+                SeriesList list = Sales(type);
+                list.IsShow3D = is3D && type != ChartType.Scatter;
+                Draw(list);
+                // A stacked bar's point is where its segment starts, so the second segment's shows
+                // the first one's value.
+                SeriesItemCollection items = list.SeriesCollection[type == ChartType.StackedBar ? 1 : 0].items;
+                Func<int, float> at = i => horizontal ? items[i].FigurePoint.X : -items[i].FigurePoint.Y;
+                // 10 < 20 < 30: the item of the larger value lies further along the value axis.
+                Assert.True(at(0) < at(2) && at(2) < at(1), type + " " + at(0) + " " + at(1) + " " + at(2));
+                Assert.Equal(new string[] { "a", "b", "c" }, list.AxisFactor.XAxis.LabelItems.ConvertAll(l => l.Text).ToArray());
+            }
+        }
+
+        [Theory]
+        [InlineData(ChartType.Pie)]
+        [InlineData(ChartType.Pylamid)]
+        [InlineData(ChartType.Gauge)]
+        [InlineData(ChartType.Radar)]
+        public void UnAxisChartsShareItemsByValue(ChartType type)
+        {
+            SeriesList list = Sales(type);
+            Draw(list);
             UnAxisFactors factor = list.SeriesCollection[0].UnAxisFactor;
-            Assert.Equal(60, factor.Angles[0], 3);
-            Assert.Equal(50, factor.Percentages[2], 3);
-            chart.ChartImage.Save("/tmp/pie.png");
+            Assert.Equal(new float[] { 60, 180, 120 }, factor.Angles.ConvertAll(a => (float)Math.Round(a, 3)).ToArray());
+            Assert.Equal(50, factor.Percentages[1], 3);
+            // One value axis for the list: 0 to 40 by 10, with a label a tick.
+            Assert.Equal(new string[] { "0", "10", "20", "30", "40" }, factor.Axis.LabelItems.ConvertAll(l => l.Text).ToArray());
+        }
+
+        [Fact]
+        public void RadarMarksItemsAtTheirValue()
+        {
+            System.Drawing.Color[] pixel = new System.Drawing.Color[2];
+            PointType[] types = new PointType[] { PointType.None, PointType.FillRectangle };
+            SeriesList list = null;
+            for (int i = 0; i < 2; i++)
+            {
+                list = Sales(ChartType.Radar);
+                list.SeriesCollection[0].Points = new Points(types[i]);
+                list.SeriesCollection[0].Points.Width = 10;
+                // A large chart makes the radius far longer in pixels than the axis maximum (40).
+                ElvoLio chart = new ElvoLio(1200, 900);
+                chart.IsDisposable = false;
+                chart.DrawChart(list);
+                Assert.True(chart.IsComplete, chart.ErrorMessage);
+                System.Drawing.PointF p = list.SeriesCollection[0].items[1].FigurePoint;
+                pixel[i] = chart.ChartImage.GetPixel((int)p.X + 5, (int)p.Y + 5);
+            }
+            // Item b (30) is three quarters of the way out, and its marker is drawn there.
+            Assert.NotEqual(pixel[0], pixel[1]);
+        }
+
+        [Fact]
+        public void NumberXAxisLabelsItsTicks()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("x");
+            table.Columns.Add("y");
+            table.Rows.Add("1", "10");
+            table.Rows.Add("7", "20");
+            SeriesList list = new HippoEngine().GetSeriesList(table, AxisDataType.Number, "x", "y");
+            list.ChartType = ChartType.Line;
+            Draw(list);
+            Assert.Equal(new string[] { "0", "5", "10" }, list.AxisFactor.XAxis.LabelItems.ConvertAll(l => l.Text).ToArray());
+            SeriesItemCollection items = list.SeriesCollection[0].items;
+            Assert.Equal(6f / 10 * list.AxisFactor.XAxis.UnitPixel * 2, items[1].FigurePoint.X - items[0].FigurePoint.X, 0);
+        }
+
+        [Fact]
+        public void ScaleBreakDrawsValuesAgainstTheirLabels()
+        {
+            SeriesList list = new HippoEngine().GetSeriesList(new string[] { "a", "b" }, new string[] { "90", "510" });
+            list.ChartType = ChartType.Column;
+            Axis y = list.AxisFactor.YAxis;
+            y.IsAutoSetting = false;
+            y.MinUnitValue = 0;
+            y.MaxUnitValue = 600;
+            y.Interval = 50;
+            y.AxisScaleRanges.Add(new AxisScaleRange(120, 430));
+            Draw(list);
+            Assert.Equal(new string[] { "0", "50", "100", "", "510", "560", "610" }, y.LabelItems.ConvertAll(l => l.Text).ToArray());
+            // The column of 510 reaches the tick labelled 510, four units above zero.
+            Assert.Equal(4 * y.UnitPixel, list.AxisFactor.Zero.Y - list.SeriesCollection[0].items[1].FigurePoint.Y, 0);
+        }
+
+        [Fact]
+        public void GanttDrawsDateRanges()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("task");
+            table.Columns.Add("start");
+            table.Columns.Add("end");
+            table.Rows.Add("Design", "2007-03-01", "2007-03-10");
+            table.Rows.Add("Build", "2007-03-08", "2007-03-29");
+            SeriesList list = new HippoEngine().GetSeriesListOfGantt(table, AxisDataType.DateTime, "task", "start", "end");
+            list.ChartType = ChartType.Gantt;
+            list.AxisFactor.YAxis.DataType = AxisDataType.DateTime;
+            list.AxisFactor.YAxis.Interval = 7;
+            Draw(list);
+            Assert.Equal(new DateTime(2007, 3, 1), list.AxisFactor.YAxis.MinUnitDateTimeValue);
+            Assert.Equal(new DateTime(2007, 3, 29), list.AxisFactor.YAxis.MaxUnitDateTimeValue);
+            Assert.Equal(5, list.AxisFactor.YAxis.LabelItems.Count);
+            SeriesItemCollection items = list.SeriesCollection[0].items;
+            Assert.True(items[1].FigurePoint.X > items[0].FigurePoint.X);
+        }
+
+        [Fact]
+        public void SeriesComeFromAnXmlFile()
+        {
+            DataSet set = new DataSet();
+            set.Tables.Add(Table());
+            string path = Path.GetTempFileName();
+            set.WriteXml(path);
+            HippoEngine engine = new HippoEngine();
+            engine.XmlPath = path;
+            SeriesList list = engine.GetSeriesList(DataSourceType.Xml, "name", "sales");
+            Assert.Equal(30f, list.SeriesCollection[0].items[1].YValue);
+            Assert.Equal("b", list.SeriesCollection[0].items[1].Name);
+        }
+
+        [Fact]
+        public void WorkflowIsLoggedToFileAndEventLog()
+        {
+            ElvoLio chart = new ElvoLio(600, 400);
+            chart.ChartID = "test" + Guid.NewGuid().ToString("N");
+            chart.IsFileLog = true;
+            chart.IsEventLog = true;
+            chart.DrawChart(Sales(ChartType.Pie));
+            Assert.True(chart.IsComplete, chart.ErrorMessage);
+            string log = Path.Combine("HippoLog", chart.ChartID, "Hippo_log_" + chart.ChartID + "_" + DateTime.Now.ToString("yyMMdd") + ".txt");
+            Assert.Contains("ElvoLio WorkFlow Log", File.ReadAllText(log));
+        }
+
+        [Fact]
+        public void InvalidListsAreReportedNotDrawn()
+        {
+            SeriesList list = Sales(ChartType.Column);
+            list.AxisFactor.YAxis.AxisScaleRanges.Add(new AxisScaleRange(20, 10));
+            list.AxisFactor.YAxis.IsAutoSetting = false;
+            ElvoLio chart = new ElvoLio(600, 400);
+            chart.DrawChart(list);
+            Assert.False(chart.IsComplete);
+            Assert.Contains("RangeStart", chart.ErrorMessage);
+
+            list = Sales(ChartType.Pie);
+            list.SeriesCollection[0].items[0].YValue = -1;
+            chart.DrawChart(list);
+            Assert.False(chart.IsComplete);
+            Assert.Contains("0보다 작은", chart.ErrorMessage);
+
+            chart = new ElvoLio(60, 40);
+            chart.DrawChart(Sales(ChartType.Column));
+            Assert.False(chart.IsComplete);
+            Assert.Contains("공간이 부족", chart.ErrorMessage);
+
+            chart = new ElvoLio(600, 400);
+            chart.DrawChart(new SeriesListDictionary());
+            Assert.Contains("데이터가 없습니다", chart.WorkFlowMessage);
         }
     }
 }
