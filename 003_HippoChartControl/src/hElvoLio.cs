@@ -1192,6 +1192,7 @@ namespace Hippo.ChartControl
             }
 
             // The image is placed in the picture box before the engine is disposed.
+            ChartImage = Hippo.ChartImage;
             pictureBox1.BackgroundImage = Hippo.ChartImage;
             Refresh();
 
@@ -1234,8 +1235,8 @@ namespace Hippo.ChartControl
         }
 
         /// <summary>
-        /// Sets the window length before drawing. The allocation rule in the index-based overload
-        /// decides whether the new length takes effect.
+        /// Sets the window length before drawing; a new length reallocates the window, keeping
+        /// the newest values.
         /// </summary>
         public void DrawRealTimeChart(double data, Int32 maxDataCount)
         {
@@ -1279,15 +1280,14 @@ namespace Hippo.ChartControl
             float AddData = (float)data;
 
 
-            // The window is allocated only when the array is missing or empty, with
-            // RealTimeMaxDataCount slots. Slots not yet filled hold 0 and are added to the series
-            // as 0 values. A later change to RealTimeMaxDataCount does not resize the array, so
-            // the count must not exceed the length allocated here.
-            if (_RealTimeList[SeriesListIndex].DataArray == null || _RealTimeList[SeriesListIndex].DataArray.Length < 1)
+            // The window is allocated with RealTimeMaxDataCount slots whenever it is missing or
+            // that count has changed; the newest values move into the new window. Slots not yet
+            // filled hold 0 and are added to the series as 0 values.
+            if (_RealTimeList[SeriesListIndex].DataArray == null || _RealTimeList[SeriesListIndex].DataArray.Length != _RealTimeList[SeriesListIndex].RealTimeMaxDataCount)
             {
-
-                _RealTimeList[SeriesListIndex].DataArray = new Double[_RealTimeList[SeriesListIndex].RealTimeMaxDataCount];
-
+                Double[] window = new Double[_RealTimeList[SeriesListIndex].RealTimeMaxDataCount];
+                CopyNewest(_RealTimeList[SeriesListIndex].DataArray, window);
+                _RealTimeList[SeriesListIndex].DataArray = window;
             }
 
             // Moves every value one slot toward index 0, dropping the oldest. With a window of 3
@@ -1327,14 +1327,15 @@ namespace Hippo.ChartControl
 
             // Unfilled slots start as blank SeriesItem instances so the series can be rebuilt
             // before the window is full. The same size rule as the double overload applies.
-            if (_RealTimeList[SeriesListIndex].SeriesItemArray == null || _RealTimeList[SeriesListIndex].SeriesItemArray.Length < 1)
+            if (_RealTimeList[SeriesListIndex].SeriesItemArray == null || _RealTimeList[SeriesListIndex].SeriesItemArray.Length != _RealTimeList[SeriesListIndex].RealTimeMaxDataCount)
             {
-
-                _RealTimeList[SeriesListIndex].SeriesItemArray = new SeriesItem[_RealTimeList[SeriesListIndex].RealTimeMaxDataCount];
-                for (int i = 0; i < _RealTimeList[SeriesListIndex].SeriesItemArray.Length; i++)
+                SeriesItem[] window = new SeriesItem[_RealTimeList[SeriesListIndex].RealTimeMaxDataCount];
+                for (int i = 0; i < window.Length; i++)
                 {
-                    _RealTimeList[SeriesListIndex].SeriesItemArray[i] = new SeriesItem();
+                    window[i] = new SeriesItem();
                 }
+                CopyNewest(_RealTimeList[SeriesListIndex].SeriesItemArray, window);
+                _RealTimeList[SeriesListIndex].SeriesItemArray = window;
             }
 
             for (int i = 1; i < _RealTimeList[SeriesListIndex].RealTimeMaxDataCount; i++)
@@ -1356,6 +1357,16 @@ namespace Hippo.ChartControl
             }
 
             DrawChart();
+        }
+
+        /// <summary>
+        /// Copies the newest values of the old window, as many as fit, to the end of the new one.
+        /// </summary>
+        private static void CopyNewest(Array oldWindow, Array newWindow)
+        {
+            if (oldWindow == null) return;
+            int count = Math.Min(oldWindow.Length, newWindow.Length);
+            Array.Copy(oldWindow, oldWindow.Length - count, newWindow, newWindow.Length - count, count);
         }
 
         #endregion
@@ -1408,17 +1419,49 @@ namespace Hippo.ChartControl
                             series.ChartType == ChartType.StackedCircular ||
                             series.ChartType == ChartType.StackedColumn)
                         {
-
+                            // FigurePoint is the column's top left corner.
+                            lbl.Width = 15;
+                            lbl.Height = 15;
+                            lbl.Left = (int)(item.FigurePoint.X);
+                            lbl.Top = (int)(item.FigurePoint.Y);
                         }
                         else if (series.ChartType == ChartType.Bar ||
                             series.ChartType == ChartType.Gantt)
                         {
-
+                            // FigurePoint is on the bar's top edge, at its end or start.
+                            lbl.Width = 15;
+                            lbl.Height = 15;
+                            lbl.Left = (int)(item.FigurePoint.X) - (lbl.Width / 2);
+                            lbl.Top = (int)(item.FigurePoint.Y);
                         }
                         else if (series.ChartType == ChartType.Pie ||
                             series.ChartType == ChartType.Pylamid)
                         {
-
+                            // The series' graph area holds the pie or pyramid at its centre. A
+                            // pie slice sweeps Angles[i] clockwise from the end of the one before;
+                            // a pyramid's slices rise from the bottom by their Percentages.
+                            int index = series.items.IndexOf(item);
+                            RectangleF area = series.UnAxisFactor.InnerRectangles;
+                            float side = Math.Min(area.Width, area.Height);
+                            float before = 0;
+                            for (int k = 0; k < index; k++)
+                            {
+                                before += series.ChartType == ChartType.Pie ? series.UnAxisFactor.Angles[k] : series.UnAxisFactor.Percentages[k];
+                            }
+                            PointF center = new PointF(area.X + area.Width / 2, area.Y + area.Height / 2);
+                            if (series.ChartType == ChartType.Pie)
+                            {
+                                double angle = (before + series.UnAxisFactor.Angles[index] / 2) * Math.PI / 180;
+                                center = new PointF(center.X + (float)(side / 4 * Math.Cos(angle)), center.Y + (float)(side / 4 * Math.Sin(angle)));
+                            }
+                            else
+                            {
+                                center.Y += side / 2 - side * (before + series.UnAxisFactor.Percentages[index] / 2) / 100;
+                            }
+                            lbl.Width = 15;
+                            lbl.Height = 15;
+                            lbl.Left = (int)center.X - (lbl.Width / 2);
+                            lbl.Top = (int)center.Y - (lbl.Height / 2);
                         }
 
 
