@@ -7,8 +7,8 @@
 int main(void)
 {
     size_t size = 4 * 1024 * 1024;
-    char *memory = malloc(size);
-    if (memory) memset(memory, 1, size);
+    volatile char *memory = malloc(size);
+    for (size_t i = 0; memory && i < size; i += 4096) memory[i] = 1;
     for (;;) pause();
     return 0;
 }

@@ -20,11 +20,13 @@ namespace APMMonitor
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             this.btnApacheStart = new System.Windows.Forms.Button();
             this.btnApacheStop = new System.Windows.Forms.Button();
+            this.btnApacheReStart = new System.Windows.Forms.Button();
             this.lblApacheStatus = new System.Windows.Forms.Label();
             this.timerStatus = new System.Windows.Forms.Timer(this.components);
             this.lblMySQLStatus = new System.Windows.Forms.Label();
             this.btnMySQLStop = new System.Windows.Forms.Button();
             this.btnMySQLStart = new System.Windows.Forms.Button();
+            this.btnMySQLReStart = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.btnMain = new System.Windows.Forms.Button();
             this.btnOption = new System.Windows.Forms.Button();
@@ -94,7 +96,7 @@ namespace APMMonitor
             // btnApacheStart
             // 
             this.btnApacheStart.Enabled = false;
-            this.btnApacheStart.Location = new System.Drawing.Point(125, 21);
+            this.btnApacheStart.Location = new System.Drawing.Point(84, 21);
             this.btnApacheStart.Name = "btnApacheStart";
             this.btnApacheStart.Size = new System.Drawing.Size(40, 23);
             this.btnApacheStart.TabIndex = 0;
@@ -106,7 +108,7 @@ namespace APMMonitor
             // btnApacheStop
             // 
             this.btnApacheStop.Enabled = false;
-            this.btnApacheStop.Location = new System.Drawing.Point(170, 21);
+            this.btnApacheStop.Location = new System.Drawing.Point(127, 21);
             this.btnApacheStop.Name = "btnApacheStop";
             this.btnApacheStop.Size = new System.Drawing.Size(40, 23);
             this.btnApacheStop.TabIndex = 1;
@@ -115,12 +117,23 @@ namespace APMMonitor
             this.btnApacheStop.UseVisualStyleBackColor = true;
             this.btnApacheStop.Click += new System.EventHandler(this.btnApacheStop_Click);
             // 
+            // btnApacheReStart
+            // 
+            this.btnApacheReStart.Location = new System.Drawing.Point(170, 21);
+            this.btnApacheReStart.Name = "btnApacheReStart";
+            this.btnApacheReStart.Size = new System.Drawing.Size(40, 23);
+            this.btnApacheReStart.TabIndex = 2;
+            this.btnApacheReStart.TabStop = false;
+            this.btnApacheReStart.Text = "재시작";
+            this.btnApacheReStart.UseVisualStyleBackColor = true;
+            this.btnApacheReStart.Click += new System.EventHandler(this.btnApacheReStart_Click);
+            // 
             // lblApacheStatus
             // 
             this.lblApacheStatus.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.lblApacheStatus.Location = new System.Drawing.Point(16, 21);
+            this.lblApacheStatus.Location = new System.Drawing.Point(6, 21);
             this.lblApacheStatus.Name = "lblApacheStatus";
-            this.lblApacheStatus.Size = new System.Drawing.Size(100, 23);
+            this.lblApacheStatus.Size = new System.Drawing.Size(75, 23);
             this.lblApacheStatus.TabIndex = 3;
             this.lblApacheStatus.Text = "...";
             this.lblApacheStatus.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -133,9 +146,9 @@ namespace APMMonitor
             // lblMySQLStatus
             // 
             this.lblMySQLStatus.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.lblMySQLStatus.Location = new System.Drawing.Point(222, 21);
+            this.lblMySQLStatus.Location = new System.Drawing.Point(216, 21);
             this.lblMySQLStatus.Name = "lblMySQLStatus";
-            this.lblMySQLStatus.Size = new System.Drawing.Size(100, 23);
+            this.lblMySQLStatus.Size = new System.Drawing.Size(75, 23);
             this.lblMySQLStatus.TabIndex = 7;
             this.lblMySQLStatus.Text = "...";
             this.lblMySQLStatus.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -143,7 +156,7 @@ namespace APMMonitor
             // btnMySQLStop
             // 
             this.btnMySQLStop.Enabled = false;
-            this.btnMySQLStop.Location = new System.Drawing.Point(377, 21);
+            this.btnMySQLStop.Location = new System.Drawing.Point(337, 21);
             this.btnMySQLStop.Name = "btnMySQLStop";
             this.btnMySQLStop.Size = new System.Drawing.Size(40, 23);
             this.btnMySQLStop.TabIndex = 5;
@@ -155,7 +168,7 @@ namespace APMMonitor
             // btnMySQLStart
             // 
             this.btnMySQLStart.Enabled = false;
-            this.btnMySQLStart.Location = new System.Drawing.Point(331, 21);
+            this.btnMySQLStart.Location = new System.Drawing.Point(294, 21);
             this.btnMySQLStart.Name = "btnMySQLStart";
             this.btnMySQLStart.Size = new System.Drawing.Size(40, 23);
             this.btnMySQLStart.TabIndex = 4;
@@ -163,6 +176,17 @@ namespace APMMonitor
             this.btnMySQLStart.Text = "실행";
             this.btnMySQLStart.UseVisualStyleBackColor = true;
             this.btnMySQLStart.Click += new System.EventHandler(this.btnMySQLStart_Click);
+            // 
+            // btnMySQLReStart
+            // 
+            this.btnMySQLReStart.Location = new System.Drawing.Point(380, 21);
+            this.btnMySQLReStart.Name = "btnMySQLReStart";
+            this.btnMySQLReStart.Size = new System.Drawing.Size(40, 23);
+            this.btnMySQLReStart.TabIndex = 6;
+            this.btnMySQLReStart.TabStop = false;
+            this.btnMySQLReStart.Text = "재시작";
+            this.btnMySQLReStart.UseVisualStyleBackColor = true;
+            this.btnMySQLReStart.Click += new System.EventHandler(this.btnMySQLReStart_Click);
             // 
             // groupBox1
             // 
@@ -172,6 +196,8 @@ namespace APMMonitor
             this.groupBox1.Controls.Add(this.btnApacheStop);
             this.groupBox1.Controls.Add(this.btnMySQLStop);
             this.groupBox1.Controls.Add(this.lblApacheStatus);
+            this.groupBox1.Controls.Add(this.btnApacheReStart);
+            this.groupBox1.Controls.Add(this.btnMySQLReStart);
             this.groupBox1.Location = new System.Drawing.Point(4, 5);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(436, 54);
@@ -793,11 +819,13 @@ namespace APMMonitor
 
         private System.Windows.Forms.Button btnApacheStart;
         private System.Windows.Forms.Button btnApacheStop;
+        private System.Windows.Forms.Button btnApacheReStart;
         private System.Windows.Forms.Label lblApacheStatus;
         private System.Windows.Forms.Timer timerStatus;
         private System.Windows.Forms.Label lblMySQLStatus;
         private System.Windows.Forms.Button btnMySQLStop;
         private System.Windows.Forms.Button btnMySQLStart;
+        private System.Windows.Forms.Button btnMySQLReStart;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Button btnMain;
         private System.Windows.Forms.Button btnOption;
