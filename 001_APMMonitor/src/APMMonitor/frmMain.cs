@@ -703,7 +703,9 @@ namespace APMMonitor
         #region 버튼 처리 부분 처리
         private void btnApacheConfigDirectory_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("explorer.exe", instdir + "\\Server\\Apache\\conf\\");
+            // The folder is built with the platform's separator: Mono reads a backslash in the
+            // arguments as an escape, so "conf\" would not reach Explorer.
+            System.Diagnostics.Process.Start("explorer.exe", Path.Combine(instdir, "Server", "Apache", "conf") + Path.DirectorySeparatorChar);
         }
 
         private void btnApacheConfigCheck_Click(object sender, EventArgs e)
