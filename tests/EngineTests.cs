@@ -176,6 +176,38 @@ namespace Tests
             Assert.Equal("b", list.SeriesCollection[0].items[1].Name);
         }
 
+        /// <summary>
+        /// The database that .ci/run sets up: MariaDB on 127.0.0.1 through its ODBC driver.
+        /// </summary>
+        [Fact]
+        public void SeriesComeFromAMySqlQueryOverOdbc()
+        {
+            string connection = "Driver={MariaDB Unicode};Server=127.0.0.1;Port=3306;Database=hippo;User=hippo;Password=hippo;";
+            using (System.Data.Odbc.OdbcConnection db = new System.Data.Odbc.OdbcConnection(connection))
+            {
+                db.Open();
+                new System.Data.Odbc.OdbcCommand("CREATE TABLE IF NOT EXISTS sales (name VARCHAR(20), amount INT)", db).ExecuteNonQuery();
+                new System.Data.Odbc.OdbcCommand("DELETE FROM sales", db).ExecuteNonQuery();
+                foreach (DataRow row in Table().Rows)
+                {
+                    System.Data.Odbc.OdbcCommand insert = new System.Data.Odbc.OdbcCommand("INSERT INTO sales (name, amount) VALUES (?, ?)", db);
+                    insert.Parameters.AddWithValue("name", row["name"]);
+                    insert.Parameters.AddWithValue("amount", int.Parse((string)row["sales"]));
+                    insert.ExecuteNonQuery();
+                }
+            }
+            HippoEngine engine = new HippoEngine(connection);
+            engine.Query = "SELECT name, amount FROM sales ORDER BY name";
+            SeriesList list = engine.GetSeriesList(DataSourceType.MySql, "name", "amount");
+            Assert.Null(engine.ErrorMessage);
+            Assert.Equal(new float[] { 10, 30, 20 }, list.SeriesCollection[0].items.ConvertAll(i => i.YValue).ToArray());
+
+            engine = new HippoEngine(connection.Replace("Password=hippo", "Password=wrong"));
+            engine.Query = "SELECT name, amount FROM sales";
+            Assert.Empty(engine.GetSeriesList(DataSourceType.MySql, "name", "amount").SeriesCollection[0].items);
+            Assert.NotNull(engine.ErrorMessage);
+        }
+
         [Fact]
         public void WorkflowIsLoggedToFileAndEventLog()
         {

@@ -42,6 +42,7 @@ namespace Tests
         {
             RegistryKey key = Registry.CurrentUser.CreateSubKey("Software").CreateSubKey("APMSETUP");
             if (oldInstDir == null) key.DeleteValue("INSTDIR"); else key.SetValue("INSTDIR", oldInstDir);
+            Directory.Delete(inst, true);
         }
 
         static object Get(object target, string name)
