@@ -127,18 +127,21 @@ namespace Tests
         [Fact]
         public void ScaleBreakDrawsValuesAgainstTheirLabels()
         {
-            SeriesList list = new HippoEngine().GetSeriesList(new string[] { "a", "b" }, new string[] { "90", "510" });
+            SeriesList list = new HippoEngine().GetSeriesList(new string[] { "a", "b" }, new string[] { "90", "900" });
             list.ChartType = ChartType.Column;
             Axis y = list.AxisFactor.YAxis;
             y.IsAutoSetting = false;
             y.MinUnitValue = 0;
-            y.MaxUnitValue = 600;
+            y.MaxUnitValue = 1000;
             y.Interval = 50;
-            y.AxisScaleRanges.Add(new AxisScaleRange(120, 430));
+            // Ranges that hold no tick at their ends: 180 + 200 + 150 are left out.
+            y.AxisScaleRanges.Add(new AxisScaleRange(120, 300));
+            y.AxisScaleRanges.Add(new AxisScaleRange(400, 600));
+            y.AxisScaleRanges.Add(new AxisScaleRange(700, 850));
             Draw(list);
-            Assert.Equal(new string[] { "0", "50", "100", "", "510", "560", "610" }, y.LabelItems.ConvertAll(l => l.Text).ToArray());
-            // The column of 510 reaches the tick labelled 510, four units above zero.
-            Assert.Equal(4 * y.UnitPixel, list.AxisFactor.Zero.Y - list.SeriesCollection[0].items[1].FigurePoint.Y, 0);
+            Assert.Equal(new string[] { "0", "50", "100", "", "380", "", "680", "", "930", "980" }, y.LabelItems.ConvertAll(l => l.Text).ToArray());
+            // 900 is drawn at 900 - 530 = 370, between the break and the tick labelled 930.
+            Assert.Equal(7.4f * y.UnitPixel, list.AxisFactor.Zero.Y - list.SeriesCollection[0].items[1].FigurePoint.Y, 0);
         }
 
         [Fact]

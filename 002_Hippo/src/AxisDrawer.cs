@@ -2407,7 +2407,7 @@ namespace Hippo
 
                         // Maps a real value onto the compressed scale of a broken axis. temp adds
                         // up the shown span: the first range contributes its RangeStart, and every
-                        // later range adds RangeStart minus the first range's RangeEnd. For a
+                        // later range adds RangeStart minus the previous range's RangeEnd. For a
                         // value inside a range, the accumulated offset is used. For a value past a
                         // range's end, the offset plus how far it lies past that end is used.
                         // Later ranges overwrite earlier results, so the ranges must be in
@@ -2428,6 +2428,7 @@ namespace Hippo
                                     else
                                     {
                                         temp += axscalerange.RangeStart - temp2;
+                                        temp2 = axscalerange.RangeEnd;
                                     }
 
                                     if (axisMarker.Value >= axscalerange.RangeStart && axisMarker.Value <= axscalerange.RangeEnd)
@@ -2487,6 +2488,7 @@ namespace Hippo
                                             else
                                             {
                                                 temp_ += axscalerange.RangeStart - temp2_;
+                                                temp2_ = axscalerange.RangeEnd;
                                             }
 
                                             if (axisMarker.Value >= axscalerange.RangeStart && axisMarker.Value <= axscalerange.RangeEnd)
@@ -3037,6 +3039,7 @@ namespace Hippo
                             else
                             {
                                 scaleTemp += axscalerange.RangeStart - scaleTemp_1;
+                                scaleTemp_1 = axscalerange.RangeEnd;
                             }
 
                             if (anal.Value >= axscalerange.RangeStart && anal.Value <= axscalerange.RangeEnd)
@@ -3087,6 +3090,7 @@ namespace Hippo
                                 else
                                 {
                                     scaleTemp += axscalerange.RangeStart - scaleTemp_1;
+                                    scaleTemp_1 = axscalerange.RangeEnd;
                                 }
 
                                 if (anal.Value >= axscalerange.RangeStart && anal.Value <= axscalerange.RangeEnd)

@@ -141,7 +141,7 @@ namespace Hippo.charts
 							float dblVaule = 0; int cnt = 0; float temp = 0;
 							// On a broken axis the value is remapped before scaling: dblVaule
 							// accumulates the first range's start, then for each later range its
-							// start minus the first range's end. Every range the value falls in or
+							// start minus the previous range's end. Every range the value falls in or
 							// lies above overwrites fWidth1, so the last matching range decides
 							// the length.
 							foreach( AxisScaleRange axisRange in _seriesList.AxisFactor.YAxis.AxisScaleRanges)
@@ -154,6 +154,7 @@ namespace Hippo.charts
 								else
 								{
 									dblVaule += axisRange.RangeStart - temp;
+									temp = axisRange.RangeEnd;
 								}
 
 								if(ValObject.YValue >= axisRange.RangeStart && ValObject.YValue <= axisRange.RangeEnd )

@@ -116,6 +116,7 @@ namespace Hippo.charts
 							else
 							{
 								addNum +=range.RangeStart-lastEnd;
+								lastEnd = range.RangeEnd;
 							}
 							// A value inside a range is drawn at the accumulated offset; a value
 							// above a range adds its overshoot past that range's end.

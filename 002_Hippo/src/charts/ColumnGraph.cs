@@ -159,6 +159,7 @@ namespace Hippo.charts
                                 else
                                 {
                                     rangeStart = rangeStart + ((float)scaleRange.RangeStart - rangeEnd);
+                                    rangeEnd = scaleRange.RangeEnd;
                                 }
 
                                 if (item.YValue >= scaleRange.RangeStart && item.YValue <= scaleRange.RangeEnd)

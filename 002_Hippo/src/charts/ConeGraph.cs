@@ -142,7 +142,7 @@ namespace Hippo.charts
                         foreach (AxisScaleRange asr in _seriesList.AxisFactor.YAxis.AxisScaleRanges)
                         {
                             // The first range sets the start offset and remembers its end; later
-                            // ranges add their start minus that first end.
+                            // ranges add their start minus the previous range's end.
                             if (t == 0)
                             {
                                 val2 = val2 + asr.RangeStart;
@@ -151,6 +151,7 @@ namespace Hippo.charts
                             else
                             {
                                 val2 = val2 + (asr.RangeStart - tmpEndPoint);
+                                tmpEndPoint = asr.RangeEnd;
                             }
 
 

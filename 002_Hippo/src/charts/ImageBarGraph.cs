@@ -148,6 +148,7 @@ namespace Hippo.charts
                                 else
                                 {
                                     stepval+=axr.RangeStart - PreRange;
+                                    PreRange= axr.RangeEnd;
                                 }
                                 if(item.YValue>=axr.RangeStart && item.YValue<=axr.RangeEnd)
                                 {		

@@ -134,6 +134,7 @@ namespace Hippo.charts
                                 else
                                 {
                                     z += range.RangeStart - end;
+                                    end = range.RangeEnd;
                                 }
                                 if (SimpleItem.YValue >= range.RangeStart && SimpleItem.YValue <= range.RangeEnd)
                                 {

@@ -154,7 +154,7 @@ namespace Hippo.charts
 
                         // With scale breaks the Y position is measured from the stacked ranges:
                         // MovingPosition adds the first RangeStart, then each gap between a range
-                        // start and the first range's end.
+                        // start and the previous range's end.
                         if (_seriesList.AxisFactor.IsScaleBreak)
                         {
                             float MovingPosition = 0;
@@ -171,6 +171,7 @@ namespace Hippo.charts
                                 else
                                 {
                                     MovingPosition = MovingPosition + (obj.RangeStart - ScaleRangeEndValue);
+                                    ScaleRangeEndValue = obj.RangeEnd;
                                 }
 
                                 // Later ranges overwrite r, so the last matching range decides the

@@ -154,11 +154,10 @@ namespace Hippo.charts
 						        }
 						        else
 						        {
-							        // For every range after the first, only the gap to PreRange is
-							        // added. PreRange is set only from the first range, so each
-							        // later range measures its distance from the end of the first
-							        // range.
+							        // For every range after the first, only the gap to PreRange, the
+							        // end of the range before, is added.
 							        stepvaly+=axr.RangeStart - PreRange;
+							        PreRange= axr.RangeEnd;
 						        }
 
 						        if(item.YValue>=axr.RangeStart && item.YValue<=axr.RangeEnd)

@@ -194,9 +194,9 @@ namespace Hippo.charts
                                 else
                                 {
                                     // Each later range adds only its distance from the previous
-                                    // end, and previewRangeEnd is set only on the first range, so
-                                    // every later range measures from the first range's end.
+                                    // range's end.
                                     previewMaxY = previewMaxY + (ranges.RangeStart - previewRangeEnd);
+                                    previewRangeEnd = ranges.RangeEnd;
                                 }
                                 // Over values are the scalebreakRange
                                 if (item.YValue >= ranges.RangeStart && item.YValue <= ranges.RangeEnd)

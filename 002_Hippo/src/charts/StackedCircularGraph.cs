@@ -114,7 +114,7 @@ namespace Hippo.charts
 
 						// With scale breaks, the value is remapped so the hidden gaps between
 						// ranges add no height. ypos builds up the first range start plus each
-						// later gap measured from the first range's end.
+						// later gap measured from the previous range's end.
 						if (_seriesList.AxisFactor.IsScaleBreak)
 						{
 							float ypos = 0;
@@ -129,6 +129,7 @@ namespace Hippo.charts
 								}
 								else
 									ypos = ypos + (range.RangeStart - endpos);
+								endpos = range.RangeEnd;
 
 								// Inside a range the height uses only the accumulated ypos; above
 								// a range, the overshoot past RangeEnd is added. Later ranges

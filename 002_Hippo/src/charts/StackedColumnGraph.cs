@@ -195,6 +195,7 @@ namespace Hippo.charts
                                 else
                                 {
                                     YValuePlus += range.RangeStart - rangeEnd;
+                                    rangeEnd = range.RangeEnd;
                                 }
 
                                 if (item.YValue >= range.RangeStart && item.YValue <= range.RangeEnd)

@@ -147,6 +147,7 @@ namespace Hippo.charts
                                 }
                                 else
                                     Divider += AxisScaleRangeItem.RangeStart - GreatDividerIndex;
+                                GreatDividerIndex = AxisScaleRangeItem.RangeEnd;
 
                                 // A value inside a range is placed at that range's accumulated
                                 // Divider, not at its own offset. A value above a range ends is
