@@ -69,6 +69,30 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void EveryDesignAndLegendPlacementDraws()
+        {
+            int n = 0;
+            foreach (ChartDesignType design in Enum.GetValues(typeof(ChartDesignType)))
+            {
+                foreach (LegendLocation location in Enum.GetValues(typeof(LegendLocation)))
+                {
+                    ElvoLio chart = new ElvoLio(600, 600);
+                    chart.DesignType = design;
+                    chart.LegendBox.Location = location;
+                    chart.LegendBox.LegendFormat = (LegendFormat)(n % 4);
+                    chart.Direction = (GraphAreaLocation)(n++ % 2);
+                    chart.Titles.Label.Text = design.ToString();
+                    SeriesListDictionary lists = new SeriesListDictionary();
+                    lists.Add(Sales(ChartType.Column));
+                    lists.Add(Sales(ChartType.Pie));
+                    lists[0].SeriesCollection[0].items[0].IsShowFigureText = true;
+                    chart.DrawChart(lists);
+                    Assert.True(chart.IsComplete, design + " " + location + ": " + chart.ErrorMessage);
+                }
+            }
+        }
+
         [Theory]
         [InlineData(ChartType.Pie)]
         [InlineData(ChartType.Pylamid)]
