@@ -771,7 +771,7 @@ namespace Hippo
 
                     }
 
-                    // Scalar X charts of these types return here, so the category labels below are
+                    // Number X charts of these types return here, so the category labels below are
                     // only built for the rest.
                     return;
                 }

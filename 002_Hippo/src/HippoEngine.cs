@@ -298,7 +298,7 @@ namespace Hippo
 				{
 					SeriesItem item = new SeriesItem();
 
-					// Only String and Int fill the X side. Any other axis type leaves both Name
+					// Only String and Number fill the X side. Any other axis type leaves both Name
 					// and XValue unset, while the Y value is still read.
 					if(datatype == AxisDataType.String)
 					{
@@ -493,7 +493,7 @@ namespace Hippo
 				{
 					SeriesItem item = new SeriesItem();
 					item.Name = dr[name].ToString();
-					// Only Int and DateTime fill the bar ends. Any other format yields items with
+					// Only Number and DateTime fill the bar ends. Any other format yields items with
 					// a name but no start or end.
 					if(dataFormat == AxisDataType.Number)
 					{
