@@ -25,7 +25,7 @@ namespace APMMonitor
 		private static NotifyIcon appIcon;
 		
 
-		private static System.Timers.Timer timer;
+		private static System.Windows.Forms.Timer timer;
 
 		static INILIB.IniConfig optAPMSETUP;
 
@@ -76,9 +76,10 @@ namespace APMMonitor
 				ServiceStatus();
 
 				// The timer polls every 4000 ms, so the icon can lag a service change by up to
-				// about four seconds. Elapsed fires on a thread-pool thread, not the UI thread.
-				timer = new System.Timers.Timer(4000);
-				timer.Elapsed += new ElapsedEventHandler(ServiceChecker);
+				// about four seconds. Tick fires on the UI thread, which paints the tray icon.
+				timer = new System.Windows.Forms.Timer();
+				timer.Interval = 4000;
+				timer.Tick += new EventHandler(ServiceChecker);
 				timer.Enabled = true;
 
 				// Only the exact value "1" opens the monitor window at startup. Any other value,
@@ -209,7 +210,7 @@ namespace APMMonitor
 			}
 		}
 
-		private static void ServiceChecker(object source, ElapsedEventArgs e)
+		private static void ServiceChecker(object source, EventArgs e)
 		{
 			ServiceStatus();
 		}
