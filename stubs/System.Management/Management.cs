@@ -14,11 +14,9 @@ namespace System.Management
 
     public class ManagementScope
     {
-        private string _Path;
-
+        // Only this machine is answered, so the path is not kept.
         public ManagementScope(string path, ConnectionOptions options)
         {
-            this._Path = path;
         }
     }
 

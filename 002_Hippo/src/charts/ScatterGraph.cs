@@ -87,7 +87,8 @@ namespace Hippo.charts
                     PenPoint.Width = tempOutLinePen.Width;
                     SolPoint = new SolidBrush(s.Points.Color == System.Drawing.Color.Empty ? tempSol.Color : s.Points.Color);
                     // Fillで始まる種類は系列の色、それ以外は白で塗る
-                    SolidBrush fill = s.Points.PointType.ToString().StartsWith("Fill") ? SolPoint : WhiteSol;
+                    PointType type = s.Points.PointType;
+                    SolidBrush fill = (type == PointType.FillCircle || type == PointType.FillRectangle || type == PointType.FillTriangle) ? SolPoint : WhiteSol;
                     switch (s.Points.PointType)
                     {
                         case PointType.Rectangle:
