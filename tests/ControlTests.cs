@@ -194,7 +194,14 @@ namespace Tests
                 {
                     if (control is PropertyGrid) Edited = ((PropertyGrid)control).SelectedObject;
                 }
-                return Result;
+                // Edits as a user would, nested label included, then closes the dialog with Result.
+                dialog.Shown += delegate
+                {
+                    ((Title)Edited).Label.Text = Result.ToString();
+                    ((Title)Edited).TitleAlign = StringAlignment.Far;
+                    dialog.DialogResult = Result;
+                };
+                return dialog.ShowDialog();
             }
         }
 
@@ -202,14 +209,21 @@ namespace Tests
         public void PropertyEditorEditsTheObjectInPlace()
         {
             hElvoLio chart = Hosted();
-            PropertyDescriptor designer = TypeDescriptor.GetProperties(chart)["Designer"];
-            System.Drawing.Design.UITypeEditor editor = (System.Drawing.Design.UITypeEditor)designer.GetEditor(typeof(System.Drawing.Design.UITypeEditor));
+            PropertyDescriptor titles = TypeDescriptor.GetProperties(chart)["Titles"];
+            System.Drawing.Design.UITypeEditor editor = (System.Drawing.Design.UITypeEditor)titles.GetEditor(typeof(System.Drawing.Design.UITypeEditor));
+            Hippo.Label label = chart.Titles.Label;
+            chart.Titles.TitleAlign = StringAlignment.Center;
             foreach (DialogResult result in new DialogResult[] { DialogResult.OK, DialogResult.Cancel })
             {
                 EditorHost host = new EditorHost { Instance = chart, Result = result };
-                Assert.Same(chart.Designer, editor.EditValue(host, host, chart.Designer));
-                Assert.Same(chart.Designer, host.Edited);
+                Assert.Same(chart.Titles, editor.EditValue(host, host, chart.Titles));
+                Assert.Same(chart.Titles, host.Edited);
                 Assert.Equal(result == DialogResult.OK, host.Changed);
+                // OK keeps the edits; Cancel puts back what OK left, in the same label object.
+                Assert.Same(label, chart.Titles.Label);
+                Assert.Equal("OK", label.Text);
+                Assert.Equal(result == DialogResult.OK ? StringAlignment.Far : StringAlignment.Center, chart.Titles.TitleAlign);
+                chart.Titles.TitleAlign = StringAlignment.Center;
             }
         }
     }

@@ -1,5 +1,9 @@
 using System;
 using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 
 namespace Hippo
@@ -9,7 +13,8 @@ namespace Hippo
     /// </summary>
     /// <remarks>
     /// The PropertyGrid edits the given object itself, so every change is already in place when
-    /// the dialog closes; OK tells the caller to keep it.
+    /// the dialog closes; OK keeps it, any other close puts the object back, in place, as it was
+    /// when the dialog opened.
     /// </remarks>
     internal class PropertyEditorFormCore : Form
     {
@@ -17,6 +22,8 @@ namespace Hippo
         private PropertyGrid propertyGrid;
         private Button btnOK;
         private Button btnCancel;
+        private object _Value;
+        private byte[] _Saved;
         #endregion
 
         #region Constructor
@@ -25,6 +32,43 @@ namespace Hippo
             InitializeComponent();
             this.Text = value.GetType().Name;
             this.propertyGrid.SelectedObject = value;
+            // The Hippo types are serializable: their state when the dialog opens is kept for Cancel.
+            _Value = value;
+            MemoryStream stream = new MemoryStream();
+            new BinaryFormatter().Serialize(stream, value);
+            _Saved = stream.ToArray();
+        }
+        #endregion
+
+        #region Cancel
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (this.DialogResult != DialogResult.OK)
+            {
+                Restore(_Value, new BinaryFormatter().Deserialize(new MemoryStream(_Saved)));
+            }
+            base.OnFormClosed(e);
+        }
+
+        /// <summary>
+        /// Copies the kept state back into the edited object; nested Hippo objects are put back
+        /// the same way, so whoever holds them keeps the same object.
+        /// </summary>
+        private static void Restore(object target, object saved)
+        {
+            MemberInfo[] members = FormatterServices.GetSerializableMembers(target.GetType());
+            object[] values = FormatterServices.GetObjectData(saved, members);
+            object[] current = FormatterServices.GetObjectData(target, members);
+            for (int i = 0; i < values.Length; i++)
+            {
+                if ((values[i] != null) && (current[i] != null) && (values[i].GetType() == current[i].GetType())
+                    && !values[i].GetType().IsValueType && (values[i].GetType().Assembly == typeof(PropertyEditorFormCore).Assembly))
+                {
+                    Restore(current[i], values[i]);
+                    values[i] = current[i];
+                }
+            }
+            FormatterServices.PopulateObjectMembers(target, members, values);
         }
         #endregion
 
