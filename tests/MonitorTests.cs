@@ -77,6 +77,7 @@ namespace Tests
         [Fact]
         public void OptionsLoadAndSaveBack()
         {
+            int lines = File.ReadAllText(inst + "/Server/Apache/conf/httpd.conf").Split('\n').Length;
             using (frmMain monitor = new frmMain())
             {
                 Assert.True(((CheckBox)Get(monitor, "chkOptionMonitorStartup")).Checked);
@@ -90,11 +91,13 @@ namespace Tests
                 port.Text = "8080";
                 ((RichTextBox)Get(monitor, "txtOptionMySQL")).Text = "[mysqld]\nport=3307\n";
                 Call(monitor, "SaveOption");
+                Call(monitor, "SaveOption");
             }
             Assert.Contains("AutoShowSize=1", File.ReadAllText(inst + "/Server/Monitor/APMMonitor.ini"));
             string conf = File.ReadAllText(inst + "/Server/Apache/conf/httpd.conf");
             Assert.Contains("\nListen 8080\n", conf);
             Assert.Contains("\nServerName 127.0.0.1:80\n", conf);
+            Assert.Equal(lines, conf.Split('\n').Length);
             Assert.Equal("[mysqld]\nport=3307\n", File.ReadAllText(inst + "/my.ini"));
         }
 

@@ -582,7 +582,8 @@ namespace APMMonitor
 
         /// <summary>
         /// Replaces every matching line with "key value" and drops its indentation and trailing
-        /// '\r'. All other lines are copied unchanged, each followed by "\n".
+        /// '\r'. All other lines are copied unchanged; the lines are joined by "\n" as they were
+        /// split, so the text keeps its line count.
         /// </summary>
         private static String containsPatternSave(String SearchForText, String TextContent, String SaveValue)
         {
@@ -600,7 +601,7 @@ namespace APMMonitor
                     myReturn += lineoflog + "\n";
                 }
             }
-            return myReturn;
+            return myReturn.Remove(myReturn.Length - 1);
         }
         #endregion
 
