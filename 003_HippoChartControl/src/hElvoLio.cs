@@ -1416,8 +1416,7 @@ namespace Hippo.ChartControl
                             series.ChartType == ChartType.StackedColumn ||
 
                             series.ChartType == ChartType.ImageBar ||
-                            series.ChartType == ChartType.StackedCircular ||
-                            series.ChartType == ChartType.StackedColumn)
+                            series.ChartType == ChartType.StackedCircular)
                         {
                             // FigurePoint is the column's top left corner.
                             lbl.Width = 15;
