@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.ServiceProcess;
 using System.Threading;
@@ -99,6 +100,14 @@ namespace Tests
             Assert.Contains("\nServerName 127.0.0.1:80\n", conf);
             Assert.Equal(lines, conf.Split('\n').Length);
             Assert.Equal("[mysqld]\nport=3307\n", File.ReadAllText(inst + "/my.ini"));
+
+            // A my.ini that could not be read is not overwritten with the empty box.
+            File.Delete(inst + "/my.ini");
+            using (frmMain monitor = new frmMain())
+            {
+                Call(monitor, "SaveOption");
+            }
+            Assert.False(File.Exists(inst + "/my.ini"));
         }
 
         [Fact]
@@ -120,6 +129,17 @@ namespace Tests
                 Assert.Equal(115, monitor.Height);
                 Call(monitor, "btnShowMode_Click", null, EventArgs.Empty);
                 Assert.Equal(415, monitor.Height);
+
+                // No external-IP service answers the test: the label says so and Load goes on.
+                Call(monitor, "frmMain_Load", null, EventArgs.Empty);
+                Assert.Equal("인터넷이 연결되지 않음", ((Label)Get(monitor, "lblIPAddressRemote")).Text);
+            }
+
+            // Lines without a link are passed over, and only the first ten banners are kept.
+            File.WriteAllText(inst + "/Server/Monitor/partner.db", "a|1\n\nb\n" + string.Concat(Enumerable.Repeat("c|2\n", 11)));
+            using (frmMain monitor = new frmMain())
+            {
+                Assert.Equal(new string[] { "a", "c" }, Array.ConvertAll(monitor.myBanner, b => b.Title).Distinct());
             }
         }
 

@@ -125,7 +125,8 @@ namespace APMMonitor
             // news Banner
             myBanner = new TXTBanner[10];
 
-            // Expects at most ten lines, each "title|link". Index 1 after the split is the link.
+            // Reads the first ten lines of the form "title|link"; lines without a link are passed
+            // over. Index 1 after the split is the link.
             if (File.Exists(instdir + @"\Server\Monitor\" + BANNER_FILENAME))
             {
                 using (StreamReader sr = File.OpenText(instdir + @"\Server\Monitor\partner.db"))
@@ -134,9 +135,10 @@ namespace APMMonitor
                     int i = 0;
                     string[] banner;
 
-                    while ((line = sr.ReadLine()) != null)
+                    while (i < myBanner.Length && (line = sr.ReadLine()) != null)
                     {
                         banner = line.Split('|');
+                        if (banner.Length < 2) continue;
 
                         myBanner[i].Title = banner[0];
                         myBanner[i].Link = banner[1];
@@ -237,8 +239,15 @@ namespace APMMonitor
             {
                 System.Net.WebClient wClient = new System.Net.WebClient();
                 // Runs synchronously during Load, so the form appears only after the reply
-                // arrives.
-                lblIPAddressRemote.Text = wClient.DownloadString("http://ipcheck.example/checkup/ipaddress.php");
+                // arrives. An unreachable service shows as no connection.
+                try
+                {
+                    lblIPAddressRemote.Text = wClient.DownloadString("http://ipcheck.example/checkup/ipaddress.php");
+                }
+                catch (System.Net.WebException)
+                {
+                    lblIPAddressRemote.Text = "인터넷이 연결되지 않음";
+                }
                 wClient = null;
             }
             else
@@ -657,9 +666,11 @@ namespace APMMonitor
                 MessageBox.Show("설정 파일을 열 수 없습니다.");
             }
 
-            // The error flag is not checked here, so an unreadable my.ini shows as an empty box.
+            // An unreadable my.ini shows as an empty, disabled box, which SaveOption does not
+            // write back.
             sTextFileContent = GetFileContent(instdir + @"\my.ini", out ErrorCheck);
             txtOptionMySQL.Text = sTextFileContent;
+            txtOptionMySQL.Enabled = !ErrorCheck;
         }
 
         private void SaveOption()
@@ -688,7 +699,7 @@ namespace APMMonitor
             }
 
             filenm = instdir + @"\my.ini";
-            PutFileContent(filenm, txtOptionMySQL.Text, out ErrorCheck);
+            if (txtOptionMySQL.Enabled) PutFileContent(filenm, txtOptionMySQL.Text, out ErrorCheck);
         }
         #endregion
 
