@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using Hippo;
 using Xunit;
 
@@ -29,9 +30,10 @@ namespace Tests
             return list;
         }
 
-        static ElvoLio Draw(SeriesList list)
+        static ElvoLio Draw(SeriesList list, bool keepImage = false)
         {
             ElvoLio chart = new ElvoLio(600, 400);
+            chart.IsDisposable = !keepImage;
             chart.DrawChart(list);
             Assert.True(chart.IsComplete, chart.ErrorMessage);
             return chart;
@@ -69,6 +71,55 @@ namespace Tests
             }
         }
 
+        [Theory]
+        [InlineData(ChartType.StackedColumn)]
+        [InlineData(ChartType.StackedBar)]
+        public void StackedSeriesDrawInTheirOwnColoursAndBalloons(ChartType type)
+        {
+            SeriesList list = Sales(type);
+            Series second = list.SeriesCollection[1];
+            second.Column.ImagesBarPath = null;
+            second.SeriesColor = System.Drawing.Color.Red;
+            foreach (SeriesItem item in second.items) item.Balloon = new Balloon();
+            ElvoLio chart = Draw(list, true);
+            // Each balloon sits on its own segment.
+            Assert.Equal(3, second.items.ConvertAll(i => new System.Drawing.PointF(i.Balloon.X, i.Balloon.Y)).FindAll(p => p.X > 0 && p.Y > 0).Distinct().Count());
+            System.Drawing.Color c = chart.ChartImage.GetPixel((int)second.items[1].Balloon.X, (int)second.items[1].Balloon.Y + (type == ChartType.StackedBar ? 5 : 20));
+            Assert.True(c.R > 200 && c.G < 80, c.ToString());
+        }
+
+        [Theory]
+        [InlineData(ChartType.Line)]
+        [InlineData(ChartType.Kagi)]
+        public void EmptySeriesAndGradationAreasDraw(ChartType type)
+        {
+            System.Drawing.Color[] pixel = new System.Drawing.Color[2];
+            for (int i = 0; i < 2; i++)
+            {
+                SeriesList list = Sales(type);
+                list.AreaType = AreaType.LineArea;
+                list.SeriesCollection.Add(new Series());
+                foreach (Series series in list.SeriesCollection) series.Line.AreaDesignType = i == 0 ? AreaDesignType.Default : AreaDesignType.Gradation;
+                System.Drawing.Bitmap image = Draw(list, true).ChartImage;
+                System.Drawing.PointF p = list.SeriesCollection[0].items[1].FigurePoint;
+                pixel[i] = image.GetPixel((int)p.X, (int)p.Y + 30);
+            }
+            // The gradient is not painted over with the plain fill.
+            if (type == ChartType.Line) Assert.NotEqual(pixel[0], pixel[1]);
+        }
+
+        [Fact]
+        public void ShadowedConeIsDrawn()
+        {
+            SeriesList list = Sales(ChartType.Cone);
+            list.SeriesCollection[0].Column.DesignType = AreaDesignType.Shadow;
+            list.SeriesCollection[0].items[1].Column = new Column();
+            System.Drawing.Bitmap image = Draw(list, true).ChartImage;
+            System.Drawing.PointF p = list.SeriesCollection[0].items[1].FigurePoint;
+            int y = (int)list.AxisFactor.Zero.Y - 2;
+            Assert.NotEqual(image.GetPixel((int)p.X - 3, y), image.GetPixel((int)p.X + 3, y));
+        }
+
         [Fact]
         public void EveryDesignAndLegendPlacementDraws()
         {
@@ -89,6 +140,11 @@ namespace Tests
                     lists[0].SeriesCollection[0].items[0].IsShowFigureText = true;
                     chart.DrawChart(lists);
                     Assert.True(chart.IsComplete, design + " " + location + ": " + chart.ErrorMessage);
+                    // Without auto setting the legend keeps the items it has.
+                    int items = chart.LegendBox.LegendBoxItems.Count;
+                    chart.LegendBox.IsAutoSetting = false;
+                    chart.DrawChart(lists);
+                    Assert.Equal(items, chart.LegendBox.LegendBoxItems.Count);
                 }
             }
         }
@@ -132,8 +188,10 @@ namespace Tests
             Assert.NotEqual(pixel[0], pixel[1]);
         }
 
-        [Fact]
-        public void NumberXAxisLabelsItsTicks()
+        [Theory]
+        [InlineData(StackType.None, AxisOrientation.BottomLeft)]
+        [InlineData(StackType.FullStacked, AxisOrientation.BottomRight)]
+        public void NumberXAxisLabelsItsTicks(StackType stack, AxisOrientation orientation)
         {
             DataTable table = new DataTable();
             table.Columns.Add("x");
@@ -142,17 +200,30 @@ namespace Tests
             table.Rows.Add("7", "20");
             SeriesList list = new HippoEngine().GetSeriesList(table, AxisDataType.Number, "x", "y");
             list.ChartType = ChartType.Line;
+            list.StackType = stack;
+            list.AxisFactor.Orientation = orientation;
             Draw(list);
             Assert.Equal(new string[] { "0", "5", "10" }, list.AxisFactor.XAxis.LabelItems.ConvertAll(l => l.Text).ToArray());
             SeriesItemCollection items = list.SeriesCollection[0].items;
-            Assert.Equal(6f / 10 * list.AxisFactor.XAxis.UnitPixel * 2, items[1].FigurePoint.X - items[0].FigurePoint.X, 0);
+            Assert.Equal(6f / 10 * list.AxisFactor.XAxis.UnitPixel * 2, Math.Abs(items[1].FigurePoint.X - items[0].FigurePoint.X), 0);
         }
 
         [Fact]
-        public void ScaleBreakDrawsValuesAgainstTheirLabels()
+        public void XAxisStepsBelowOneInterval()
+        {
+            SeriesList list = Sales(ChartType.Column);
+            list.AxisFactor.XAxis.DataType = AxisDataType.DateTime;
+            list.AxisFactor.XAxis.Interval = 0.5;
+            Assert.True(System.Threading.Tasks.Task.Run(() => Draw(list)).Wait(20000));
+        }
+
+        [Theory]
+        [InlineData(ChartType.Column)]
+        [InlineData(ChartType.StackedSpline)]
+        public void ScaleBreakDrawsValuesAgainstTheirLabels(ChartType type)
         {
             SeriesList list = new HippoEngine().GetSeriesList(new string[] { "a", "b" }, new string[] { "90", "900" });
-            list.ChartType = ChartType.Column;
+            list.ChartType = type;
             Axis y = list.AxisFactor.YAxis;
             y.IsAutoSetting = false;
             y.MinUnitValue = 0;
@@ -164,8 +235,9 @@ namespace Tests
             y.AxisScaleRanges.Add(new AxisScaleRange(700, 850));
             Draw(list);
             Assert.Equal(new string[] { "0", "50", "100", "", "380", "", "680", "", "930", "980" }, y.LabelItems.ConvertAll(l => l.Text).ToArray());
-            // 900 is drawn at 900 - 530 = 370, between the break and the tick labelled 930.
-            Assert.Equal(7.4f * y.UnitPixel, list.AxisFactor.Zero.Y - list.SeriesCollection[0].items[1].FigurePoint.Y, 0);
+            // 900 is drawn at 900 - 530 = 370, between the break and the tick labelled 930; a
+            // stacked spline's flat layer lies one pixel up.
+            Assert.Equal(7.4f * y.UnitPixel + (type == ChartType.StackedSpline ? 1 : 0), list.AxisFactor.Zero.Y - list.SeriesCollection[0].items[1].FigurePoint.Y, 0);
         }
 
         [Fact]
@@ -233,6 +305,10 @@ namespace Tests
             engine.Query = "SELECT name, amount FROM sales";
             Assert.Empty(engine.GetSeriesList(DataSourceType.MySql, "name", "amount").SeriesCollection[0].items);
             Assert.NotNull(engine.ErrorMessage);
+            // A later query that succeeds reports no error.
+            engine.ConnectionString = connection;
+            Assert.NotEmpty(engine.GetSeriesList(DataSourceType.MySql, "name", "amount").SeriesCollection[0].items);
+            Assert.Null(engine.ErrorMessage);
         }
 
         [Fact]
@@ -273,6 +349,9 @@ namespace Tests
             chart = new ElvoLio(600, 400);
             chart.DrawChart(new SeriesListDictionary());
             Assert.Contains("데이터가 없습니다", chart.WorkFlowMessage);
+
+            // What is not a number reads as zero.
+            Assert.Equal("0", ChartUtility.CheckDataValidation("n/a"));
         }
     }
 }

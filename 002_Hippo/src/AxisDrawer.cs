@@ -849,7 +849,7 @@ namespace Hippo
                 }
                 else
                 {
-                    CountedLabel = (int)xa.Interval;
+                    CountedLabel = Math.Max(1, (int)xa.Interval);
                     interval = (float)xa.Interval;
                     axisPointXAdder = xa.UnitPixel / 2;
                     axisPointYAdder = 0;
@@ -858,7 +858,7 @@ namespace Hippo
             }
             else
             {
-                CountedLabel = (int)xa.Interval;
+                CountedLabel = Math.Max(1, (int)xa.Interval);
                 interval = (float)xa.Interval;
                 axisPointXAdder = xa.UnitPixel / 2;
                 axisPointYAdder = 0;
@@ -918,7 +918,7 @@ namespace Hippo
                 {
                     // When the Y axis is on the right or top, categories run in reverse, so labels
                     // are read from the end of LabelItems.
-                    XAxisItemValue = xa.LabelItems[this.factor.XAxis.itemCount - i2 - 1].Text;  //label의 text가져옴
+                    XAxisItemValue = xa.LabelItems[xa.LabelItems.Count - i2 - 1].Text;  //label의 text가져옴
                 }
                 else
                 {

@@ -18,12 +18,13 @@ namespace Hippo
             tmpdata = tmpdata.Replace("(", "");
             tmpdata = tmpdata.Replace(")", "");
             tmpdata = tmpdata.Replace("%", "");
-            string value = double.Parse(tmpdata).ToString();
+            string value;
             // Only plain digits with an optional sign and fraction pass. A value printed in
             // exponent form, such as 1E+20, is returned as "0".
             string pattern = @"^[+-]?\d+(\.\d+)?$";
             try
             {
+                value = double.Parse(tmpdata).ToString();
                 if (!Regex.IsMatch(value.ToString(), pattern))
                 {
                     value = "0";

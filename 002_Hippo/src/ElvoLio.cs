@@ -1872,7 +1872,7 @@ namespace Hippo
             // stacked.
             float[] wYLagerTip = new float[LegendBox.LegendItemSetCount];
             // When auto setting is on, the items are rebuilt from the data each time. Otherwise
-            // the existing items are read by index and then added again below.
+            // the existing items are read by index and kept.
             if (LegendBox.IsAutoSetting)
             {
                 LegendBox.LegendBoxItems.Clear();
@@ -2282,7 +2282,7 @@ namespace Hippo
                     }
                     
 
-                    this.LegendBox.LegendBoxItems.Add(aBoxItem);
+                    if (this.LegendBox.IsAutoSetting) this.LegendBox.LegendBoxItems.Add(aBoxItem);
                 }
             }
 

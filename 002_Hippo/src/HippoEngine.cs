@@ -201,6 +201,7 @@ namespace Hippo
 		/// </summary>
 		private DataTable ExcuteQuery(DataSourceType dataType)
 		{
+			_ErrorMessage = null;
 			switch(dataType)
 			{
 				case(DataSourceType.Default):

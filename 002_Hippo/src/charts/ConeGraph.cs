@@ -283,7 +283,7 @@ namespace Hippo.charts
 
                             g.FillPolygon(grdi, new PointF[] { Tri1, Tri2, Tri3 });
                         }
-                        else if (item.Column.DesignType == AreaDesignType.Shadow)
+                        else if (this.tempseries.Column.DesignType == AreaDesignType.Shadow)
                         {
                             grdi = new LinearGradientBrush(new PointF(shapedrec.Left, shapedrec.Top + shapedrec.Height / 2), new PointF(shapedrec.Left + shapedrec.Width, shapedrec.Top + shapedrec.Height / 2), tempSol.Color, Color.FromArgb(80, tempSol.Color));
 

@@ -77,6 +77,8 @@ namespace Hippo.charts
                 pluspixel = 0;
             }
 
+            // A series with no items has no line to draw.
+            if (this.tempseries.items.Count == 0) return g;
             points = new PointF[this.tempseries.items.Count];
             TotalPoints = new PointF[2 * this.tempseries.items.Count - 1];
 

@@ -225,7 +225,7 @@ namespace Hippo.charts
                     PointF[] SidePoints = new PointF[4];
 
                     // Area fill and 3D side faces are built only on the first and last depth pass.
-                    if (flg3dcount == 0 || flg3dcount == flgThreeDstepDepth - 1)
+                    if ((flg3dcount == 0 || flg3dcount == flgThreeDstepDepth - 1) && YPoints.Length > 0)
                     {
                         for (int i = 0; i < YPoints.Length; i++)
                         {
@@ -357,17 +357,16 @@ namespace Hippo.charts
                             {
                                 g.FillPolygon(lgbrush, CPoints, FillMode.Alternate);
                             }
+                            lgbrush.Dispose();
                         }
-
-                        // This else belongs to the Dark check only, so a Gradation area is filled
-                        // again with the plain brush over the gradient.
-                        if (tempseries.Line.AreaDesignType == AreaDesignType.Dark)
+                        else if (tempseries.Line.AreaDesignType == AreaDesignType.Dark)
                         {
                             LinearGradientBrush lgQbrush = new LinearGradientBrush(YPoints[0], YPoints[YPoints.Length - 1], Colors.GraphColorItems.MainColor, Colors.GraphColorItems.ShadowColor);
                             if (flg3dcount == flgThreeDstepDepth - 1)
                             {
                                 g.FillPolygon(lgQbrush, CPoints, FillMode.Alternate);
                             }
+                            lgQbrush.Dispose();
                         }
                         else
                         {

@@ -139,11 +139,11 @@ namespace Hippo.charts
                         {
                             // An item without its own colour falls back to the series colour;
                             // seriesCount varies the generated shades per stacked segment.
-                            Colors = new GraphColor(tempseries.SeriesColor, tempseries.Transparency, seriesCount);
+                            Colors = new GraphColor(s.SeriesColor, s.Transparency, seriesCount);
                         }
                         else
                         {
-                            Colors = new GraphColor(item.ItemColor, tempseries.Transparency, seriesCount);
+                            Colors = new GraphColor(item.ItemColor, s.Transparency, seriesCount);
                         }
                         // A label left without a colour takes the outline colour, and this is
                         // written back to the item, so later draws keep it.
@@ -157,10 +157,10 @@ namespace Hippo.charts
                         tempOutLinePen = new Pen(Colors.GraphColorItems.OutLineColor);
                         tempShadowPen = new Pen(Colors.GraphColorItems.ShadowColor);
 
-                        tempShadowPen.DashCap = this.tempseries.Line.DashCap;
-                        tempShadowPen.DashStyle = this.tempseries.Line.DashStyle;
-                        tempShadowPen.EndCap = this.tempseries.Line.EndCap;
-                        tempShadowPen.StartCap = this.tempseries.Line.StartCap;
+                        tempShadowPen.DashCap = s.Line.DashCap;
+                        tempShadowPen.DashStyle = s.Line.DashStyle;
+                        tempShadowPen.EndCap = s.Line.EndCap;
+                        tempShadowPen.StartCap = s.Line.StartCap;
 
                         tempSol = new SolidBrush(Colors.GraphColorItems.MainColor);
                         tempShadowSol = new SolidBrush(Colors.GraphColorItems.ShadowColor);
@@ -342,7 +342,7 @@ namespace Hippo.charts
 
                         }
 
-                        if (this.tempseries.Column.ImagesBarPath == null || this.tempseries.Column.ImagesBarPath == String.Empty)
+                        if (s.Column.ImagesBarPath == null || s.Column.ImagesBarPath == String.Empty)
                         {
                             #region Drawing
 
@@ -426,7 +426,7 @@ namespace Hippo.charts
                             // An image fill replaces every design type. The bitmap is loaded from
                             // the path for each layer, clipped to the bar and not scaled, then
                             // released straight away.
-                            Bitmap bitmap = new Bitmap(this.tempseries.Column.ImagesBarPath);
+                            Bitmap bitmap = new Bitmap(s.Column.ImagesBarPath);
                             Rectangle recPainting = new Rectangle((int)recs[count].X, (int)recs[count].Y, (int)recs[count].Width, (int)recs[count].Height);
                             this.g.DrawImageUnscaledAndClipped(bitmap, recPainting);
                             bitmap.Dispose();
@@ -434,19 +434,19 @@ namespace Hippo.charts
                     }
                     catch { }
 
-                    // Balloons are placed once per series after its front layer. They sit at the
-                    // bar's horizontal centre and at the top or bottom edge, depending on the sign
-                    // of the value and the X axis direction.
+                    // The balloon of this category's item is placed after its front layer. It sits
+                    // at the bar's horizontal centre and at the top or bottom edge, depending on
+                    // the sign of the value and the X axis direction.
                     if (j == depth - 1)
                     {
                         #region Ballon Drawing
-                        System.Collections.Generic.IEnumerator<SeriesItem> iEnum3 = (System.Collections.Generic.IEnumerator<SeriesItem>)tempseries.items.GetEnumerator();
-                        for (int balloonIndex = 0; balloonIndex < tempseries.items.Count; balloonIndex++)
+                        System.Collections.Generic.IEnumerator<SeriesItem> iEnum3 = (System.Collections.Generic.IEnumerator<SeriesItem>)s.items.GetEnumerator();
+                        for (int balloonIndex = 0; balloonIndex < s.items.Count; balloonIndex++)
                         {
                             if (iEnum3.MoveNext() == true)
                             {
                                 SeriesItem item3 = iEnum3.Current;
-                                if (item3.Balloon != null)
+                                if (item3.Balloon != null && balloonIndex == count)
                                 {
                                     item3.Balloon.X = recs[balloonIndex].Left + (recs[balloonIndex].Width / 2);
                                     if (item3.YValue >= 0 && this.tempFactor.XAxis.Direction == AxisDirection.Bottom)

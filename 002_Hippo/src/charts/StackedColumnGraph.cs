@@ -397,7 +397,7 @@ namespace Hippo.charts
                             if (items.MoveNext())
                             {
                                 SeriesItem tItem = items.Current;
-                                if (tItem.Balloon != null)
+                                if (tItem.Balloon != null && jj == count)
                                 {
                                     // Balloons are centred on the bar. They sit on the edge away
                                     // from the axis for positive values and on the edge toward it

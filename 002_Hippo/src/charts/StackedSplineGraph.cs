@@ -132,6 +132,7 @@ namespace Hippo.charts
                                     // the gaps between ranges removed. Ranges 100..300 and
                                     // 500..700 give 100, then 100 + (500 - 300) = 300.
                                     rangeStart = rangeStart + (float)(scaleRange.RangeStart - rangeEnd);
+                                    rangeEnd = scaleRange.RangeEnd;
                                 }
 
                                 // A value inside a range is drawn at that range's start.
