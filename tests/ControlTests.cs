@@ -154,6 +154,10 @@ namespace Tests
                 }
                 Assert.Equal(6, box.Controls.Count);
                 Assert.Equal(6, places.Count);
+                // A new draw releases the labels of the one before.
+                Control old = box.Controls[0];
+                chart.DrawChart(EngineTests.Sales(type));
+                Assert.True(old.IsDisposed);
             }
         }
 

@@ -121,7 +121,7 @@ namespace Hippo
 				    new PointF(curvePoints[5].X+zhanru,curvePoints[5].Y+zhanru),
 				    new PointF(curvePoints[6].X+zhanru,curvePoints[6].Y+zhanru)
 			   };
-                    g.FillClosedCurve(new SolidBrush(Color.FromArgb(30, Color.Black)), curvePoints2, FillMode.Alternate, fi);
+                    using (SolidBrush shadow = new SolidBrush(Color.FromArgb(30, Color.Black))) g.FillClosedCurve(shadow, curvePoints2, FillMode.Alternate, fi);
 
 
                     int zhanru2 = 3;
@@ -135,7 +135,7 @@ namespace Hippo
 				    new PointF(curvePoints[5].X+zhanru2,curvePoints[5].Y+zhanru2),
 				    new PointF(curvePoints[6].X+zhanru2,curvePoints[6].Y+zhanru2)
 			   };
-                    g.FillClosedCurve(new SolidBrush(Color.FromArgb(30, Color.Black)), curvePoints3, FillMode.Alternate, fi);
+                    using (SolidBrush shadow = new SolidBrush(Color.FromArgb(30, Color.Black))) g.FillClosedCurve(shadow, curvePoints3, FillMode.Alternate, fi);
                 }
                 // 背景色
                 if (this.Balloon.BackColor != Color.Transparent)
@@ -143,10 +143,9 @@ namespace Hippo
                     g.FillClosedCurve(solWhite, curvePoints, FillMode.Alternate, fi);
                 }
 
-                g.DrawClosedCurve(borderPen, curvePoints, fi, FillMode.Alternate);
-                // The fill is drawn after the border and covers its inner half, so a wide border
-                // looks thinner.
+                // The border is drawn over the fill, so it keeps its whole width.
                 g.FillClosedCurve(solBackcolor, curvePoints, FillMode.Alternate, fi);
+                g.DrawClosedCurve(borderPen, curvePoints, fi, FillMode.Alternate);
             }
             else if (this.Balloon.BalloonType == BalloonType.Rectangle)
             {
@@ -156,18 +155,18 @@ namespace Hippo
                     // 第一层
                     int zhanru = 5;
                     RectangleF rectShadow1 = new RectangleF(postitRect.Left + zhanru, postitRect.Y + zhanru, postitRect.Width, postitRect.Height);
-                    g.FillRectangle(new SolidBrush(Color.FromArgb(30, Color.Black)), rectShadow1);
+                    using (SolidBrush shadow = new SolidBrush(Color.FromArgb(30, Color.Black))) g.FillRectangle(shadow, rectShadow1);
                     // 第二层
                     int zhanru2 = 3;
                     RectangleF rectShadow2 = new RectangleF(postitRect.Left + zhanru2, postitRect.Y + zhanru2, postitRect.Width, postitRect.Height);
-                    g.FillRectangle(new SolidBrush(Color.FromArgb(30, Color.Black)), rectShadow2);
+                    using (SolidBrush shadow = new SolidBrush(Color.FromArgb(30, Color.Black))) g.FillRectangle(shadow, rectShadow2);
                 }
                 if (this.Balloon.BackColor != Color.Transparent)
                 {
                     g.FillRectangle(solWhite, postitRect);
                 }
-                g.DrawRectangle(borderPen, postitRect.X, postitRect.Y, postitRect.Width, postitRect.Height);
                 g.FillRectangle(solBackcolor, postitRect);
+                g.DrawRectangle(borderPen, postitRect.X, postitRect.Y, postitRect.Width, postitRect.Height);
                 PointF lineFrom = new PointF(this.Balloon.X, this.Balloon.Y);
                 PointF lineTo = new PointF(postitRect.X + postitRect.Width / 2, postitRect.Bottom);
                 if (this.Balloon.HeightType == HeightType.Bottom)

@@ -91,5 +91,17 @@ namespace Hippo
             }
             return rtn;
         }
+
+        /// <summary>
+        /// Releases the pens and brushes a graph made for the item before, just ahead of making
+        /// the next item's; null entries are passed over.
+        /// </summary>
+        internal static void Release(params IDisposable[] items)
+        {
+            foreach (IDisposable item in items)
+            {
+                if (item != null) item.Dispose();
+            }
+        }
     }
 }

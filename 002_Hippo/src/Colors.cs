@@ -44,6 +44,8 @@ namespace Hippo
         private void Init(Color MainColor, int Transparency, int ColorIndex)
         {
             this.GraphColorItems = new GraphColorItem();
+            // An empty main colour is picked once, so that the shadow and outline are its shades.
+            if (MainColor == Color.Empty) MainColor = ColorSystem.GetGraphColor(GraphColorType.Default, MainColor, 255, ColorIndex);
             this.GraphColorItems.MainColor = ColorSystem.GetGraphColor(GraphColorType.Default, MainColor, Transparency, ColorIndex);
             this.GraphColorItems.ShadowColor = ColorSystem.GetGraphColor(GraphColorType.Shadow, MainColor, Transparency, ColorIndex);
             this.GraphColorItems.OutLineColor = ColorSystem.GetGraphColor(GraphColorType.OutLine, MainColor, Transparency, ColorIndex);

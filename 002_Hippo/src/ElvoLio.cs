@@ -256,9 +256,9 @@ namespace Hippo
                     }
 
                     this.LegendBox.Header.Width = aRowWidth;
-                    // How many legend groups fit side by side. If the legend is narrower than one
-                    // row, this becomes 0, and the modulo below would then throw.
-                    int numberOfRow = (int)(this.LegendBox.Width / aRowWidth);//한 줄에 들어갈 수 있는 수
+                    // How many legend groups fit side by side; at least one, even when the legend is
+                    // narrower than one row.
+                    int numberOfRow = Math.Max(1, (int)(this.LegendBox.Width / aRowWidth));//한 줄에 들어갈 수 있는 수
 
                     //시리즈 할인자 카운트->시리즈 카운트 만큼 할당
                     int[] seriesListMaxArray= new int[this.SeriesListDictionary.Count];
@@ -280,9 +280,9 @@ namespace Hippo
                         // lists list one row per item of each visible series.
                         if (s_list.CoorcinateType == CoordinateType.Coordinate || s_list.ChartType == ChartType.Radar||s_list.ChartType == ChartType.Gauge)
                         {
-                            // The row count starts at the series count, and each visible series
-                            // adds one more, so a list with 3 visible series counts 6.
-                            seriesListMaxArray[i] = s_list.SeriesCollection.Count;
+                            // The row count starts at one, and each visible series adds one more,
+                            // so a list with 3 visible series counts 4.
+                            seriesListMaxArray[i] = 1;
 
                             foreach (Series s in s_list.SeriesCollection)
                             {

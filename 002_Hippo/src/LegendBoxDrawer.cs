@@ -435,6 +435,7 @@ namespace Hippo
             format.Trimming = StringTrimming.EllipsisCharacter;
 
             //创造图例画笔
+            ChartUtility.Release(this.linePen, this.sol, this.ForSol, this.WhiteSol, this.p, this.pp, this.ppp);
             this.linePen = new Pen(row.Item.Line.LineColor);
             this.linePen.DashCap = row.Item.Line.DashCap;
             this.linePen.DashStyle = row.Item.Line.DashStyle;
@@ -1252,6 +1253,7 @@ namespace Hippo
                         else
                             g.DrawImage(tempImge, new PointF(PointREc.X + PointREc.Width / 2 - tempImge.Width / 2,
                                                          PointREc.Y + PointREc.Height / 2 - tempImge.Height / 2));
+                        tempImge.Dispose();
                     }
                     break;
                 

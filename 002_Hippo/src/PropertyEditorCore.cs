@@ -38,6 +38,7 @@ namespace Hippo
                     {
                         context.OnComponentChanged();
                     }
+                    efom.Dispose();
                 }
             }
             return value;

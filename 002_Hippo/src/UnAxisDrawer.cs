@@ -126,6 +126,7 @@ namespace Hippo
             }
             r = new RectangleF(new PointF(xx, yy), new SizeF(this.GraphZone.Width / 2, this.GraphZone.Height / 2));
             chartgraphic.DrawString(this.Descriptions.Label.Text, this.Descriptions.Label.Font, this.SolDescriptionColor, r, sf);
+            sf.Dispose();
         }
 
         /// <summary>

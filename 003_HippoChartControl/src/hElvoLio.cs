@@ -736,6 +736,7 @@ namespace Hippo.ChartControl
         private float _left;
         private float _top;
         private Bitmap _ChartImage;
+        private ToolTip _ToolTip;
         private Graphics _ChartGraphic;
         private RectangleF _ChartRectangle;
         private Layout _Layout;
@@ -1374,14 +1375,15 @@ namespace Hippo.ChartControl
         #region "툴팁구현"
 
         /// <summary>
-        /// Clears pictureBox1's child controls first, which removes labels from the previous draw
-        /// and any other control placed in the picture box. One transparent label per item carries
-        /// its tooltip.
+        /// Disposes pictureBox1's child controls and the tooltip first, which releases the labels
+        /// from the previous draw and any other control placed in the picture box. One transparent
+        /// label per item carries its tooltip.
         /// </summary>
         private void SetTooltips()
         {
-            ToolTip ToolTip = new ToolTip();
-            pictureBox1.Controls.Clear();
+            if (_ToolTip != null) _ToolTip.Dispose();
+            ToolTip ToolTip = _ToolTip = new ToolTip();
+            while (pictureBox1.Controls.Count > 0) pictureBox1.Controls[0].Dispose();
             foreach (SeriesList seriesList in SeriesListDictionary)
             {
                 foreach (Series series in seriesList.SeriesCollection)

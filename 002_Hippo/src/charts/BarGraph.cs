@@ -120,6 +120,7 @@ namespace Hippo.charts
 						eWidth = GetVarWidth(BarCount, ValObject);
 						ValObject.Column.Width = eWidth;
 
+						ChartUtility.Release(tempOutLinePen, tempShadowPen, tempSol, tempShadowSol);
 						tempOutLinePen = new Pen(Colors.GraphColorItems.OutLineColor);
 						tempShadowPen = new Pen(Colors.GraphColorItems.ShadowColor);
 						tempShadowPen.DashCap = tempseries.Line.DashCap;
@@ -276,6 +277,7 @@ namespace Hippo.charts
 								{
 									LinearGradientBrush tempLgrBrush = new LinearGradientBrush(rect[count], Colors.GraphColorItems.MainColor, Colors.GraphColorItems.ShadowColor, 90);
 									g.FillRectangle(tempLgrBrush, rect[count]);
+									tempLgrBrush.Dispose();
 								}
 								catch{;}
 							}
@@ -326,6 +328,7 @@ namespace Hippo.charts
 								{
 									LinearGradientBrush tempLgrBrush = new LinearGradientBrush(rect[count], Colors.GraphColorItems.MainColor, Colors.GraphColorItems.ShadowColor, 90);
 									g.FillRectangle(tempLgrBrush, rect[count]);
+									tempLgrBrush.Dispose();
 								}
 								catch{;}
 							}

@@ -83,6 +83,7 @@ namespace Hippo.charts
 					{
 						sdexSub.Label.ForeColor = Colors.GraphColorItems.OutLineColor ;
 					}
+					ChartUtility.Release(tempPen, tempOutLinePen, tempShadowPen, tempSol, tempShadowSol);
 					tempPen = new Pen(Colors.GraphColorItems.MainColor);
 					tempPen.DashCap = tempseries.Line.DashCap;
 					tempPen.DashStyle = tempseries.Line.DashStyle;
@@ -187,6 +188,7 @@ namespace Hippo.charts
 						// from white.
 						if(tempseries.Column.DesignType == AreaDesignType.Dark)
 						{
+							lgb.Dispose();
 							lgb = new LinearGradientBrush(new PointF(oneBottomLinePoint.X,(oneLine.Y+oneBottomLinePoint.Y)/2 ),new PointF(finalLineB.X,(finalLine.Y+finalLineB.Y)/2),Colors.GraphColorItems.MainColor,Colors.GraphColorItems.ShadowColor);//定义渐变画刷
 						}
 						lgb.Blend = grayScaleBlend;
@@ -225,6 +227,7 @@ namespace Hippo.charts
 						{
 							g.FillRectangle(lgb,oneBottomLinePoint.X,oneBottomLinePoint.Y,newRec1.Width,drawValue-1);
 						}
+						lgb.Dispose();
 						
 						if(drawValue!=0)
 						{
@@ -265,12 +268,14 @@ namespace Hippo.charts
 						LinearGradientBrush lgb = new LinearGradientBrush(new PointF(newRec1.Left,newRec1.Top+newRec1.Height/2F),new PointF(newRec1.Left+newRec1.Width,newRec1.Top+newRec1.Height/2F),Color.White,tempSol.Color);//定义渐变画刷
 						if(tempseries.Column.DesignType == AreaDesignType.Dark)
 						{
+							lgb.Dispose();
 							lgb = new LinearGradientBrush(new PointF(newRec1.Left,newRec1.Top+newRec1.Height/2F),new PointF(newRec1.Left+newRec1.Width,newRec1.Top+newRec1.Height/2F),tempSol.Color,tempShadowSol.Color);//定义渐变画刷
 						}
 						lgb.Blend = grayScaleBlend;
 
 						g.DrawRectangle(tempShadowPen,_PreRenderingXY[_itemscount-1].X,_PreRenderingXY[_itemscount-1].Y,_PreRenderingXY[_itemscount-1].Width,_PreRenderingXY[_itemscount-1].Height);
 						g.FillRectangle(lgb,_PreRenderingXY[_itemscount-1]);
+						lgb.Dispose();
 						// FigurePoint is the column end away from the zero line, which depends on
 						// axis side and value sign.
 						if(tempFactor.XAxis.Direction == AxisDirection.Bottom)

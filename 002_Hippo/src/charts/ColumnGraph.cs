@@ -125,6 +125,7 @@ namespace Hippo.charts
 
                         // Pens and brushes are rebuilt per item because each item may carry its
                         // own color.
+                        ChartUtility.Release(tempOutLinePen, tempShadowPen, tempSol, tempShadowSol);
                         this.tempOutLinePen = new Pen(this.Colors.GraphColorItems.OutLineColor);
                         this.tempShadowPen = new Pen(this.Colors.GraphColorItems.ShadowColor);
                         this.tempShadowPen.DashCap = tempseries.Line.DashCap;
@@ -313,6 +314,7 @@ namespace Hippo.charts
                                         // the shadow color at the bottom.
                                         LinearGradientBrush g_lgb = new LinearGradientBrush(squares[index], Colors.GraphColorItems.MainColor, Colors.GraphColorItems.ShadowColor, 90);
                                         g.FillRectangle(g_lgb, squares[index]);
+                                        g_lgb.Dispose();
                                     }
                                     catch
                                     {
@@ -366,6 +368,7 @@ namespace Hippo.charts
                                     {
                                         LinearGradientBrush g_lgb = new LinearGradientBrush(squares[index], Colors.GraphColorItems.MainColor, Colors.GraphColorItems.ShadowColor, 90);
                                         g.FillRectangle(g_lgb, squares[index]);
+                                        g_lgb.Dispose();
                                     }
                                     catch
                                     {

@@ -108,8 +108,9 @@ namespace Hippo.charts
                     {
                         item.Label.ForeColor = this.Colors.GraphColorItems.OutLineColor;
                     }
-                    // New pens and brushes are made per item, and each one replaces the field
-                    // without disposing the previous one; Dispose frees only the last set.
+                    // New pens and brushes are made per item, once the previous set is released;
+                    // Dispose frees the last set.
+                    ChartUtility.Release(tempOutLinePen, tempShadowPen, tempSol, tempShadowSol);
                     tempOutLinePen = new Pen(this.Colors.GraphColorItems.OutLineColor);
                     tempShadowPen = new Pen(this.Colors.GraphColorItems.ShadowColor);
                     tempShadowPen.DashCap = this.tempseries.Line.DashCap;

@@ -117,6 +117,7 @@ namespace Hippo.charts
 
                         item.Column.Width = validWidth;
 
+                        ChartUtility.Release(tempOutLinePen, tempShadowPen, tempSol, tempShadowSol);
                         tempOutLinePen           = new Pen(Colors.GraphColorItems.OutLineColor);
                         tempShadowPen            = new Pen(Colors.GraphColorItems.ShadowColor);
                         tempShadowPen.DashCap    = tempseries.Line.DashCap;

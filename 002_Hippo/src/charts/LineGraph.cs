@@ -416,8 +416,6 @@ namespace Hippo.charts
                         {
                             // A marker with no color follows the series outline and main colors.
                             PenPoint = new Pen(tempOutLinePen.Color);
-                            // A new brush is made per marker and the previous one is not disposed;
-                            // only the last is released in Dispose.
                             SolPoint = new SolidBrush(tempSol.Color);
                         }
                         else
@@ -469,6 +467,7 @@ namespace Hippo.charts
                                     // drawn at its own size, centered on the point.
                                     PointImage = new Bitmap(s.Points.PointImage);
                                     g.DrawImage(PointImage, new PointF(PointArea.X + PointArea.Width / 2 - PointImage.Width / 2, PointArea.Y + PointArea.Height / 2 - PointImage.Height / 2));
+                                    PointImage.Dispose();
                                 }
                                 break;
                             case PointType.None:
@@ -477,6 +476,7 @@ namespace Hippo.charts
                         }
 
                         PenPoint.Dispose();
+                        SolPoint.Dispose();
                         j++;
                     }
                 }

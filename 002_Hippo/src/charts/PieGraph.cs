@@ -93,6 +93,7 @@ namespace Hippo.charts
                         Color figtxtForeColor = tempseries.items[i].Label.ForeColor;
                         if (figtxtForeColor == Color.Empty)
                             figtxtForeColor = Colors.GraphColorItems.OutLineColor;
+                        ChartUtility.Release(tempOutLinePen, tempShadowPen, tempPen, tempSol, tempShadowSol);
                         tempOutLinePen = new Pen(Colors.GraphColorItems.OutLineColor);
                         tempShadowPen = new Pen(Colors.GraphColorItems.ShadowColor);
                         tempPen = new Pen(Colors.GraphColorItems.MainColor);
@@ -145,6 +146,7 @@ namespace Hippo.charts
                     Color figtxtForeColor = tempseries.items[i].Label.ForeColor;
                     if (figtxtForeColor == Color.Empty)
                         figtxtForeColor = Colors.GraphColorItems.OutLineColor;
+                    ChartUtility.Release(tempOutLinePen, tempSol, tempShadowSol);
                     tempOutLinePen = new Pen(Colors.GraphColorItems.OutLineColor);
                     tempSol = new SolidBrush(Colors.GraphColorItems.MainColor);
                     tempShadowSol = new SolidBrush(Colors.GraphColorItems.ShadowColor);

@@ -158,6 +158,7 @@ namespace Hippo.charts
                             textForeColor = Colors.GraphColorItems.OutLineColor;
                         }
 
+                        ChartUtility.Release(tempOutLinePen, tempShadowPen, tempSol, tempShadowSol);
                         tempOutLinePen = new Pen(Colors.GraphColorItems.OutLineColor);
                         tempShadowPen = new Pen(Colors.GraphColorItems.ShadowColor);
 
@@ -302,13 +303,14 @@ namespace Hippo.charts
 
                             colorItemIndex = CurIdx / 2;
                             Colors = new GraphColor(tempseries.items[colorItemIndex].ItemColor, tempseries.Transparency, colorItemIndex);
+                            ChartUtility.Release(tempOutLinePen, tempSol);
                             tempOutLinePen = new Pen(Colors.GraphColorItems.OutLineColor);
                             tempSol = new SolidBrush(Colors.GraphColorItems.MainColor);
 
 
 
                             // Draw the white boundary.
-                            g.DrawPolygon(new Pen(Color.White, 4f), newpoint);
+                            using (Pen whitePen = new Pen(Color.White, 4f)) g.DrawPolygon(whitePen, newpoint);
 
                             //---------奇偶情况不同
                             // ----------Situations will amend with the odid and the eve
@@ -823,6 +825,9 @@ namespace Hippo.charts
         {
             if (tempOutLinePen != null)
                 tempOutLinePen.Dispose();
+
+            if (tempShadowPen != null)
+                tempShadowPen.Dispose();
 
             if (tempPen != null)
                 tempPen.Dispose();

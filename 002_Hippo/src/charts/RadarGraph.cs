@@ -156,6 +156,7 @@ namespace Hippo.charts
 				pp.SetValue(new PointF(pointarea.X + pointarea.Width / 2,pointarea.Y + pointarea.Height / 2),xcount);
                 if (float.Parse(YValue) <= tempFactor.Axis.MaxUnitValue)
                 {
+                    ChartUtility.Release(PenPoint, SolPoint);
                     // A marker without its own colour takes the series outline and main colours.
                     if (item.Points.Color == Color.Empty)
                     {
@@ -221,6 +222,7 @@ namespace Hippo.charts
                             {
                                 PointImage = new Bitmap(item.Points.PointImage);
                                 g.DrawImage(PointImage, new PointF(pointarea.X + pointarea.Width / 2 - PointImage.Width / 2, pointarea.Y + pointarea.Height / 2 - PointImage.Height / 2));
+                                PointImage.Dispose();
                             }
                             break;
 
@@ -309,8 +311,14 @@ namespace Hippo.charts
                     // One shaded wedge per item. Alpha rises by StarChartInnerCircleAlpha /
                     // itemCount per wedge up to 90 degrees, falls after that, and is clamped to
                     // between 0 and StarChartInnerCircleAlpha.
+                    xcount = 0;
                     for (int j = -90; j < 270; j += OneItemAngle)
                     {
+                        // Stops at the item count when 360 does not divide evenly.
+                        if (xcount == tempseries.items.Count)
+                        {
+                            break;
+                        }
                         if (j > 90)
                         {
                             flag = -1;

@@ -311,6 +311,7 @@ namespace Hippo.charts
                                     // Points.Width.
                                     PointImage = new Bitmap(item.Points.PointImage);
                                     g.DrawImage(PointImage,new PointF(rf.X+rf.Width/2 - PointImage.Width /2,rf.Y+rf.Height/2 - PointImage.Height /2));
+                                    PointImage.Dispose();
 						                                    
                                 }
 
@@ -323,6 +324,7 @@ namespace Hippo.charts
                         }
 
                         PenPoint.Dispose();
+                        SolPoint.Dispose();
 
                         i = i + 1;
                     }
@@ -365,8 +367,8 @@ namespace Hippo.charts
         /// </summary>
         public override void Dispose()
         {
-            // Each field holds only the object created last, so markers and pens replaced earlier
-            // during drawing are not released here.
+            // Each field holds only the object created last; those replaced earlier were released
+            // as they were replaced.
             if(tempOutLinePen != null)
             {
                 tempOutLinePen.Dispose();

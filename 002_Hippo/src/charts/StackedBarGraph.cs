@@ -154,6 +154,7 @@ namespace Hippo.charts
                         lheight = GetVarWidth(item);
                         item.Column.Width = lheight;
 
+                        ChartUtility.Release(tempOutLinePen, tempShadowPen, tempSol, tempShadowSol);
                         tempOutLinePen = new Pen(Colors.GraphColorItems.OutLineColor);
                         tempShadowPen = new Pen(Colors.GraphColorItems.ShadowColor);
 
@@ -365,6 +366,7 @@ namespace Hippo.charts
                                             // catch swallows this so the outline is still drawn.
                                             LinearGradientBrush br = new LinearGradientBrush(recs[count], Colors.GraphColorItems.MainColor, Colors.GraphColorItems.ShadowColor, 90);
                                             this.g.FillRectangle(br, recs[count]);
+                                            br.Dispose();
                                         }
                                         catch { }
                                     }
@@ -400,6 +402,7 @@ namespace Hippo.charts
                                         {
                                             LinearGradientBrush br = new LinearGradientBrush(recs[count], Colors.GraphColorItems.MainColor, Colors.GraphColorItems.ShadowColor, 90);
                                             this.g.FillRectangle(br, recs[count]);
+                                            br.Dispose();
                                         }
                                         catch { }
                                     }

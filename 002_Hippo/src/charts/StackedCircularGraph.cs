@@ -94,6 +94,7 @@ namespace Hippo.charts
 						{
 							item.Label.ForeColor = Colors.GraphColorItems.OutLineColor;
 						}
+						ChartUtility.Release(tempPen, tempOutLinePen, tempShadowPen, tempSol, tempShadowSol);
 						tempPen = new Pen(Colors.GraphColorItems.MainColor);
 						tempPen.DashCap = tempseries.Line.DashCap;
 						tempPen.DashStyle = tempseries.Line.DashStyle;			
@@ -209,7 +210,10 @@ namespace Hippo.charts
 							myBlend.Positions = relativePositions;
 							LinearGradientBrush bb = new LinearGradientBrush(new PointF(leftdown.X,(leftup.Y+leftdown.Y)/2),new PointF(rightdown.X,(rightup.Y+rightdown.Y)/2),Color.White,Colors.GraphColorItems.MainColor);
 							if(tempseries.Column.DesignType== AreaDesignType.Dark)
+							{
+								bb.Dispose();
 								bb = new LinearGradientBrush(new PointF(leftdown.X,(leftup.Y+leftdown.Y)/2),new PointF(rightdown.X,(rightup.Y+rightdown.Y)/2),Colors.GraphColorItems.MainColor,Colors.GraphColorItems.ShadowColor);
+							}
 							
 							bb.Blend = myBlend;
 
@@ -243,6 +247,7 @@ namespace Hippo.charts
 								g.FillRectangle(bb,leftdown.X,leftdown.Y, tempffValue.Width,height*a);
 							else
 								g.FillRectangle(bb,leftup.X,leftup.Y, tempffValue.Width,height*a);
+							bb.Dispose();
 
 							// The stack is accumulated after the body is drawn and before the top
 							// cap, which already uses the pre-update coordinates.
@@ -282,11 +287,15 @@ namespace Hippo.charts
 							myBlend.Positions = relativePositions;
 							LinearGradientBrush bb=new LinearGradientBrush(new PointF(tempffValue.Left,tempffValue.Top+tempffValue.Height/2),new PointF(tempffValue.Left+tempffValue.Width,tempffValue.Top+tempffValue.Height/2),Color.White,tempSol.Color);
 							if(tempseries.Column.DesignType== AreaDesignType.Dark)
+							{
+								bb.Dispose();
 								bb=new LinearGradientBrush(new PointF(tempffValue.Left,tempffValue.Top+tempffValue.Height/2),new PointF(tempffValue.Left+tempffValue.Width,tempffValue.Top+tempffValue.Height/2),tempSol.Color,tempShadowSol.Color);
+							}
 							bb.Blend = myBlend;
 							
 							g.DrawRectangle(tempShadowPen,fStackarr[xunittemp - 1].X,fStackarr[xunittemp - 1].Y,fStackarr[xunittemp - 1].Width,fStackarr[xunittemp - 1].Height);
 							g.FillRectangle(bb,fStackarr[xunittemp - 1]);
+							bb.Dispose();
 
 							// The figure point takes the visual top of the bar, which depends on
 							// the x axis direction.
@@ -376,10 +385,14 @@ namespace Hippo.charts
 		}
 		/// <summary>
 		/// Only the last set of pens and brushes is disposed here; the ones created for earlier
-		/// items in DrawGraph are replaced without disposal.
+		/// items in DrawGraph are released as they are replaced.
 		/// </summary>
 		public override void Dispose()
 		{
+			if (tempPen != null)
+			{
+				tempPen.Dispose();
+			}
 			if (tempOutLinePen != null)
 			{
 				tempOutLinePen.Dispose();

@@ -163,6 +163,7 @@ namespace Hippo.charts
                         Width = GetVarWidth(item, tempseries);
                         item.Column.Width = Width;
 
+                        ChartUtility.Release(tempOutLinePen, tempShadowPen, tempSol, tempShadowSol);
                         tempOutLinePen = new Pen(Colors.GraphColorItems.OutLineColor);
                         tempShadowPen = new Pen(Colors.GraphColorItems.ShadowColor);
                         tempShadowPen.DashCap = tempseries.Line.DashCap;
@@ -326,6 +327,7 @@ namespace Hippo.charts
                                         // skips the fill.
                                         LinearGradientBrush _Brush = new LinearGradientBrush(BarRects[(count)], Colors.GraphColorItems.MainColor, Colors.GraphColorItems.ShadowColor, 90);
                                         this.g.FillRectangle(_Brush, BarRects[count]);
+                                        _Brush.Dispose();
                                     }
                                     catch
                                     {
@@ -357,6 +359,7 @@ namespace Hippo.charts
                                     {
                                         LinearGradientBrush _Brush = new LinearGradientBrush(BarRects[(count)], Colors.GraphColorItems.MainColor, Colors.GraphColorItems.ShadowColor, 90);
                                         this.g.FillRectangle(_Brush, BarRects[count]);
+                                        _Brush.Dispose();
                                     }
                                     catch
                                     {

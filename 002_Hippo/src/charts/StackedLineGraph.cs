@@ -317,6 +317,7 @@ namespace Hippo.charts
                             LinearGradientBrush second = new LinearGradientBrush(Point[0], Point[Point.Length - 1], 
                                 Colors.GraphColorItems.MainColor,Colors.GraphColorItems.ShadowColor);
                             g.FillPolygon(second, AreaPoint,FillMode.Alternate);
+                            second.Dispose();
                         }	
                         else if(z1==z-1)
                         {
@@ -357,8 +358,9 @@ namespace Hippo.charts
                         RectangleF r = new RectangleF(Point[j].X -  ser.Points.Width/2, Point[j].Y - ser.Points.Width/2, ser.Points.Width, ser.Points.Width);
                         
                         // A marker without its own colour takes the series outline and fill
-                        // colours. A new pen and brush are made for every item, and only the last
-                        // pair is disposed.
+                        // colours. A new pen and brush are made for every item, once the item
+                        // before has released its pair.
+                        ChartUtility.Release(PenPoint, SolPoint);
                         if(ser.Points.Color == Color.Empty) 
                         {
                             PenPoint = new Pen(tempOutLinePen.Color);
@@ -416,6 +418,7 @@ namespace Hippo.charts
                                     // width is.
                                     PointImage = new Bitmap(ser.Points.PointImage);
                                     g.DrawImage(PointImage, new PointF(r.X + r.Width/2 - PointImage.Width/2, r.Y + r.Height/2 - PointImage.Height/2));
+                                    PointImage.Dispose();
                                 }
                                 break;
 							

@@ -216,6 +216,7 @@ namespace Hippo.charts
                         RectangleF rect = new RectangleF(pPoints[index].X - item.Points.Width / 2f, pPoints[index].Y - item.Points.Width / 2f, item.Points.Width, item.Points.Width);
                         // Without a marker color, filled shapes use the outline color for the edge
                         // and the series color for the fill.
+                        ChartUtility.Release(PenPoint, SolPoint);
                         if (item.Points.Color == Color.Empty)
                         {
                             PenPoint = new Pen(this.tempOutLinePen.Color);
@@ -271,6 +272,7 @@ namespace Hippo.charts
                                 {
                                     PointImage = new Bitmap(item.Points.PointImage);
                                     g.DrawImage(PointImage, new PointF((rect.X + rect.Width / 2f) - PointImage.Width / 2, (rect.Y + rect.Height / 2f) - PointImage.Height / 2));
+                                    PointImage.Dispose();
                                 }
                                 break;
                             default:

@@ -95,8 +95,9 @@ namespace Hippo.specialcharts
                         }
                         VarWidth = GetVarWidth(upCount, item);
                         item.Column.Width = VarWidth;
-                        // These pens and brushes are fields, replaced for every item and pass;
-                        // only the last set is released by Dispose.
+                        // These pens and brushes are fields, replaced for every item and pass; the
+                        // set before is released first and the last one by Dispose.
+                        ChartUtility.Release(tempOutLinePen, tempShadowPen, tempSol, tempShadowSol);
                         tempOutLinePen = new Pen(Colors.GraphColorItems.OutLineColor);
                         tempShadowPen = new Pen(Colors.GraphColorItems.ShadowColor);
                         tempShadowPen.DashCap = tempseries.Line.DashCap;
@@ -213,6 +214,7 @@ namespace Hippo.specialcharts
                                         // are swallowed, so that bar gets no fill.
                                         LinearGradientBrush newLGB = new LinearGradientBrush(rectangles[i], Colors.GraphColorItems.MainColor, Colors.GraphColorItems.ShadowColor, 90);
                                         g.FillRectangle(newLGB, rectangles[i]);
+                                        newLGB.Dispose();
                                     }
                                     catch { }
                                 }
@@ -241,8 +243,8 @@ namespace Hippo.specialcharts
                                     // Joins matching corners of the front and back faces to show
                                     // the depth edges, drawn before the back face is filled.
                                     g.DrawLine(tempOutLinePen, fronts[i], buns[i]);
-                                    g.DrawLine(tempOutLinePen, topUps[i], topbras[i]);
-                                    g.DrawLine(tempOutLinePen, rights[i], rightbras[i]);
+                                    g.DrawLine(tempOutLinePen, rights[i], topUps[i]);
+                                    g.DrawLine(tempOutLinePen, rightbras[i], topbras[i]);
                                 }
                                 if (item.Column.DesignType == AreaDesignType.Default)
                                     g.FillRectangle(tempSol, rectangles[i]);
@@ -252,6 +254,7 @@ namespace Hippo.specialcharts
                                     {
                                         LinearGradientBrush newLGB = new LinearGradientBrush(rectangles[i], Colors.GraphColorItems.MainColor, Colors.GraphColorItems.ShadowColor, 90);
                                         g.FillRectangle(newLGB, rectangles[i]);
+                                        newLGB.Dispose();
                                     }
                                     catch { }
                                 }

@@ -351,6 +351,7 @@ namespace Hippo.specialcharts
 							);
 						if(tempseries.Column.DesignType == AreaDesignType.Dark)
 						{
+							GAUGE_01.Dispose();
 							GAUGE_01 = new LinearGradientBrush
 								(
 								new PointF(tempDrawingRectangle.Left, tempDrawingRectangle.Top+ tempDrawingRectangle.Height/2),
@@ -367,6 +368,7 @@ namespace Hippo.specialcharts
 							tempDrawingRectangle.Height
 							);
 						g.FillRectangle( GAUGE_01, tempDrawingRectangle );
+						GAUGE_01.Dispose();
 					}
 					else if(tempseries.Gauge.ShapeType == ShapeType.Thermometer)
 					{
@@ -434,6 +436,8 @@ namespace Hippo.specialcharts
 						}
 						g.FillEllipse( tempSol3, TempCircleRect );
 						g.FillEllipse( PGB_TEST, TempCircleRect );
+						PGB_TEST.Dispose();
+						PATH_TEST.Dispose();
 
 						// 温度計の中身の棒
 						g.SetClip(FlameRectangle);
@@ -750,6 +754,7 @@ namespace Hippo.specialcharts
 			AxisLinePen.Dispose();
 			// グリッドラインの色
 			GridPen.Dispose();
+			FigBrush.Dispose();
 		}
 
 		private PointF[] GetBackRoundLineArray( float Left, float Top, float Width, float Height, int CurvedSPan)
