@@ -363,8 +363,8 @@ namespace Hippo
             float[] stackeditem = new float[itemdotlength];
             int acIndex = 0;
 
-            // 축의 기본속성중 시리즈 타입에 맞추어 축의 상한/하한값 산출; the X axis always
-            // takes its own data's extremes, as stacking sums Y values only.
+            // 축의 기본속성중 시리즈 타입에 맞추어 축의 상한/하한값 산출
+            // The X axis always takes its own data's extremes, as stacking sums Y values only.
             if (sl.StackType == StackType.None || axis == sl.AxisFactor.XAxis)
             {
                 max = axis.AnalysisItems[AnalysisCategory.Max].Value;
