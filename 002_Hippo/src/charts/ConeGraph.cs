@@ -228,6 +228,7 @@ namespace Hippo.charts
                         LinearGradientBrush grd = new LinearGradientBrush(new PointF(tp1.X, (tp1.Y + tp3.Y) / 2f), new PointF(tp1.X + shapedrec.Width, (tp1.Y + tp3.Y) / 2f), Color.White, tempSol.Color);
                         if (this.tempseries.Column.DesignType == AreaDesignType.Dark)
                         {
+                            grd.Dispose();
                             grd = new LinearGradientBrush(new PointF(tp1.X, (tp1.Y + tp3.Y) / 2f), new PointF(tp1.X + shapedrec.Width, (tp1.Y + tp3.Y) / 2f), tempSol.Color, tempShadowSol.Color);
                         }
                         grd.Blend = blend;
@@ -238,6 +239,7 @@ namespace Hippo.charts
                             g.DrawLine(tempOutLinePen, new PointF(tp1.X, tp1.Y), tp3);
                             g.DrawLine(tempOutLinePen, new PointF(tp2.X, tp2.Y), tp3);
                         }
+                        grd.Dispose();
                     }
                     else
                     {
@@ -266,6 +268,7 @@ namespace Hippo.charts
                         // height, so negative values point down.
                         PointF Tri1 = new PointF(x, tempFactor.Zero.Y), Tri2 = new PointF(x + shapedrec.Width, tempFactor.Zero.Y), Tri3 = new PointF(x + shapedrec.Width / 2, tempFactor.Zero.Y - height);
 
+                        ChartUtility.Release(grdi);
                         if (this.tempseries.Column.DesignType == AreaDesignType.Default)
                         {
                             grdi = new LinearGradientBrush(new PointF(shapedrec.Left, shapedrec.Top + shapedrec.Height / 2), new PointF(shapedrec.Left + shapedrec.Width, shapedrec.Top + shapedrec.Height / 2), tempSol.Color, Color.FromArgb(80, tempSol.Color));
