@@ -93,8 +93,8 @@ namespace Hippo
         }
 
         /// <summary>
-        /// Releases the pens and brushes a graph made for the item before, just ahead of making
-        /// the next item's; null entries are passed over.
+        /// Releases the pens and brushes a drawer made for the item or legend row before, just
+        /// ahead of making the next one's; null entries are passed over.
         /// </summary>
         internal static void Release(params IDisposable[] items)
         {

@@ -367,8 +367,8 @@ namespace Hippo.charts
         /// </summary>
         public override void Dispose()
         {
-            // Each field holds only the object created last; those replaced earlier were released
-            // as they were replaced.
+            // The series' pens and brushes are made once a draw; each marker's pen and brush are
+            // released as soon as the marker is drawn.
             if(tempOutLinePen != null)
             {
                 tempOutLinePen.Dispose();
