@@ -234,7 +234,7 @@ namespace Hippo
             TimeSpan span = returnFactor.YAxis.MaxUnitDateTimeValue - returnFactor.YAxis.MinUnitDateTimeValue;
             // Uses span.Days, so any partial day is dropped before dividing by the interval in
             // days.
-            returnFactor.YAxis.itemCount = (int)Math.Round((double)span.Days / returnFactor.YAxis.Interval, 0);
+            returnFactor.YAxis.itemCount = (int)Math.Round(span.Days / returnFactor.YAxis.Interval, 0);
 
 
             SetAxises(serieslist);

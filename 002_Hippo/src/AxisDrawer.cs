@@ -690,16 +690,16 @@ namespace Hippo
                     }
 
                     //interval계산시 offset포함시켜 계산하기 위해 +20을 해준다.
-                    float CASFp = (float)Math.Round(((MaxTickLabelWidth + 20) / (float)factor.XAxis.UnitPixel), 0);
+                    float labelInterval = (float)Math.Round(((MaxTickLabelWidth + 20) / (float)factor.XAxis.UnitPixel), 0);
 
                     //interval이 설정되지 않을경우
                     if (this.factor.XAxis.Interval < 1)
                     {
-                        if (CASFp < 1)
+                        if (labelInterval < 1)
                         {
-                            CASFp = 1;
+                            labelInterval = 1;
                         }
-                        this.factor.XAxis.Interval = CASFp;
+                        this.factor.XAxis.Interval = labelInterval;
                     }
                 }
             }//end if coodirection vertical
@@ -715,16 +715,16 @@ namespace Hippo
                 }
 
                 //interval계산시 offset포함시켜 계산하기 위해 +20을 해준다.
-                float CASFp = (float)Math.Round(((MaxTickLabelWidth + 20) / (float)factor.XAxis.UnitPixel), 0);
+                float labelInterval = (float)Math.Round(((MaxTickLabelWidth + 20) / (float)factor.XAxis.UnitPixel), 0);
 
                 //interval이 설정되지 않을경우
                 if (this.factor.XAxis.Interval < 1)
                 {
-                    if (CASFp < 1)
+                    if (labelInterval < 1)
                     {
-                        CASFp = 1;
+                        labelInterval = 1;
                     }
-                    this.factor.XAxis.Interval = CASFp;
+                    this.factor.XAxis.Interval = labelInterval;
                 }
             }
             //gridline interval
@@ -1088,15 +1088,15 @@ namespace Hippo
                     finally { XX1LineTick.Dispose(); }
 
 
-                    SolidBrush Xgd1Deco = new SolidBrush(axisTick2.Label.ForeColor);
+                    SolidBrush xLabelBrush = new SolidBrush(axisTick2.Label.ForeColor);
                     try
                     {
                         if (this.factor.XAxis.IsVisibleFigures)
                         {
-                            chartgraphic.DrawString(axisTick2.Label.Text, axisTick2.Label.Font, Xgd1Deco, recLabel, xa.LabelFormat);
+                            chartgraphic.DrawString(axisTick2.Label.Text, axisTick2.Label.Font, xLabelBrush, recLabel, xa.LabelFormat);
                         }
                     }
-                    finally { Xgd1Deco.Dispose(); }
+                    finally { xLabelBrush.Dispose(); }
 
 
                 }
@@ -1286,12 +1286,12 @@ namespace Hippo
                     LabelLayout = new RectangleF(Axisline.Left, matchHeight, Axisline.Width, gg2);
                     if (string.IsNullOrEmpty(this.factor.YAxis.AxisUnitText) == false)
                     {
-                        SolidBrush Ygd1Deco_ = new SolidBrush(this.factor.YAxis.ForeColor);
+                        SolidBrush unitTextBrush = new SolidBrush(this.factor.YAxis.ForeColor);
                         try
                         {
-                            chartgraphic.DrawString(this.factor.YAxis.AxisUnitText, axisUnittextFont, Ygd1Deco_, LabelLayout, ya.LabelFormat);
+                            chartgraphic.DrawString(this.factor.YAxis.AxisUnitText, axisUnittextFont, unitTextBrush, LabelLayout, ya.LabelFormat);
                         }
-                        finally { Ygd1Deco_.Dispose(); }
+                        finally { unitTextBrush.Dispose(); }
                     }
                 }
                 else  //아니면 라벨 출력;
@@ -1499,12 +1499,12 @@ namespace Hippo
                     {
                         if (datatype == AxisDataType.DateTime)
                         {
-                            string dfff = ChartUtility.CheckDateTimeDataValidation(axisTick2.DateTimeValue.ToString());
+                            string tickDateText = ChartUtility.CheckDateTimeDataValidation(axisTick2.DateTimeValue.ToString());
                             // DateTime ticks are placed by whole days from MinUnitDateTimeValue.
                             // TimeSpan.Days drops the fractional day, so times within the same day
                             // share one position.
-                            TimeSpan addTimespan = DateTime.Parse(dfff) - factor.YAxis.MinUnitDateTimeValue;
-                            plusYVal = this.factor.FlagDirectionRight * ((float)addTimespan.Days * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval));
+                            TimeSpan addTimespan = DateTime.Parse(tickDateText) - factor.YAxis.MinUnitDateTimeValue;
+                            plusYVal = this.factor.FlagDirectionRight * (addTimespan.Days * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval));
                         }
                         else
                         {
@@ -1561,15 +1561,15 @@ namespace Hippo
                     }
                     finally { Y1LineTick.Dispose(); }
 
-                    SolidBrush Ygd1Deco = new SolidBrush(axisTick2.Label.ForeColor);
+                    SolidBrush yLabelBrush = new SolidBrush(axisTick2.Label.ForeColor);
                     try
                     {
                         if (this.factor.YAxis.IsVisibleFigures)
                         {
-                            chartgraphic.DrawString(axisTick2.Label.Text, axisTick2.Label.Font, Ygd1Deco, recLabel, ya.LabelFormat);
+                            chartgraphic.DrawString(axisTick2.Label.Text, axisTick2.Label.Font, yLabelBrush, recLabel, ya.LabelFormat);
                         }
                     }
-                    finally { Ygd1Deco.Dispose(); }
+                    finally { yLabelBrush.Dispose(); }
                 }
             }
             #endregion
@@ -1661,15 +1661,15 @@ namespace Hippo
                 DescriptionFormat.LineAlignment = StringAlignment.Far;
             }
 
-            float xlct = 0;
+            float depthShift = 0;
             // x축 방향이 오른쪽일 때
             if (this.factor.YAxis.Direction == AxisDirection.Right || this.factor.XAxis.Direction == AxisDirection.Right)
             {
-                xlct = this.AddedWidthFor3D;
+                depthShift = this.AddedWidthFor3D;
             }
 
             DescriptionArea = new RectangleF(
-                new PointF(descriptionX + xlct, descriptionY),
+                new PointF(descriptionX + depthShift, descriptionY),
                 new SizeF(
                     (float)(this.factor.CoordinateRectangle.Width / 2),
                     (float)(this.factor.CoordinateRectangle.Height / 2)));
@@ -1707,7 +1707,7 @@ namespace Hippo
                     {
                         if (this.factor.YAxis.Visible)
                         {
-                            if (l == 0 || (float)l == this.AddedWidthFor3D - 1)
+                            if (l == 0 || l == this.AddedWidthFor3D - 1)
                             {
                                 this.chartgraphic.DrawLine(new Pen(Color.FromArgb(255, this.PenGridLineColor.Color)), new PointF(this.factor.XMinus.X + this.AddedWidthFor3D - l, this.factor.Y.Y - this.AddedWidthFor3D + l), new PointF(this.factor.XMinus.X + this.AddedWidthFor3D - l, this.factor.YMinus.Y - this.AddedWidthFor3D + l));
                             }
@@ -1718,7 +1718,7 @@ namespace Hippo
                     {
                         if (this.factor.XAxis.Visible)
                         {
-                            if (l == 0 || (float)l == this.AddedWidthFor3D - 1)
+                            if (l == 0 || l == this.AddedWidthFor3D - 1)
                             {
                                 this.chartgraphic.DrawLine(new Pen(Color.FromArgb(255, this.PenGridLineColor.Color)), new PointF(this.factor.YMinus.X + this.AddedWidthFor3D - l, this.factor.X.Y - this.AddedWidthFor3D + l), new PointF(this.factor.YMinus.X + this.AddedWidthFor3D - l, this.factor.XMinus.Y - this.AddedWidthFor3D + l));
                             }
@@ -1730,7 +1730,7 @@ namespace Hippo
                     {
                         if (this.factor.XAxis.Visible)
                         {
-                            if (l % this.AddedWidthFor3D == 0 || (float)l == this.AddedWidthFor3D - 1)
+                            if (l % this.AddedWidthFor3D == 0 || l == this.AddedWidthFor3D - 1)
                             {
                                 this.chartgraphic.DrawLine(new Pen(Color.FromArgb(255, this.PenGridLineColor.Color)), new PointF(this.factor.XMinus.X + this.AddedWidthFor3D - l, this.factor.YMinus.Y - this.AddedWidthFor3D + l), new PointF(this.factor.XMinus.X + this.AddedWidthFor3D + this.factor.FlagDirectionRight * this.factor.CoordinateRectangle.Width - l, this.factor.YMinus.Y - this.AddedWidthFor3D + l));
                             }
@@ -1804,12 +1804,12 @@ namespace Hippo
                                 PointF[] p2 = new PointF[segments];
 
                                 float p1p2SegmWidth = Math.Abs(start1.X - end1.X) / (segments - 1);
-                                float evenZig = 0f;
+                                float zigOffsetY = 0f;
                                 for (int g = 0; g < segments; g++)
                                 {
-                                    if (g % 2 == 0) { evenZig = 2; } else { evenZig = -2; }
-                                    p1.SetValue(new PointF(start1.X + p1p2SegmWidth * g * this.factor.FlagDirectionRight, start1.Y + evenZig), g);
-                                    p2.SetValue(new PointF(start2.X + p1p2SegmWidth * g * this.factor.FlagDirectionRight, start2.Y + evenZig), g);
+                                    if (g % 2 == 0) { zigOffsetY = 2; } else { zigOffsetY = -2; }
+                                    p1.SetValue(new PointF(start1.X + p1p2SegmWidth * g * this.factor.FlagDirectionRight, start1.Y + zigOffsetY), g);
+                                    p2.SetValue(new PointF(start2.X + p1p2SegmWidth * g * this.factor.FlagDirectionRight, start2.Y + zigOffsetY), g);
                                 }
 
                                 if (this.factor.YAxis.Direction == AxisDirection.Right)
@@ -1835,12 +1835,12 @@ namespace Hippo
                                 PointF[] p2 = new PointF[segments];
 
                                 float p1p2SegmHeight = Math.Abs(start1.Y - end1.Y) / (segments - 1);
-                                float evenZigOO = 0f;
+                                float zigOffsetX = 0f;
                                 for (int g = 0; g < segments; g++)
                                 {
-                                    if (g % 2 == 0) { evenZigOO = 2; } else { evenZigOO = -2; }
-                                    p1.SetValue(new PointF(start1.X - evenZigOO, start1.Y - p1p2SegmHeight * g * this.factor.FlagDirectionTop), g);
-                                    p2.SetValue(new PointF(start2.X - evenZigOO, start2.Y - p1p2SegmHeight * g * this.factor.FlagDirectionTop), g);
+                                    if (g % 2 == 0) { zigOffsetX = 2; } else { zigOffsetX = -2; }
+                                    p1.SetValue(new PointF(start1.X - zigOffsetX, start1.Y - p1p2SegmHeight * g * this.factor.FlagDirectionTop), g);
+                                    p2.SetValue(new PointF(start2.X - zigOffsetX, start2.Y - p1p2SegmHeight * g * this.factor.FlagDirectionTop), g);
                                 }
 
                                 if (this.factor.YAxis.Direction == AxisDirection.Right)
@@ -2115,10 +2115,10 @@ namespace Hippo
                     if (errLabel1.MoveNext())
                     {
                         Label label = errLabel1.Current;
-                        float olt = this.chartgraphic.MeasureString(label.Text, label.Font).Width;
-                        if (totalWidth <= olt)
+                        float labelWidth = this.chartgraphic.MeasureString(label.Text, label.Font).Width;
+                        if (totalWidth <= labelWidth)
                         {
-                            totalWidth = olt;
+                            totalWidth = labelWidth;
                         }
                     }
                 }
@@ -2140,13 +2140,13 @@ namespace Hippo
         private float CalcYEmptyWidth2()
         {
             float yaxisTotalWidth = 0f;
-            float olltWidth;
+            float yLabelWidth;
             foreach (Label axisLabelItem in factor.XAxis.LabelItems)
             {
-                olltWidth = this.chartgraphic.MeasureString(axisLabelItem.Text, axisLabelItem.Font).Width;
-                if (olltWidth >= yaxisTotalWidth)
+                yLabelWidth = this.chartgraphic.MeasureString(axisLabelItem.Text, axisLabelItem.Font).Width;
+                if (yLabelWidth >= yaxisTotalWidth)
                 {
-                    yaxisTotalWidth = olltWidth;
+                    yaxisTotalWidth = yLabelWidth;
                 }
             }
 
@@ -2393,12 +2393,12 @@ namespace Hippo
                         this.PenAnalysis.StartCap = axisMarker.Line.StartCap;
                         this.PenAnalysis.Width = axisMarker.Line.LineWidth;
 
-                        string fggh = ChartUtility.CheckDataValidation(axisMarker.Value.ToString());
+                        string markerValue = ChartUtility.CheckDataValidation(axisMarker.Value.ToString());
                         // Pixel offset from the zero point is value × (UnitPixel / Interval).
                         // Example: UnitPixel 40 px per grid step, Interval 20, value 50 gives 50 ×
                         // 2 = 100 px. FlagDirectionTop flips the sign when the axis grows the
                         // other way.
-                        float YA_ddettt = (this.factor.FlagDirectionTop * (float.Parse(fggh) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
+                        float markerOffset = (this.factor.FlagDirectionTop * (float.Parse(markerValue) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
 
                         //스케일 처리
                         float temp = 0;
@@ -2433,13 +2433,13 @@ namespace Hippo
 
                                     if (axisMarker.Value >= axscalerange.RangeStart && axisMarker.Value <= axscalerange.RangeEnd)
                                     {
-                                        fggh = ChartUtility.CheckDataValidation(temp.ToString());
-                                        YA_ddettt = (this.factor.FlagDirectionTop * (float.Parse(fggh) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
+                                        markerValue = ChartUtility.CheckDataValidation(temp.ToString());
+                                        markerOffset = (this.factor.FlagDirectionTop * (float.Parse(markerValue) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
                                     }
                                     else if (axisMarker.Value > axscalerange.RangeEnd)
                                     {
-                                        fggh = ChartUtility.CheckDataValidation(Convert.ToString(temp + axisMarker.Value - axscalerange.RangeEnd));
-                                        YA_ddettt = (this.factor.FlagDirectionTop * (float.Parse(fggh) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
+                                        markerValue = ChartUtility.CheckDataValidation(Convert.ToString(temp + axisMarker.Value - axscalerange.RangeEnd));
+                                        markerOffset = (this.factor.FlagDirectionTop * (float.Parse(markerValue) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
                                     }
 
                                     scaleBreakIndex++;
@@ -2448,7 +2448,7 @@ namespace Hippo
                         }//end of Scale Break
 
 
-                        float yDirectionTop = this.factor.Zero.Y - YA_ddettt;
+                        float yDirectionTop = this.factor.Zero.Y - markerOffset;
 
                         PointF XYAreaDest = new PointF(this.factor.XMinus.X + this.AddedWidthFor3D, yDirectionTop - this.AddedWidthFor3D);   //3D변수 추가*개수
                         PointF YAreaDest = new PointF(this.factor.X.X + this.AddedWidthFor3D, yDirectionTop - this.AddedWidthFor3D);         //3D변수 추가*개수
@@ -2459,13 +2459,13 @@ namespace Hippo
                         {
                             if (datatype == AxisDataType.DateTime)
                             {
-                                fggh = ChartUtility.CheckDateTimeDataValidation(axisMarker.DateTimeValue.ToString());
-                                TimeSpan addTimespan = DateTime.Parse(fggh) - factor.YAxis.MinUnitDateTimeValue;
-                                YA_ddettt = this.factor.FlagDirectionRight * ((float)addTimespan.Days * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval));
+                                markerValue = ChartUtility.CheckDateTimeDataValidation(axisMarker.DateTimeValue.ToString());
+                                TimeSpan addTimespan = DateTime.Parse(markerValue) - factor.YAxis.MinUnitDateTimeValue;
+                                markerOffset = this.factor.FlagDirectionRight * (addTimespan.Days * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval));
                             }
                             else
                             {
-                                YA_ddettt = this.factor.FlagDirectionRight * (float.Parse(fggh) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval));
+                                markerOffset = this.factor.FlagDirectionRight * (float.Parse(markerValue) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval));
 
                                 //스케일 처리
                                 if (this.factor.IsScaleBreak)
@@ -2493,13 +2493,13 @@ namespace Hippo
 
                                             if (axisMarker.Value >= axscalerange.RangeStart && axisMarker.Value <= axscalerange.RangeEnd)
                                             {
-                                                fggh = ChartUtility.CheckDataValidation(temp_.ToString());
-                                                YA_ddettt = (this.factor.FlagDirectionRight * (float.Parse(fggh) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
+                                                markerValue = ChartUtility.CheckDataValidation(temp_.ToString());
+                                                markerOffset = (this.factor.FlagDirectionRight * (float.Parse(markerValue) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
                                             }
                                             else if (axisMarker.Value > axscalerange.RangeEnd)
                                             {
-                                                fggh = ChartUtility.CheckDataValidation(Convert.ToString(temp_ + axisMarker.Value - axscalerange.RangeEnd));
-                                                YA_ddettt = (this.factor.FlagDirectionRight * (float.Parse(fggh) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
+                                                markerValue = ChartUtility.CheckDataValidation(Convert.ToString(temp_ + axisMarker.Value - axscalerange.RangeEnd));
+                                                markerOffset = (this.factor.FlagDirectionRight * (float.Parse(markerValue) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
                                             }
 
                                             scaleBreakIndex_++;
@@ -2507,7 +2507,7 @@ namespace Hippo
                                     }
                                 }//end of Scale Break
                             }
-                            xPos = this.factor.Zero.X + YA_ddettt;
+                            xPos = this.factor.Zero.X + markerOffset;
 
                             XYAreaDest = new PointF(xPos + this.AddedWidthFor3D, this.factor.XMinus.Y - this.AddedWidthFor3D);   //3D변수 추가*개수
                             YAreaDest = new PointF(xPos + this.AddedWidthFor3D, this.factor.X.Y - this.AddedWidthFor3D);         //3D변수 추가*개수
@@ -2525,41 +2525,41 @@ namespace Hippo
                         this.SolAnalysis = new SolidBrush(axisMarker.Label.ForeColor);     //텍스트 색
                         float markerTextLength = this.chartgraphic.MeasureString(axisMarker.Label.Text, axisMarker.Label.Font).Height;
 
-                        float addst = 0f;
-                        float addst2 = 0f;
+                        float textStart = 0f;
+                        float textEnd = 0f;
                         if (this.factor.YAxis.Direction == AxisDirection.Right)
                         {
-                            addst = YAreaDest.X;
-                            addst2 = XYAreaDest.X;
+                            textStart = YAreaDest.X;
+                            textEnd = XYAreaDest.X;
                         }
                         else if (this.factor.YAxis.Direction == AxisDirection.Left)
                         {
-                            addst = XYAreaDest.X;
-                            addst2 = YAreaDest.X;
+                            textStart = XYAreaDest.X;
+                            textEnd = YAreaDest.X;
                         }
                         else if (this.factor.YAxis.Direction == AxisDirection.Bottom)
                         {
-                            addst = YAreaDest.Y;
-                            addst2 = XYAreaDest.Y;
+                            textStart = YAreaDest.Y;
+                            textEnd = XYAreaDest.Y;
                         }
                         else if (this.factor.YAxis.Direction == AxisDirection.Top)
                         {
-                            addst = XYAreaDest.Y;
-                            addst2 = YAreaDest.Y;
+                            textStart = XYAreaDest.Y;
+                            textEnd = YAreaDest.Y;
                         }
 
                         if (this.cooDirection == CoordinativeDirection.Horizontal)
                         {
-                            float addp = 0;
+                            float textShift = 0;
                             if (this.factor.XAxis.Direction == AxisDirection.Right)
                             {
-                                addp = markerTextLength;
+                                textShift = markerTextLength;
                             }
-                            IconRect = new RectangleF(xPos + this.AddedWidthFor3D - addp, addst, markerTextLength, addst2 - addst);
+                            IconRect = new RectangleF(xPos + this.AddedWidthFor3D - textShift, textStart, markerTextLength, textEnd - textStart);
                         }
                         else
                         {
-                            IconRect = new RectangleF(addst, (yDirectionTop - this.AddedWidthFor3D) - markerTextLength, addst2 - addst, markerTextLength);
+                            IconRect = new RectangleF(textStart, (yDirectionTop - this.AddedWidthFor3D) - markerTextLength, textEnd - textStart, markerTextLength);
                         }
 
                         this.chartgraphic.DrawString(axisMarker.Label.Text, axisMarker.Label.Font, this.SolAnalysis, IconRect, axisMarker.TextFormat);
@@ -2601,10 +2601,10 @@ namespace Hippo
                         this.PenAnalysis.StartCap = axisMarker.Line.StartCap;
                         this.PenAnalysis.Width = axisMarker.Line.LineWidth;
 
-                        string fggh = ChartUtility.CheckDataValidation(axisMarker.Value.ToString());
-                        float YA_ddettt = this.factor.FlagDirectionRight * (float.Parse(fggh) * (float)(this.factor.XAxis.UnitPixel / this.factor.XAxis.Interval));
+                        string markerValue = ChartUtility.CheckDataValidation(axisMarker.Value.ToString());
+                        float markerOffset = this.factor.FlagDirectionRight * (float.Parse(markerValue) * (float)(this.factor.XAxis.UnitPixel / this.factor.XAxis.Interval));
 
-                        float xPos = this.factor.Zero.X + YA_ddettt;
+                        float xPos = this.factor.Zero.X + markerOffset;
 
                         PointF XYAreaDest = new PointF(xPos, this.factor.YMinus.Y + this.AddedWidthFor3D);   //3D변수 추가*개수
                         PointF YAreaDest = new PointF(xPos, this.factor.Y.Y + this.AddedWidthFor3D);         //3D변수 추가*개수
@@ -2619,17 +2619,17 @@ namespace Hippo
                         this.SolAnalysis = new SolidBrush(axisMarker.Label.ForeColor);     //텍스트 색
                         float markerTextLength = this.chartgraphic.MeasureString(axisMarker.Label.Text, axisMarker.Label.Font).Height;
 
-                        float addst = 0f;
-                        float addst2 = 0f;
-                        addst = YAreaDest.Y;
-                        addst2 = XYAreaDest.Y;
+                        float textStart = 0f;
+                        float textEnd = 0f;
+                        textStart = YAreaDest.Y;
+                        textEnd = XYAreaDest.Y;
                         if (this.factor.XAxis.Direction == AxisDirection.Top)
                         {
-                            addst = XYAreaDest.Y;
-                            addst2 = YAreaDest.Y;
+                            textStart = XYAreaDest.Y;
+                            textEnd = YAreaDest.Y;
                         }
 
-                        IconRect = new RectangleF(xPos, addst, markerTextLength, Math.Abs(addst2 - addst));
+                        IconRect = new RectangleF(xPos, textStart, markerTextLength, Math.Abs(textEnd - textStart));
 
                         this.chartgraphic.DrawString(axisMarker.Label.Text, axisMarker.Label.Font, this.SolAnalysis, IconRect, axisMarker.TextFormat);
                         #endregion
@@ -2712,16 +2712,16 @@ namespace Hippo
 
                         //start value
                         float areaMarkerStartValue = areaMarker.StartValue;
-                        string fggh = ChartUtility.CheckDataValidation(areaMarkerStartValue.ToString());
+                        string markerValue = ChartUtility.CheckDataValidation(areaMarkerStartValue.ToString());
 
                         //end value
-                        string fgghEnd = ChartUtility.CheckDataValidation(areaMarker.EndValue.ToString());
+                        string markerEndValue = ChartUtility.CheckDataValidation(areaMarker.EndValue.ToString());
 
-                        float YA_ddettt = (this.factor.FlagDirectionTop * (float.Parse(fggh) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
-                        float YA_ddettt_pointEnd = (this.factor.FlagDirectionTop * (float.Parse(fgghEnd) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
+                        float markerOffset = (this.factor.FlagDirectionTop * (float.Parse(markerValue) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
+                        float markerEndOffset = (this.factor.FlagDirectionTop * (float.Parse(markerEndValue) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
 
-                        float yDirectionTop = this.factor.Zero.Y - YA_ddettt;
-                        float yDirectionEndPoint = this.factor.Zero.Y - YA_ddettt_pointEnd;
+                        float yDirectionTop = this.factor.Zero.Y - markerOffset;
+                        float yDirectionEndPoint = this.factor.Zero.Y - markerEndOffset;
 
                         //area with 3d
                         PointF XYAreaDest = new PointF(this.factor.XMinus.X + this.AddedWidthFor3D, yDirectionTop - this.AddedWidthFor3D);   //3D변수 추가*개수
@@ -2732,22 +2732,22 @@ namespace Hippo
                         //only horizontal
                         if (this.cooDirection == CoordinativeDirection.Horizontal)
                         {
-                            YA_ddettt = (this.factor.FlagDirectionRight * (float.Parse(fggh) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
-                            YA_ddettt_pointEnd = (this.factor.FlagDirectionRight * (float.Parse(fgghEnd) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
+                            markerOffset = (this.factor.FlagDirectionRight * (float.Parse(markerValue) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
+                            markerEndOffset = (this.factor.FlagDirectionRight * (float.Parse(markerEndValue) * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval)));
 
                             if (datatype == AxisDataType.DateTime)
                             {
                                 DateTime mp = areaMarker.StartDateTimeValue;
-                                fggh = ChartUtility.CheckDateTimeDataValidation(mp.ToString());
-                                fgghEnd = ChartUtility.CheckDateTimeDataValidation(areaMarker.EndDateTimeValue.ToString());
+                                markerValue = ChartUtility.CheckDateTimeDataValidation(mp.ToString());
+                                markerEndValue = ChartUtility.CheckDateTimeDataValidation(areaMarker.EndDateTimeValue.ToString());
 
-                                TimeSpan addTimespan = DateTime.Parse(fggh) - factor.YAxis.MinUnitDateTimeValue;
-                                TimeSpan addTimespanEnd = DateTime.Parse(fgghEnd) - factor.YAxis.MinUnitDateTimeValue;
-                                YA_ddettt = this.factor.FlagDirectionRight * ((float)addTimespan.Days * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval));
-                                YA_ddettt_pointEnd = this.factor.FlagDirectionRight * ((float)addTimespanEnd.Days * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval));
+                                TimeSpan addTimespan = DateTime.Parse(markerValue) - factor.YAxis.MinUnitDateTimeValue;
+                                TimeSpan addTimespanEnd = DateTime.Parse(markerEndValue) - factor.YAxis.MinUnitDateTimeValue;
+                                markerOffset = this.factor.FlagDirectionRight * (addTimespan.Days * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval));
+                                markerEndOffset = this.factor.FlagDirectionRight * (addTimespanEnd.Days * (float)(this.factor.YAxis.UnitPixel / this.factor.YAxis.Interval));
                             }
-                            float x = this.factor.Zero.X + YA_ddettt;
-                            float xEnd = this.factor.Zero.X + YA_ddettt_pointEnd;
+                            float x = this.factor.Zero.X + markerOffset;
+                            float xEnd = this.factor.Zero.X + markerEndOffset;
 
                             XYAreaDest = new PointF(x + this.AddedWidthFor3D, this.factor.XMinus.Y - this.AddedWidthFor3D);   //3D변수 추가*개수
                             YAreaDest = new PointF(xEnd + this.AddedWidthFor3D, this.factor.XMinus.Y - this.AddedWidthFor3D);         //3D변수 추가*개수
@@ -2831,10 +2831,10 @@ namespace Hippo
                                 newPoints.SetValue(new PointF(XYAreaDest.X - this.AddedWidthFor3D, this.factor.XMinus.Y), 3);
                             }
                             #region drawing 3d area's top
-                            GraphicsPath gpc = new GraphicsPath(FillMode.Alternate);
-                            gpc.AddPolygon(newPoints);
+                            GraphicsPath areaPath = new GraphicsPath(FillMode.Alternate);
+                            areaPath.AddPolygon(newPoints);
 
-                            SolpathAreaBackSub = new PathGradientBrush(gpc);
+                            SolpathAreaBackSub = new PathGradientBrush(areaPath);
                             SolpathAreaBackSub.CenterColor = areaMarker.BackColor;
                             // Only three surround colours are given for a four-point path. GDI+
                             // reuses the last colour for the remaining points.
@@ -2919,14 +2919,14 @@ namespace Hippo
 
                         this.SolAnalysis = new SolidBrush(areaMarker.Label.ForeColor);     //텍스트 색
 
-                        string fggh = ChartUtility.CheckDataValidation(areaMarker.StartValue.ToString());
-                        string fgghEnd = ChartUtility.CheckDataValidation(areaMarker.EndValue.ToString());
+                        string markerValue = ChartUtility.CheckDataValidation(areaMarker.StartValue.ToString());
+                        string markerEndValue = ChartUtility.CheckDataValidation(areaMarker.EndValue.ToString());
 
-                        float YA_ddettt = this.factor.FlagDirectionRight * (float.Parse(fggh) * (float)(this.factor.XAxis.UnitPixel / this.factor.XAxis.Interval));
-                        float YA_ddettt_pointEnd = this.factor.FlagDirectionRight * (float.Parse(fgghEnd) * (float)(this.factor.XAxis.UnitPixel / this.factor.XAxis.Interval));
+                        float markerOffset = this.factor.FlagDirectionRight * (float.Parse(markerValue) * (float)(this.factor.XAxis.UnitPixel / this.factor.XAxis.Interval));
+                        float markerEndOffset = this.factor.FlagDirectionRight * (float.Parse(markerEndValue) * (float)(this.factor.XAxis.UnitPixel / this.factor.XAxis.Interval));
 
-                        float x = this.factor.Zero.X + YA_ddettt;
-                        float xEnd = this.factor.Zero.X + YA_ddettt_pointEnd;
+                        float x = this.factor.Zero.X + markerOffset;
+                        float xEnd = this.factor.Zero.X + markerEndOffset;
 
                         PointF XYAreaDest = new PointF(x + this.AddedWidthFor3D, this.factor.YMinus.Y - this.AddedWidthFor3D);
                         PointF YAreaDest = new PointF(xEnd + this.AddedWidthFor3D, this.factor.Y.Y - this.AddedWidthFor3D);
@@ -2971,7 +2971,7 @@ namespace Hippo
         /// <summary>
         /// 통계분석 그림
         /// </summary>
-        private void DrawAnalisysItems(AnalysisItemCollection anals, ChartType type)
+        private void DrawAnalisysItems(AnalysisItemCollection analysisItems, ChartType type)
         {
             RectangleF AnalysisRect = new RectangleF();
             string analysisItemValue;
@@ -2993,7 +2993,7 @@ namespace Hippo
             }
 
             #region 통계분석 그림
-            foreach (AnalysisItem anal in anals.Values)
+            foreach (AnalysisItem anal in analysisItems.Values)
             {
                 if (anal.Visible == false)
                 {

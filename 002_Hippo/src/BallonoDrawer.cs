@@ -81,7 +81,7 @@ namespace Hippo
                 postitRect = new RectangleF(new PointF(this.Balloon.X - cornerSize * 2, this.Balloon.Y + postitSize.Height - cornerSize * 1), postitSize);
             }
             // 气泡标签边线定义
-            Pen borderPen = new Pen(this.Balloon.Line.LineColor, (float)0.2);
+            Pen borderPen = new Pen(this.Balloon.Line.LineColor, 0.2F);
             borderPen.DashStyle = this.Balloon.Line.DashStyle;
             borderPen.DashCap = this.Balloon.Line.DashCap;
             borderPen.EndCap = this.Balloon.Line.EndCap;
@@ -105,47 +105,47 @@ namespace Hippo
 			};
                 // A low tension keeps the closed curve close to the polygon, giving rounded
                 // corners instead of a blob.
-                float fi = (float)0.1;
+                float curveTension = 0.1F;
                 // Two offset layers at alpha 30, 5 and 3 pixels out, overlap to make a darker
                 // shadow near the edge.
                 if (this.Balloon.IsShadow)
                 {
-                    int zhanru = 5;
+                    int shadowOffset = 5;
                     PointF[] curvePoints2 = 
 			   {
-			       new PointF(curvePoints[0].X+zhanru,curvePoints[0].Y+zhanru),
-				    new PointF(curvePoints[1].X+zhanru,curvePoints[1].Y+zhanru),
-				    new PointF(curvePoints[2].X+zhanru,curvePoints[2].Y+zhanru),
-				    new PointF(curvePoints[3].X+zhanru,curvePoints[3].Y+zhanru),
-				    new PointF(curvePoints[4].X+zhanru,curvePoints[4].Y+zhanru),
-				    new PointF(curvePoints[5].X+zhanru,curvePoints[5].Y+zhanru),
-				    new PointF(curvePoints[6].X+zhanru,curvePoints[6].Y+zhanru)
+			       new PointF(curvePoints[0].X+shadowOffset,curvePoints[0].Y+shadowOffset),
+				    new PointF(curvePoints[1].X+shadowOffset,curvePoints[1].Y+shadowOffset),
+				    new PointF(curvePoints[2].X+shadowOffset,curvePoints[2].Y+shadowOffset),
+				    new PointF(curvePoints[3].X+shadowOffset,curvePoints[3].Y+shadowOffset),
+				    new PointF(curvePoints[4].X+shadowOffset,curvePoints[4].Y+shadowOffset),
+				    new PointF(curvePoints[5].X+shadowOffset,curvePoints[5].Y+shadowOffset),
+				    new PointF(curvePoints[6].X+shadowOffset,curvePoints[6].Y+shadowOffset)
 			   };
-                    using (SolidBrush shadow = new SolidBrush(Color.FromArgb(30, Color.Black))) g.FillClosedCurve(shadow, curvePoints2, FillMode.Alternate, fi);
+                    using (SolidBrush shadow = new SolidBrush(Color.FromArgb(30, Color.Black))) g.FillClosedCurve(shadow, curvePoints2, FillMode.Alternate, curveTension);
 
 
-                    int zhanru2 = 3;
+                    int innerShadowOffset = 3;
                     PointF[] curvePoints3 = 
 			   {
-			       new PointF(curvePoints[0].X+zhanru2,curvePoints[0].Y+zhanru2),
-				    new PointF(curvePoints[1].X+zhanru2,curvePoints[1].Y+zhanru2),
-				    new PointF(curvePoints[2].X+zhanru2,curvePoints[2].Y+zhanru2),
-				    new PointF(curvePoints[3].X+zhanru2,curvePoints[3].Y+zhanru2),
-				    new PointF(curvePoints[4].X+zhanru2,curvePoints[4].Y+zhanru2),
-				    new PointF(curvePoints[5].X+zhanru2,curvePoints[5].Y+zhanru2),
-				    new PointF(curvePoints[6].X+zhanru2,curvePoints[6].Y+zhanru2)
+			       new PointF(curvePoints[0].X+innerShadowOffset,curvePoints[0].Y+innerShadowOffset),
+				    new PointF(curvePoints[1].X+innerShadowOffset,curvePoints[1].Y+innerShadowOffset),
+				    new PointF(curvePoints[2].X+innerShadowOffset,curvePoints[2].Y+innerShadowOffset),
+				    new PointF(curvePoints[3].X+innerShadowOffset,curvePoints[3].Y+innerShadowOffset),
+				    new PointF(curvePoints[4].X+innerShadowOffset,curvePoints[4].Y+innerShadowOffset),
+				    new PointF(curvePoints[5].X+innerShadowOffset,curvePoints[5].Y+innerShadowOffset),
+				    new PointF(curvePoints[6].X+innerShadowOffset,curvePoints[6].Y+innerShadowOffset)
 			   };
-                    using (SolidBrush shadow = new SolidBrush(Color.FromArgb(30, Color.Black))) g.FillClosedCurve(shadow, curvePoints3, FillMode.Alternate, fi);
+                    using (SolidBrush shadow = new SolidBrush(Color.FromArgb(30, Color.Black))) g.FillClosedCurve(shadow, curvePoints3, FillMode.Alternate, curveTension);
                 }
                 // 背景色
                 if (this.Balloon.BackColor != Color.Transparent)
                 {
-                    g.FillClosedCurve(solWhite, curvePoints, FillMode.Alternate, fi);
+                    g.FillClosedCurve(solWhite, curvePoints, FillMode.Alternate, curveTension);
                 }
 
                 // The border is drawn over the fill, so it keeps its whole width.
-                g.FillClosedCurve(solBackcolor, curvePoints, FillMode.Alternate, fi);
-                g.DrawClosedCurve(borderPen, curvePoints, fi, FillMode.Alternate);
+                g.FillClosedCurve(solBackcolor, curvePoints, FillMode.Alternate, curveTension);
+                g.DrawClosedCurve(borderPen, curvePoints, curveTension, FillMode.Alternate);
             }
             else if (this.Balloon.BalloonType == BalloonType.Rectangle)
             {
@@ -153,12 +153,12 @@ namespace Hippo
                 {
                     // 设置阴影
                     // 第一层
-                    int zhanru = 5;
-                    RectangleF rectShadow1 = new RectangleF(postitRect.Left + zhanru, postitRect.Y + zhanru, postitRect.Width, postitRect.Height);
+                    int shadowOffset = 5;
+                    RectangleF rectShadow1 = new RectangleF(postitRect.Left + shadowOffset, postitRect.Y + shadowOffset, postitRect.Width, postitRect.Height);
                     using (SolidBrush shadow = new SolidBrush(Color.FromArgb(30, Color.Black))) g.FillRectangle(shadow, rectShadow1);
                     // 第二层
-                    int zhanru2 = 3;
-                    RectangleF rectShadow2 = new RectangleF(postitRect.Left + zhanru2, postitRect.Y + zhanru2, postitRect.Width, postitRect.Height);
+                    int innerShadowOffset = 3;
+                    RectangleF rectShadow2 = new RectangleF(postitRect.Left + innerShadowOffset, postitRect.Y + innerShadowOffset, postitRect.Width, postitRect.Height);
                     using (SolidBrush shadow = new SolidBrush(Color.FromArgb(30, Color.Black))) g.FillRectangle(shadow, rectShadow2);
                 }
                 if (this.Balloon.BackColor != Color.Transparent)

@@ -533,17 +533,17 @@ namespace Hippo
             {
                 if (DesignType == ChartDesignType.Default)
                 {
-                    using (SolidBrush aaa = new SolidBrush(Color.FromArgb(60, Color.Black)))
+                    using (SolidBrush innerShadowBrush = new SolidBrush(Color.FromArgb(60, Color.Black)))
                     {
-                        ChartGraphic.FillClosedCurve(aaa, 
+                        ChartGraphic.FillClosedCurve(innerShadowBrush, 
                             this.GetBackRoundDesingLineArray(Layout.InnerRectangle.Left+5, Layout.InnerRectangle.Top+5,
                             Layout.InnerRectangle.Width, Layout.InnerRectangle.Height, 1f, 1f, 8f),
                              FillMode.Alternate, Tension);
                     }
 
-                    using (SolidBrush aaww = new SolidBrush(Color.FromArgb(33, Color.Black)))
+                    using (SolidBrush outerShadowBrush = new SolidBrush(Color.FromArgb(33, Color.Black)))
                     {
-                        ChartGraphic.FillClosedCurve(aaww, 
+                        ChartGraphic.FillClosedCurve(outerShadowBrush, 
                             this.GetBackRoundDesingLineArray(Layout.InnerRectangle.Left+7, Layout.InnerRectangle.Top+7,
                             Layout.InnerRectangle.Width, Layout.InnerRectangle.Height, 1f, 1f, 8f),
                              FillMode.Alternate, Tension);
@@ -551,16 +551,16 @@ namespace Hippo
                 }
                 else if (DesignType != ChartDesignType.Flat && DesignType != ChartDesignType.Simple)
                 {
-                    using (SolidBrush aaa = new SolidBrush(Color.FromArgb(60, Color.Black)))
+                    using (SolidBrush innerShadowBrush = new SolidBrush(Color.FromArgb(60, Color.Black)))
                     {
-                        ChartGraphic.FillClosedCurve(aaa,
+                        ChartGraphic.FillClosedCurve(innerShadowBrush,
                             this.GetBackRoundLineArray(Layout.InnerRectangle.Left+5, Layout.InnerRectangle.Top+5,
                             Layout.InnerRectangle.Width, Layout.InnerRectangle.Height,1), FillMode.Alternate, Tension);
                     }
 
-                    using (SolidBrush aaww = new SolidBrush(Color.FromArgb(33, Color.Black)))
+                    using (SolidBrush outerShadowBrush = new SolidBrush(Color.FromArgb(33, Color.Black)))
                     {
-                        ChartGraphic.FillClosedCurve(aaww,
+                        ChartGraphic.FillClosedCurve(outerShadowBrush,
                             this.GetBackRoundLineArray(Layout.InnerRectangle.Left+7, Layout.InnerRectangle.Top+7,
                             Layout.InnerRectangle.Width, Layout.InnerRectangle.Height, 1), FillMode.Alternate, Tension);
                     }                    
@@ -1036,7 +1036,7 @@ namespace Hippo
 
                 //클래스 분류
                 IEnumerator<SeriesList> Enumseriesl =
-                    (IEnumerator<SeriesList>)this.SeriesListDictionary.GetEnumerator();               
+                    this.SeriesListDictionary.GetEnumerator();               
          
                 // The count and the enumerator are read from the same dictionary, so MoveNext
                 // returns false only if the collection changes while the loop runs.
@@ -1052,11 +1052,11 @@ namespace Hippo
 
                             // Each list is clipped to its graph area enlarged by 2 pixels on every
                             // side, so border lines drawn on the edge are not cut off.
-                            RectangleF Rfrmclip = 
+                            RectangleF clipRect = 
                                 new RectangleF(series_list.GraphArea.GraphRectangle.X-2, series_list.GraphArea.GraphRectangle.Y - 2,
                                     series_list.GraphArea.GraphRectangle.Width + 4, series_list.GraphArea.GraphRectangle.Height + 4);                           
                             
-                            ChartGraphic.SetClip(Rfrmclip);
+                            ChartGraphic.SetClip(clipRect);
                            
                             //그래프 생성
                             DrawGraphArea(series_list.GraphArea.GraphRectangle, series_list.GraphArea.BackColor, series_list.GraphArea.BorderColor);
@@ -1071,7 +1071,7 @@ namespace Hippo
                             this.MakeWorflowMessages("히포차트 ChartType을 분석합니다.");
                            
                             IEnumerator<Series> findtype =
-                                (IEnumerator<Series>)series_list.SeriesCollection.GetEnumerator();
+                                series_list.SeriesCollection.GetEnumerator();
 
                             for (int id = 0; id < series_list.SeriesCollection.Count; id++)
                             {
@@ -1102,7 +1102,7 @@ namespace Hippo
                             #endregion
 
                             IEnumerator<Series> findele =
-                                (IEnumerator<Series>)series_list.SeriesCollection.GetEnumerator();
+                                series_list.SeriesCollection.GetEnumerator();
 
                             for (int k = 0; k < series_list.SeriesCollection.Count; k++)
                             {
@@ -1111,7 +1111,7 @@ namespace Hippo
                                     Series ser = findele.Current;
 
                                     IEnumerator<SeriesItem> ItemPoint =
-                                    (IEnumerator<SeriesItem>)ser.items.GetEnumerator();
+                                    ser.items.GetEnumerator();
 
                                     for (int l = 0; l < ser.items.Count; l++)
                                     {
@@ -1139,7 +1139,7 @@ namespace Hippo
                             #endregion
 
                             IEnumerator<Series> findele2 =
-                                (IEnumerator<Series>)series_list.SeriesCollection.GetEnumerator();
+                                series_list.SeriesCollection.GetEnumerator();
 
                             for (int l = 0; l < series_list.SeriesCollection.Count; l++)
                             {
@@ -1251,7 +1251,7 @@ namespace Hippo
                             else
                             {
                                 IEnumerator<Series> Enumseries =
-                                (IEnumerator<Series>)series_list.SeriesCollection.GetEnumerator();
+                                series_list.SeriesCollection.GetEnumerator();
                                 
                                 for (int u = 0; u < series_list.SeriesCollection.Count; u++)
                                 {                                    
@@ -1332,7 +1332,7 @@ namespace Hippo
                             if (series_list.SeriesCollection.Count > 0)
                             {                                
                                 IEnumerator<Series> seris =
-                                    (IEnumerator<Series>)series_list.SeriesCollection.GetEnumerator();
+                                    series_list.SeriesCollection.GetEnumerator();
                                  
                                 for (int k = 0; k < series_list.SeriesCollection.Count; k++)
                                 {
@@ -1390,13 +1390,13 @@ namespace Hippo
 
                                         // The clip goes back to the list's whole graph area, so
                                         // value labels may extend beyond the plotting rectangle.
-                                        ChartGraphic.SetClip(Rfrmclip);
+                                        ChartGraphic.SetClip(clipRect);
                                       
                                         #region 도형 수치 표시
                                         if (series_list.CoorcinateType == CoordinateType.Coordinate)
                                         {
                                                 IEnumerator<SeriesItem> it =
-                                                    (IEnumerator<SeriesItem>)s.items.GetEnumerator();
+                                                    s.items.GetEnumerator();
 
                                                 for (int f = 0; f < s.items.Count; f++)
                                                 {
@@ -1546,7 +1546,7 @@ namespace Hippo
                                 this.MakeWorflowMessages("Error : 데이터가 없습니다. (Series 미구성)");
                             }
 
-                            ChartGraphic.SetClip(Rfrmclip);
+                            ChartGraphic.SetClip(clipRect);
                             // DrawEndChart also returns the Graphics used afterwards. The drawer
                             // is disposed in the finally block, even when the method returns early
                             // because of a size error.
@@ -1912,33 +1912,33 @@ namespace Hippo
             float wx = wp.X;
 
             IEnumerator<SeriesList> serList =
-                (IEnumerator<SeriesList>)this.SeriesListDictionary.GetEnumerator();
+                this.SeriesListDictionary.GetEnumerator();
 
             for (int i = 0; i < this.SeriesListDictionary.Count; i++)
             {
                 if (serList.MoveNext())
                 {
-                    SeriesList sizliste = serList.Current;
+                    SeriesList seriesList = serList.Current;
 
-                    icoord = gFactory.GetGraphInstance(sizliste.ChartType);
+                    icoord = gFactory.GetGraphInstance(seriesList.ChartType);
 
                     if (this.LegendBox.IsAutoSetting)
                     {
                         aBoxItem = new LegendBoxItem();
                         
-                        if (icoord.GetCoordinateType() == CoordinateType.Coordinate || sizliste.ChartType == ChartType.Radar || sizliste.ChartType == ChartType.Gauge)
+                        if (icoord.GetCoordinateType() == CoordinateType.Coordinate || seriesList.ChartType == ChartType.Radar || seriesList.ChartType == ChartType.Gauge)
                         {
                             int seriesCount = 0;
                             float all = 0;
-                            foreach (Series se in sizliste.SeriesCollection)
+                            foreach (Series se in seriesList.SeriesCollection)
                             {
-                                foreach (SeriesItem ssi in se.items)
+                                foreach (SeriesItem seriesItem in se.items)
                                 {
-                                    all = all + ssi.YValue;//합 구하기
+                                    all = all + seriesItem.YValue;//합 구하기
                                 }                               
                             }
 
-                            foreach (Series se in sizliste.SeriesCollection)
+                            foreach (Series se in seriesList.SeriesCollection)
                             {
                                 if (se.LegendVisible)
                                 {
@@ -1948,14 +1948,14 @@ namespace Hippo
 
                                     if (se.ChartType == ChartType.None)
                                     {
-                                        se.ChartType = sizliste.ChartType;
+                                        se.ChartType = seriesList.ChartType;
                                     }
 
                                     float seriesTotal = 0;
 
-                                    foreach (SeriesItem ssi in se.items)
+                                    foreach (SeriesItem seriesItem in se.items)
                                     {
-                                        seriesTotal = seriesTotal + ssi.YValue;//합 구하기
+                                        seriesTotal = seriesTotal + seriesItem.YValue;//합 구하기
                                     }
 
                                     LegendRow wit = new LegendRow(this.LegendBox.LegendFormat);
@@ -1977,14 +1977,14 @@ namespace Hippo
 
                                     wit.Item.Label.Font = new Font(Figures.HippoFontFamily, 8f, FontStyle.Regular);
                                     wit.Item.LegendBoxType = se.ChartType;
-                                    wit.Item.AreaType = sizliste.AreaType;
-                                    wit.Item.IsUse3D = sizliste.IsShow3D;
+                                    wit.Item.AreaType = seriesList.AreaType;
+                                    wit.Item.IsUse3D = seriesList.IsShow3D;
 
                                     // The percent is this series' share of the sum of all series
                                     // in the list. If that sum is zero, the division gives
                                     // infinity or NaN.
                                     resultVal = 100 * (seriesTotal / all);
-                                    wit.Item.Percent = resultVal.ToString(format, new System.Globalization.CultureInfo(sizliste.CultureInfo.Name));
+                                    wit.Item.Percent = resultVal.ToString(format, new System.Globalization.CultureInfo(seriesList.CultureInfo.Name));
 
                                     if (this.LegendBox.ValueType == LegendValueType.Sum)
                                     {
@@ -2008,7 +2008,7 @@ namespace Hippo
                                 }
                             }
 
-                            foreach (AxisMarker am in sizliste.AxisFactor.YAxis.Markers)
+                            foreach (AxisMarker am in seriesList.AxisFactor.YAxis.Markers)
                             {
                                 if (am.LegendVisible)
                                 {
@@ -2022,7 +2022,7 @@ namespace Hippo
 
                                     wit.Item.Label.Font = new Font(Figures.HippoFontFamily, 8f, FontStyle.Regular);
                                     wit.Item.LegendBoxType = ChartType.Line; //임시
-                                    wit.Item.IsUse3D = sizliste.IsShow3D;
+                                    wit.Item.IsUse3D = seriesList.IsShow3D;
 
                                     wit.Item.Value = am.Value.ToString();
 
@@ -2030,7 +2030,7 @@ namespace Hippo
                                 }
                             }
 
-                            foreach (AxisMarker am in sizliste.AxisFactor.XAxis.Markers)
+                            foreach (AxisMarker am in seriesList.AxisFactor.XAxis.Markers)
                             {
                                 if (am.LegendVisible)
                                 {
@@ -2044,7 +2044,7 @@ namespace Hippo
 
                                     wit.Item.Label.Font = new Font(Figures.HippoFontFamily, 8f, FontStyle.Regular);
                                     wit.Item.LegendBoxType = ChartType.Line; //임시
-                                    wit.Item.IsUse3D = sizliste.IsShow3D;
+                                    wit.Item.IsUse3D = seriesList.IsShow3D;
 
                                     wit.Item.Value = am.Value.ToString();
 
@@ -2053,7 +2053,7 @@ namespace Hippo
                             }
 
                             
-                            foreach (AnalysisItem ai in sizliste.AxisFactor.YAxis.AnalysisItems.Values)
+                            foreach (AnalysisItem ai in seriesList.AxisFactor.YAxis.AnalysisItems.Values)
                             {
                                 if (ai.Visible && ai.LegendVisible)
                                 {
@@ -2094,7 +2094,7 @@ namespace Hippo
                                     wit.Item.Label.Font = new Font(Figures.HippoFontFamily, 8f, FontStyle.Regular);
                                     wit.Item.LegendBoxType = ChartType.Line;
 
-                                    wit.Item.IsUse3D = sizliste.IsShow3D;
+                                    wit.Item.IsUse3D = seriesList.IsShow3D;
 
                                     if (this.LegendBox.FigureFormat != FigureFormat.Number)
                                     {
@@ -2121,7 +2121,7 @@ namespace Hippo
                                 }
                             }
 
-                            foreach (AxisArea ar in sizliste.AxisFactor.YAxis.Areas)
+                            foreach (AxisArea ar in seriesList.AxisFactor.YAxis.Areas)
                             {
                                 if (ar.LegendVisible)
                                 {
@@ -2137,7 +2137,7 @@ namespace Hippo
 
                                     wit.Item.IconColor = ar.BackColor;//아이콘 색
                                     wit.Item.LegendBoxType = ChartType.Column; //임시
-                                    wit.Item.IsUse3D = sizliste.IsShow3D;
+                                    wit.Item.IsUse3D = seriesList.IsShow3D;
 
                                     wit.Item.Value = ar.StartValue.ToString()+"-"+ar.EndValue.ToString();
 
@@ -2145,7 +2145,7 @@ namespace Hippo
                                 }
                             }
 
-                            foreach (AxisArea ar in sizliste.AxisFactor.XAxis.Areas)
+                            foreach (AxisArea ar in seriesList.AxisFactor.XAxis.Areas)
                             {
                                 if (ar.LegendVisible)
                                 {
@@ -2161,7 +2161,7 @@ namespace Hippo
 
                                     wit.Item.IconColor = ar.BackColor;//아이콘 색
                                     wit.Item.LegendBoxType = ChartType.Column; //임시
-                                    wit.Item.IsUse3D = sizliste.IsShow3D;
+                                    wit.Item.IsUse3D = seriesList.IsShow3D;
 
                                     wit.Item.Value = ar.StartValue.ToString() + "-" + ar.EndValue.ToString();
 
@@ -2172,7 +2172,7 @@ namespace Hippo
                         }
                         else
                         {
-                            foreach (Series se in sizliste.SeriesCollection)
+                            foreach (Series se in seriesList.SeriesCollection)
                             {
                                 if (this.LegendBox.PercentDecimalPoint == int.MinValue)
                                 {
@@ -2187,44 +2187,44 @@ namespace Hippo
                                 {
                                     if (se.ChartType == ChartType.None)
                                     {
-                                        se.ChartType = sizliste.ChartType;
+                                        se.ChartType = seriesList.ChartType;
                                     }
 
                                     float seriesTotal = 0;
 
-                                    foreach (SeriesItem ssi in se.items)
+                                    foreach (SeriesItem seriesItem in se.items)
                                     {
-                                        seriesTotal = seriesTotal + ssi.YValue;//합 구하기
+                                        seriesTotal = seriesTotal + seriesItem.YValue;//합 구하기
                                     }
 
                                     int seColorI = 0;
                                     float resultVal = 0;
-                                    foreach (SeriesItem ssi in se.items)
+                                    foreach (SeriesItem seriesItem in se.items)
                                     {
                                          LegendRow wit = new LegendRow(this.LegendBox.LegendFormat);
                                          wit.ItemRectangle = new RectangleF();
 
                                          // For charts without coordinates, each item's percent is
                                          // its share of its own series total.
-                                         resultVal = 100 * (ssi.YValue / seriesTotal);
+                                         resultVal = 100 * (seriesItem.YValue / seriesTotal);
                             
                                          wit.Item = new LegendItem();
                                          wit.Item.SeriesNumber = i.ToString();//Grouping용 Key값 설정
-                                         wit.Item.IconColor = new GraphColor(ssi.ItemColor, seColorI).GraphColorItems.MainColor;
-                                         wit.Item.Label.Text = ssi.Name;
+                                         wit.Item.IconColor = new GraphColor(seriesItem.ItemColor, seColorI).GraphColorItems.MainColor;
+                                         wit.Item.Label.Text = seriesItem.Name;
                                          wit.Item.Label.ForeColor = se.ForeColor;
                                          wit.Item.Line = se.Line;
-                                         wit.Item.Column = ssi.Column;
-                                        wit.Item.Point = ssi.Points;
+                                         wit.Item.Column = seriesItem.Column;
+                                        wit.Item.Point = seriesItem.Points;
 
                                         wit.Item.Label.Font = new Font(Figures.HippoFontFamily, 8f, FontStyle.Regular);
                                         wit.Item.LegendBoxType = se.ChartType;
-                                        wit.Item.AreaType = sizliste.AreaType;
-                                        wit.Item.IsUse3D = sizliste.IsShow3D;
+                                        wit.Item.AreaType = seriesList.AreaType;
+                                        wit.Item.IsUse3D = seriesList.IsShow3D;
 
-                                        wit.Item.Value = ssi.YValue.ToString();
+                                        wit.Item.Value = seriesItem.YValue.ToString();
 
-                                        wit.Item.Percent = resultVal.ToString(format, new System.Globalization.CultureInfo(sizliste.CultureInfo.Name));
+                                        wit.Item.Percent = resultVal.ToString(format, new System.Globalization.CultureInfo(seriesList.CultureInfo.Name));
                             
                                         aBoxItem.Rows.Add(wit);
                                         seColorI++;

@@ -128,7 +128,7 @@ namespace Hippo
         /// <summary>
         /// 스플라인 차트에서 사용되는 기본 tention 상수입니다.
         /// </summary>
-        public static float SplineChartDefaultTention = (float)0.5;
+        public static float SplineChartDefaultTention = 0.5F;
 
         /// <summary>
         /// 라인 차트의 기본 베지어 곡선 너비입니다.

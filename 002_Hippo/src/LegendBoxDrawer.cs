@@ -34,7 +34,7 @@ namespace Hippo
         /// </summary>
         private RectangleF RecHeader;
 
-        private Pen p, pp, ppp, linePen;
+        private Pen p, outLinePen, shadowPen, linePen;
 
         /// <summary>
         /// 图例图标填充画刷
@@ -426,8 +426,8 @@ namespace Hippo
             LegendItem item = row.Item;
 
             
-            RectangleF Legend1;
-            Legend1 = new RectangleF();
+            RectangleF cellRect;
+            cellRect = new RectangleF();
 
             
 
@@ -435,7 +435,7 @@ namespace Hippo
             format.Trimming = StringTrimming.EllipsisCharacter;
 
             //创造图例画笔
-            ChartUtility.Release(this.linePen, this.sol, this.ForSol, this.WhiteSol, this.p, this.pp, this.ppp);
+            ChartUtility.Release(this.linePen, this.sol, this.ForSol, this.WhiteSol, this.p, this.outLinePen, this.shadowPen);
             this.linePen = new Pen(row.Item.Line.LineColor);
             this.linePen.DashCap = row.Item.Line.DashCap;
             this.linePen.DashStyle = row.Item.Line.DashStyle;
@@ -447,12 +447,12 @@ namespace Hippo
             this.WhiteSol = new SolidBrush(Color.White);
             this.colors = new GraphColor(row.Item.IconColor, 0);
             this.p = new Pen(Color.Black);
-            this.pp = new Pen(this.colors.GraphColorItems.OutLineColor);
-            this.ppp = new Pen(this.colors.GraphColorItems.ShadowColor);
+            this.outLinePen = new Pen(this.colors.GraphColorItems.OutLineColor);
+            this.shadowPen = new Pen(this.colors.GraphColorItems.ShadowColor);
 
             foreach (LegendCell cell in row.Cells)
             {
-                Legend1 = cell.CellRectangle;
+                cellRect = cell.CellRectangle;
                 switch (cell.HeaderType)
                 {
                     case LegendHeaderCellType.Value:
@@ -464,7 +464,7 @@ namespace Hippo
                             string showValue1 = string.Empty;
 
                             showValue1 = item.Value;
-                            g.DrawString(showValue1, row.Item.Label.Font, ForSol, Legend1, format);
+                            g.DrawString(showValue1, row.Item.Label.Font, ForSol, cellRect, format);
                         }
                         break;
                     case LegendHeaderCellType.Percent:
@@ -473,7 +473,7 @@ namespace Hippo
                             format.Alignment = StringAlignment.Far;
                             // The percent text is the stored value with "%" appended. No
                             // formatting or rounding is done here.
-                            g.DrawString(row.Item.Percent + "%", row.Item.Label.Font, ForSol, Legend1, format);
+                            g.DrawString(row.Item.Percent + "%", row.Item.Label.Font, ForSol, cellRect, format);
                         }
                         break;
                     case LegendHeaderCellType.Icon:
@@ -481,15 +481,15 @@ namespace Hippo
                         // The icon is a fixed 15 by 11 box. Its left edge is 7 units left of the
                         // cell's centre, so it ends up centred horizontally at the top of the
                         // cell.
-                        RectangleF grec = new RectangleF(Legend1.X + (Legend1.Width / 2 - 7), Legend1.Y, 15, 11);
-                        DrawIcon(item, grec);
+                        RectangleF iconArea = new RectangleF(cellRect.X + (cellRect.Width / 2 - 7), cellRect.Y, 15, 11);
+                        DrawIcon(item, iconArea);
                         
                         break;
                     case LegendHeaderCellType.Name:
                         format.Alignment = StringAlignment.Near;
                         if (item.LegendBoxType != ChartType.None)
                         {
-                            g.DrawString(row.Item.Label.Text, row.Item.Label.Font, this.ForSol, Legend1, format);
+                            g.DrawString(row.Item.Label.Text, row.Item.Label.Font, this.ForSol, cellRect, format);
                         }
                         break;
                 }
@@ -500,15 +500,15 @@ namespace Hippo
         /// 绘制图标
         /// </summary>
         /// <param name="item"></param>
-        /// <param name="REgend1"></param>
-        private void DrawIcon(LegendItem item, RectangleF REgend1)
+        /// <param name="iconRect"></param>
+        private void DrawIcon(LegendItem item, RectangleF iconRect)
         {
-            PointF TopMiddle = new PointF(REgend1.Left + REgend1.Width / 2, REgend1.Top);
-            PointF LeftLow = new PointF(REgend1.Left, REgend1.Bottom);
-            PointF RightLow = new PointF(REgend1.Right, REgend1.Bottom);
-            PointF LeftTop = new PointF(REgend1.Left, REgend1.Top);
-            PointF MiddleMiddle = new PointF(REgend1.Left + REgend1.Width / 2, REgend1.Top + REgend1.Height / 2);
-            PointF RightMiddle = new PointF(REgend1.Right, REgend1.Top + REgend1.Height / 2);
+            PointF TopMiddle = new PointF(iconRect.Left + iconRect.Width / 2, iconRect.Top);
+            PointF LeftLow = new PointF(iconRect.Left, iconRect.Bottom);
+            PointF RightLow = new PointF(iconRect.Right, iconRect.Bottom);
+            PointF LeftTop = new PointF(iconRect.Left, iconRect.Top);
+            PointF MiddleMiddle = new PointF(iconRect.Left + iconRect.Width / 2, iconRect.Top + iconRect.Height / 2);
+            PointF RightMiddle = new PointF(iconRect.Right, iconRect.Top + iconRect.Height / 2);
 
             ChartType LegendBoxType = item.LegendBoxType;
             Points EPoint = item.Point;
@@ -522,7 +522,7 @@ namespace Hippo
             myblend.Positions = positions;
             // The gradient brush is built for every icon, even though only the Circular,
             // StackedCircular and Cone cases use it.
-            LinearGradientBrush myBrush = new LinearGradientBrush(REgend1, Color.White, this.sol.Color, LinearGradientMode.Horizontal);
+            LinearGradientBrush myBrush = new LinearGradientBrush(iconRect, Color.White, this.sol.Color, LinearGradientMode.Horizontal);
             myBrush.Blend = myblend;
 
             switch (LegendBoxType)
@@ -539,20 +539,20 @@ namespace Hippo
                             for (int i = 0; i <= 3; i++)
                             {
 
-                                LeftTop = new PointF(REgend1.Left + 2 - i, REgend1.Top + i);
-                                MiddleMiddle = new PointF(REgend1.Left + REgend1.Width / 2 + 2 - i, REgend1.Top + REgend1.Height / 2 + i);
-                                LeftLow = new PointF(REgend1.Left + 2 - i, REgend1.Bottom - 2 + i);
-                                RightLow = new PointF(REgend1.Right + 2 - i, REgend1.Bottom - 2 + i);
-                                RightMiddle = new PointF(REgend1.Right + 2 - i, REgend1.Top + REgend1.Height / 2 + i);
+                                LeftTop = new PointF(iconRect.Left + 2 - i, iconRect.Top + i);
+                                MiddleMiddle = new PointF(iconRect.Left + iconRect.Width / 2 + 2 - i, iconRect.Top + iconRect.Height / 2 + i);
+                                LeftLow = new PointF(iconRect.Left + 2 - i, iconRect.Bottom - 2 + i);
+                                RightLow = new PointF(iconRect.Right + 2 - i, iconRect.Bottom - 2 + i);
+                                RightMiddle = new PointF(iconRect.Right + 2 - i, iconRect.Top + iconRect.Height / 2 + i);
                                 PointF[] Footpoint = { LeftTop, MiddleMiddle, RightMiddle, RightLow, LeftLow };
                                 if (i == 0 || i == 3)
                                 {
                                     g.FillPolygon(this.sol, Footpoint);
-                                    g.DrawPolygon(this.ppp, Footpoint);
+                                    g.DrawPolygon(this.shadowPen, Footpoint);
                                 }
                                 else
                                 {
-                                    g.DrawPolygon(this.ppp, Footpoint);
+                                    g.DrawPolygon(this.shadowPen, Footpoint);
                                 }
                             }
                         }
@@ -572,27 +572,27 @@ namespace Hippo
                             {
                                 if (i == 0 || i == 5)
                                 {
-                                    g.DrawLine(this.ppp, new PointF(REgend1.Left - i, REgend1.Top + 2 + i),
-                                                   new PointF(REgend1.Right - i, REgend1.Top + 2 + i));
+                                    g.DrawLine(this.shadowPen, new PointF(iconRect.Left - i, iconRect.Top + 2 + i),
+                                                   new PointF(iconRect.Right - i, iconRect.Top + 2 + i));
                                 }
                                 else
                                 {
-                                    g.DrawLine(this.linePen, new PointF(REgend1.Left - i, REgend1.Top + 2 + i),
-                                                   new PointF(REgend1.Right - i, REgend1.Top + 2 + i));
+                                    g.DrawLine(this.linePen, new PointF(iconRect.Left - i, iconRect.Top + 2 + i),
+                                                   new PointF(iconRect.Right - i, iconRect.Top + 2 + i));
                                 }
                             }
                         }
                         else
                         {
-                            g.DrawLine(this.linePen, new PointF(REgend1.Left, REgend1.Top + REgend1.Height / 2)
-                                     , new PointF(REgend1.Right, REgend1.Top + REgend1.Height / 2));
+                            g.DrawLine(this.linePen, new PointF(iconRect.Left, iconRect.Top + iconRect.Height / 2)
+                                     , new PointF(iconRect.Right, iconRect.Top + iconRect.Height / 2));
 
                             if (EPoint != null)
                             {
                                 // The marker is a square of side EPoint.Width, centred on the
                                 // middle of the icon box.
-                                RectangleF rm = new RectangleF(REgend1.Left + REgend1.Width / 2 - EPoint.Width / 2,
-                                          REgend1.Top + REgend1.Height / 2 - EPoint.Width / 2, EPoint.Width, EPoint.Width);
+                                RectangleF rm = new RectangleF(iconRect.Left + iconRect.Width / 2 - EPoint.Width / 2,
+                                          iconRect.Top + iconRect.Height / 2 - EPoint.Width / 2, EPoint.Width, EPoint.Width);
 
                                 this.DrawPoint(EPoint, rm);
                             }
@@ -610,13 +610,13 @@ namespace Hippo
 
                     else
                     {
-                        g.DrawLine(this.linePen, new PointF(REgend1.Left, REgend1.Top + REgend1.Height / 2)
-                                   , new PointF(REgend1.Right, REgend1.Top + REgend1.Height / 2));
+                        g.DrawLine(this.linePen, new PointF(iconRect.Left, iconRect.Top + iconRect.Height / 2)
+                                   , new PointF(iconRect.Right, iconRect.Top + iconRect.Height / 2));
 
                         if (EPoint != null)
                         {
-                            RectangleF rm = new RectangleF(REgend1.Left + REgend1.Width / 2 - EPoint.Width / 2,
-                                   REgend1.Top + REgend1.Height / 2 - EPoint.Width / 2, EPoint.Width, EPoint.Width);
+                            RectangleF rm = new RectangleF(iconRect.Left + iconRect.Width / 2 - EPoint.Width / 2,
+                                   iconRect.Top + iconRect.Height / 2 - EPoint.Width / 2, EPoint.Width, EPoint.Width);
 
                             this.DrawPoint(EPoint, rm);
                         }
@@ -624,8 +624,8 @@ namespace Hippo
                     break;
                 case ChartType.Spline:
                     PointF[] Points3 = new PointF[2];
-                    Points3.SetValue(new PointF(REgend1.Left, REgend1.Top + REgend1.Height / 2), 0);
-                    Points3.SetValue(new PointF(REgend1.Right, REgend1.Top + REgend1.Height / 2), 1);
+                    Points3.SetValue(new PointF(iconRect.Left, iconRect.Top + iconRect.Height / 2), 0);
+                    Points3.SetValue(new PointF(iconRect.Right, iconRect.Top + iconRect.Height / 2), 1);
 
                     // With only two points, the curve with tension 0.6 still draws as a straight
                     // segment.
@@ -633,8 +633,8 @@ namespace Hippo
 
                     if (EPoint != null)
                     {
-                        RectangleF rm = new RectangleF(REgend1.Left + REgend1.Width / 2 - EPoint.Width / 2,
-                                 REgend1.Top + REgend1.Height / 2 - EPoint.Width / 2, EPoint.Width, EPoint.Width);
+                        RectangleF rm = new RectangleF(iconRect.Left + iconRect.Width / 2 - EPoint.Width / 2,
+                                 iconRect.Top + iconRect.Height / 2 - EPoint.Width / 2, EPoint.Width, EPoint.Width);
 
                         this.DrawPoint(EPoint, rm);
                     }
@@ -642,15 +642,15 @@ namespace Hippo
                 case ChartType.StackedSpline:
 
                     PointF[] Points1 = new PointF[2];
-                    Points1.SetValue(new PointF(REgend1.Left, REgend1.Top + REgend1.Height / 2), 0);
-                    Points1.SetValue(new PointF(REgend1.Right, REgend1.Top + REgend1.Height / 2), 1);
+                    Points1.SetValue(new PointF(iconRect.Left, iconRect.Top + iconRect.Height / 2), 0);
+                    Points1.SetValue(new PointF(iconRect.Right, iconRect.Top + iconRect.Height / 2), 1);
 
                     g.DrawCurve(linePen, Points1, 0.6f);
 
                     if (EPoint != null)
                     {
-                        RectangleF rm = new RectangleF(REgend1.Left + REgend1.Width / 2 - EPoint.Width / 2,
-                                 REgend1.Top + REgend1.Height / 2 - EPoint.Width / 2, EPoint.Width, EPoint.Width);
+                        RectangleF rm = new RectangleF(iconRect.Left + iconRect.Width / 2 - EPoint.Width / 2,
+                                 iconRect.Top + iconRect.Height / 2 - EPoint.Width / 2, EPoint.Width, EPoint.Width);
 
                         this.DrawPoint(EPoint, rm);
                     }
@@ -664,41 +664,41 @@ namespace Hippo
                         // top.
                         for (int i = 0; i <= 3; i++)
                         {
-                            RectangleF temp = new RectangleF(REgend1.X, REgend1.Y + 2 - i, REgend1.Width, REgend1.Height);
+                            RectangleF temp = new RectangleF(iconRect.X, iconRect.Y + 2 - i, iconRect.Width, iconRect.Height);
                             if (i == 3)
                             {
                                 g.FillPie(this.sol, temp.X, temp.Y, temp.Width, temp.Height, 0, 250);
                             }
                             else
                             {
-                                g.DrawPie(this.pp, temp, 0, 250);
+                                g.DrawPie(this.outLinePen, temp, 0, 250);
                             }
 
                         }
                     }
                     else
                     {
-                        g.DrawPie(p, REgend1, 0, 250);
-                        g.FillPie(this.sol, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height, 0, 250);
+                        g.DrawPie(p, iconRect, 0, 250);
+                        g.FillPie(this.sol, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height, 0, 250);
                     }
                     break;
                 case ChartType.Pylamid:
                     if (item.IsUse3D)
                     {
-                        PointF top = new PointF(REgend1.X + REgend1.Width / 2, REgend1.Top);
-                        PointF left1 = new PointF(REgend1.X, REgend1.Bottom);
+                        PointF top = new PointF(iconRect.X + iconRect.Width / 2, iconRect.Top);
+                        PointF left1 = new PointF(iconRect.X, iconRect.Bottom);
                         // The 3D pyramid is made of two filled faces that share the apex. The
                         // right face uses a base corner 5 units in and a point raised 3 units to
                         // suggest depth.
-                        PointF right1 = new PointF(REgend1.X + REgend1.Width - 5, REgend1.Bottom);
-                        PointF right = new PointF(REgend1.Right, REgend1.Bottom - 3);
+                        PointF right1 = new PointF(iconRect.X + iconRect.Width - 5, iconRect.Bottom);
+                        PointF right = new PointF(iconRect.Right, iconRect.Bottom - 3);
 
 
                         g.FillPolygon(this.sol, new PointF[] { top, left1, right1 });
                         g.FillPolygon(this.sol, new PointF[] { top, right1, right });
 
-                        g.DrawPolygon(this.pp, new PointF[] { top, left1, right1 });
-                        g.DrawPolygon(this.pp, new PointF[] { top, right1, right });
+                        g.DrawPolygon(this.outLinePen, new PointF[] { top, left1, right1 });
+                        g.DrawPolygon(this.outLinePen, new PointF[] { top, right1, right });
                     }
                     else
                     {
@@ -714,24 +714,24 @@ namespace Hippo
                             // The 3D block is five half-height rectangles shifted diagonally. The
                             // front and back copies are filled, and the ones between only add
                             // edges.
-                            RectangleF fifi = new RectangleF(REgend1.X + 5 - i, REgend1.Top + i,
-                                        REgend1.Width - 5, REgend1.Height / 2);
+                            RectangleF layerRect = new RectangleF(iconRect.X + 5 - i, iconRect.Top + i,
+                                        iconRect.Width - 5, iconRect.Height / 2);
 
                             if (i == 0 || i == 4)
                             {
-                                g.FillRectangle(this.sol, fifi.X, fifi.Y, fifi.Width, fifi.Height);
-                                g.DrawRectangle(ppp, fifi.X, fifi.Y, fifi.Width, fifi.Height);
+                                g.FillRectangle(this.sol, layerRect.X, layerRect.Y, layerRect.Width, layerRect.Height);
+                                g.DrawRectangle(shadowPen, layerRect.X, layerRect.Y, layerRect.Width, layerRect.Height);
                             }
                             else
                             {
-                                g.DrawRectangle(ppp, fifi.X, fifi.Y, fifi.Width, fifi.Height);
+                                g.DrawRectangle(shadowPen, layerRect.X, layerRect.Y, layerRect.Width, layerRect.Height);
                             }
                         }
                     }
                     else
                     {
-                        g.DrawRectangle(p, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
-                        g.FillRectangle(sol, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
+                        g.DrawRectangle(p, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
+                        g.FillRectangle(sol, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
                     }
                     break;
                 case ChartType.StackedColumn:
@@ -739,24 +739,24 @@ namespace Hippo
                     {
                         for (int i = 0; i <= 4; i++)
                         {
-                            RectangleF fifi = new RectangleF(REgend1.X + 5 - i, REgend1.Top + i,
-                                        REgend1.Width - 5, REgend1.Height / 2);
+                            RectangleF layerRect = new RectangleF(iconRect.X + 5 - i, iconRect.Top + i,
+                                        iconRect.Width - 5, iconRect.Height / 2);
 
                             if (i == 0 || i == 4)
                             {
-                                g.FillRectangle(this.sol, fifi.X, fifi.Y, fifi.Width, fifi.Height);
-                                g.DrawRectangle(ppp, fifi.X, fifi.Y, fifi.Width, fifi.Height);
+                                g.FillRectangle(this.sol, layerRect.X, layerRect.Y, layerRect.Width, layerRect.Height);
+                                g.DrawRectangle(shadowPen, layerRect.X, layerRect.Y, layerRect.Width, layerRect.Height);
                             }
                             else
                             {
-                                g.DrawRectangle(ppp, fifi.X, fifi.Y, fifi.Width, fifi.Height);
+                                g.DrawRectangle(shadowPen, layerRect.X, layerRect.Y, layerRect.Width, layerRect.Height);
                             }
                         }
                     }
                     else
                     {
-                        g.DrawRectangle(p, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
-                        g.FillRectangle(sol, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
+                        g.DrawRectangle(p, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
+                        g.FillRectangle(sol, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
                     }
                     break;
                 case ChartType.Bar:
@@ -764,24 +764,24 @@ namespace Hippo
                     {
                         for (int i = 0; i <= 4; i++)
                         {
-                            RectangleF fifi = new RectangleF(REgend1.X + 5 - i, REgend1.Top + i,
-                                        REgend1.Width - 5, REgend1.Height / 2);
+                            RectangleF layerRect = new RectangleF(iconRect.X + 5 - i, iconRect.Top + i,
+                                        iconRect.Width - 5, iconRect.Height / 2);
 
                             if (i == 0 || i == 4)
                             {
-                                g.FillRectangle(this.sol, fifi.X, fifi.Y, fifi.Width, fifi.Height);
-                                g.DrawRectangle(ppp, fifi.X, fifi.Y, fifi.Width, fifi.Height);
+                                g.FillRectangle(this.sol, layerRect.X, layerRect.Y, layerRect.Width, layerRect.Height);
+                                g.DrawRectangle(shadowPen, layerRect.X, layerRect.Y, layerRect.Width, layerRect.Height);
                             }
                             else
                             {
-                                g.DrawRectangle(ppp, fifi.X, fifi.Y, fifi.Width, fifi.Height);
+                                g.DrawRectangle(shadowPen, layerRect.X, layerRect.Y, layerRect.Width, layerRect.Height);
                             }
                         }
                     }
                     else
                     {
-                        g.DrawRectangle(p, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
-                        g.FillRectangle(sol, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
+                        g.DrawRectangle(p, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
+                        g.FillRectangle(sol, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
                     }
                     break;
                 case ChartType.StackedBar:
@@ -789,24 +789,24 @@ namespace Hippo
                     {
                         for (int i = 0; i <= 4; i++)
                         {
-                            RectangleF fifi = new RectangleF(REgend1.X + 5 - i, REgend1.Top + i,
-                                        REgend1.Width - 5, REgend1.Height / 2);
+                            RectangleF layerRect = new RectangleF(iconRect.X + 5 - i, iconRect.Top + i,
+                                        iconRect.Width - 5, iconRect.Height / 2);
 
                             if (i == 0 || i == 4)
                             {
-                                g.FillRectangle(this.sol, fifi.X, fifi.Y, fifi.Width, fifi.Height);
-                                g.DrawRectangle(ppp, fifi.X, fifi.Y, fifi.Width, fifi.Height);
+                                g.FillRectangle(this.sol, layerRect.X, layerRect.Y, layerRect.Width, layerRect.Height);
+                                g.DrawRectangle(shadowPen, layerRect.X, layerRect.Y, layerRect.Width, layerRect.Height);
                             }
                             else
                             {
-                                g.DrawRectangle(ppp, fifi.X, fifi.Y, fifi.Width, fifi.Height);
+                                g.DrawRectangle(shadowPen, layerRect.X, layerRect.Y, layerRect.Width, layerRect.Height);
                             }
                         }
                     }
                     else
                     {
-                        g.DrawRectangle(p, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
-                        g.FillRectangle(sol, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
+                        g.DrawRectangle(p, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
+                        g.FillRectangle(sol, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
                     }
                     break;
                 case ChartType.Gantt:
@@ -814,24 +814,24 @@ namespace Hippo
                     {
                         for (int i = 0; i <= 4; i++)
                         {
-                            RectangleF fifi = new RectangleF(REgend1.X + 5 - i, REgend1.Top + i,
-                                        REgend1.Width - 5, REgend1.Height / 2);
+                            RectangleF layerRect = new RectangleF(iconRect.X + 5 - i, iconRect.Top + i,
+                                        iconRect.Width - 5, iconRect.Height / 2);
 
                             if (i == 0 || i == 4)
                             {
-                                g.FillRectangle(this.sol, fifi.X, fifi.Y, fifi.Width, fifi.Height);
-                                g.DrawRectangle(ppp, fifi.X, fifi.Y, fifi.Width, fifi.Height);
+                                g.FillRectangle(this.sol, layerRect.X, layerRect.Y, layerRect.Width, layerRect.Height);
+                                g.DrawRectangle(shadowPen, layerRect.X, layerRect.Y, layerRect.Width, layerRect.Height);
                             }
                             else
                             {
-                                g.DrawRectangle(ppp, fifi.X, fifi.Y, fifi.Width, fifi.Height);
+                                g.DrawRectangle(shadowPen, layerRect.X, layerRect.Y, layerRect.Width, layerRect.Height);
                             }
                         }
                     }
                     else
                     {
-                        g.DrawRectangle(p, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
-                        g.FillRectangle(sol, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
+                        g.DrawRectangle(p, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
+                        g.FillRectangle(sol, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
                     }
 
                     break;
@@ -842,78 +842,78 @@ namespace Hippo
                         // The cylinder is a bottom ellipse, a gradient body and a top ellipse,
                         // drawn in that order so the top ellipse lies over the body. The two side
                         // lines finish the outline.
-                        RectangleF topellipse = new RectangleF(REgend1.X + 2, REgend1.Bottom - 4,
-                                         REgend1.Width - 4, 4);
+                        RectangleF topellipse = new RectangleF(iconRect.X + 2, iconRect.Bottom - 4,
+                                         iconRect.Width - 4, 4);
 
-                        RectangleF middleellipse = new RectangleF(REgend1.X + 2, REgend1.Top + 2,
-                                     REgend1.Width - 4, 4);
+                        RectangleF middleellipse = new RectangleF(iconRect.X + 2, iconRect.Top + 2,
+                                     iconRect.Width - 4, 4);
 
-                        g.DrawEllipse(this.pp, topellipse);
+                        g.DrawEllipse(this.outLinePen, topellipse);
                         g.FillEllipse(myBrush, topellipse);
 
                         RectangleF colrec = new RectangleF(middleellipse.X, middleellipse.Y + middleellipse.Height / 2	,
                                                middleellipse.Width, topellipse.Top - middleellipse.Top);
 
                         g.FillRectangle(myBrush, colrec);
-                        g.DrawEllipse(this.pp, middleellipse);
+                        g.DrawEllipse(this.outLinePen, middleellipse);
                         g.FillEllipse(myBrush, middleellipse);
 
-                        g.DrawLine(this.pp, colrec.X, colrec.Y, colrec.X, colrec.Y + colrec.Height);
-                        g.DrawLine(this.pp, colrec.X + colrec.Width, colrec.Y, colrec.X + colrec.Width, colrec.Y + colrec.Height);
+                        g.DrawLine(this.outLinePen, colrec.X, colrec.Y, colrec.X, colrec.Y + colrec.Height);
+                        g.DrawLine(this.outLinePen, colrec.X + colrec.Width, colrec.Y, colrec.X + colrec.Width, colrec.Y + colrec.Height);
                     }
                     else
                     {
-                        g.DrawRectangle(p, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
-                        g.FillRectangle(myBrush, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
+                        g.DrawRectangle(p, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
+                        g.FillRectangle(myBrush, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
                     }
                     break;
                 case ChartType.StackedCircular:
                     if (item.IsUse3D)
                     {
-                        RectangleF topellipse = new RectangleF(REgend1.X + 2, REgend1.Bottom - 4,
-                                         REgend1.Width - 4, 4);
+                        RectangleF topellipse = new RectangleF(iconRect.X + 2, iconRect.Bottom - 4,
+                                         iconRect.Width - 4, 4);
 
-                        RectangleF middleellipse = new RectangleF(REgend1.X + 2, REgend1.Top + 2,
-                                     REgend1.Width - 4, 4);
+                        RectangleF middleellipse = new RectangleF(iconRect.X + 2, iconRect.Top + 2,
+                                     iconRect.Width - 4, 4);
 
-                        g.DrawEllipse(this.pp, topellipse);
+                        g.DrawEllipse(this.outLinePen, topellipse);
                         g.FillEllipse(myBrush, topellipse);
 
                         RectangleF colrec = new RectangleF(middleellipse.X, middleellipse.Y + middleellipse.Height / 2,
                                                middleellipse.Width, topellipse.Top - middleellipse.Top);
 
                         g.FillRectangle(myBrush, colrec);
-                        g.DrawEllipse(this.pp, middleellipse);
+                        g.DrawEllipse(this.outLinePen, middleellipse);
                         g.FillEllipse(myBrush, middleellipse);
 
-                        g.DrawLine(this.pp, colrec.X, colrec.Y, colrec.X, colrec.Y + colrec.Height);
-                        g.DrawLine(this.pp, colrec.X + colrec.Width, colrec.Y, colrec.X + colrec.Width, colrec.Y + colrec.Height);
+                        g.DrawLine(this.outLinePen, colrec.X, colrec.Y, colrec.X, colrec.Y + colrec.Height);
+                        g.DrawLine(this.outLinePen, colrec.X + colrec.Width, colrec.Y, colrec.X + colrec.Width, colrec.Y + colrec.Height);
                     }
                     else
                     {
-                        g.DrawRectangle(p, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
-                        g.FillRectangle(myBrush, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
+                        g.DrawRectangle(p, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
+                        g.FillRectangle(myBrush, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
                     }
                     break;
                 case ChartType.Cone:
                     if (item.IsUse3D)
                     {
-                        RectangleF topellipse = new RectangleF(REgend1.X + 2, REgend1.Bottom - 4,
-                                     REgend1.Width - 4, 4);
+                        RectangleF topellipse = new RectangleF(iconRect.X + 2, iconRect.Bottom - 4,
+                                     iconRect.Width - 4, 4);
 
 
                         // The 3D cone triangle is inset 2 units so that its base corners sit on
                         // the base ellipse.
-                        TopMiddle = new PointF(REgend1.Left + REgend1.Width / 2, REgend1.Top + 2);
-                        LeftLow = new PointF(REgend1.Left + 2, REgend1.Bottom - 2);
-                        RightLow = new PointF(REgend1.Right - 2, REgend1.Bottom - 2);
+                        TopMiddle = new PointF(iconRect.Left + iconRect.Width / 2, iconRect.Top + 2);
+                        LeftLow = new PointF(iconRect.Left + 2, iconRect.Bottom - 2);
+                        RightLow = new PointF(iconRect.Right - 2, iconRect.Bottom - 2);
 
-                        g.DrawEllipse(this.pp, topellipse);
+                        g.DrawEllipse(this.outLinePen, topellipse);
                         g.FillEllipse(myBrush, topellipse);
                         g.FillPolygon(myBrush, new PointF[] { TopMiddle, LeftLow, RightLow });
 
-                        g.DrawLine(pp, TopMiddle, LeftLow);
-                        g.DrawLine(pp, TopMiddle, RightLow);
+                        g.DrawLine(outLinePen, TopMiddle, LeftLow);
+                        g.DrawLine(outLinePen, TopMiddle, RightLow);
                     }
                     else
                     {
@@ -936,49 +936,49 @@ namespace Hippo
                                 return;
                             case PointType.Circle:
 
-                                path.AddEllipse(REgend1);
+                                path.AddEllipse(iconRect);
                                 // The hollow shapes fade from a white centre to the series colour.
                                 // The filled shapes use the series colour at both ends and so look
                                 // solid.
                                 PathGradientBrush brush = new PathGradientBrush(path);
                                 brush.CenterColor = Color.White;
                                 brush.SurroundColors = new Color[] { item.IconColor };
-                                g.DrawEllipse(this.p, REgend1);
-                                g.FillEllipse(brush, REgend1);
+                                g.DrawEllipse(this.p, iconRect);
+                                g.FillEllipse(brush, iconRect);
                                 break;
                             case PointType.FillCircle:
 
-                                path.AddEllipse(REgend1);
+                                path.AddEllipse(iconRect);
                                 brush = new PathGradientBrush(path);
                                 brush.CenterColor = item.IconColor;
                                 brush.SurroundColors = new Color[] { item.IconColor };
-                                g.FillEllipse(brush, REgend1);
-                                g.DrawEllipse(this.p, REgend1);
+                                g.FillEllipse(brush, iconRect);
+                                g.DrawEllipse(this.p, iconRect);
                                 break;
                             case PointType.Rectangle:
 
-                                path.AddRectangle(REgend1);
+                                path.AddRectangle(iconRect);
                                 brush = new PathGradientBrush(path);
                                 brush.CenterColor = Color.White;
                                 brush.SurroundColors = new Color[] { item.IconColor };
-                                g.DrawRectangle(this.p, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
-                                g.FillRectangle(brush, REgend1);
+                                g.DrawRectangle(this.p, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
+                                g.FillRectangle(brush, iconRect);
                                 break;
                             case PointType.FillRectangle:
 
-                                path.AddRectangle(REgend1);
+                                path.AddRectangle(iconRect);
                                 brush = new PathGradientBrush(path);
                                 brush.CenterColor = item.IconColor;
                                 brush.SurroundColors = new Color[] { item.IconColor };
-                                g.DrawRectangle(p, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
-                                g.FillRectangle(brush, REgend1);
+                                g.DrawRectangle(p, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
+                                g.FillRectangle(brush, iconRect);
                                 break;
                             case PointType.Triangle:
 
                                 PointF[] points = {
-                                                      new PointF(REgend1.X + REgend1.Width / 2, REgend1.Y),
-                                                      new PointF(REgend1.X, REgend1.Y + REgend1.Height),
-                                                      new PointF(REgend1.X + REgend1.Width, REgend1.Y + REgend1.Height)};
+                                                      new PointF(iconRect.X + iconRect.Width / 2, iconRect.Y),
+                                                      new PointF(iconRect.X, iconRect.Y + iconRect.Height),
+                                                      new PointF(iconRect.X + iconRect.Width, iconRect.Y + iconRect.Height)};
 
                                 path.AddPolygon(points);
                                 brush = new PathGradientBrush(path);
@@ -989,9 +989,9 @@ namespace Hippo
                                 break;
                             case PointType.FillTriangle:
                                 points = new PointF[] { 
-												new PointF (REgend1.X + REgend1.Width / 2, REgend1.Y),
-											new PointF (REgend1.X, REgend1.Y + REgend1.Height),
-											new PointF (REgend1.X + REgend1.Width, REgend1.Y + REgend1.Height)};
+												new PointF (iconRect.X + iconRect.Width / 2, iconRect.Y),
+											new PointF (iconRect.X, iconRect.Y + iconRect.Height),
+											new PointF (iconRect.X + iconRect.Width, iconRect.Y + iconRect.Height)};
 
                                 path.AddPolygon(points);
                                 brush = new PathGradientBrush(path);
@@ -1009,29 +1009,29 @@ namespace Hippo
                         switch (item.Point.PointType)
                         {
                             case PointType.Circle:
-                                g.DrawEllipse(linePen, REgend1);
+                                g.DrawEllipse(linePen, iconRect);
                                 break;
                             case PointType.FillCircle:
-                                g.DrawEllipse(this.p, REgend1);
-                                g.FillEllipse(this.sol, REgend1);
+                                g.DrawEllipse(this.p, iconRect);
+                                g.FillEllipse(this.sol, iconRect);
                                 break;
                             case PointType.Rectangle:
-                                g.DrawRectangle(linePen, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
+                                g.DrawRectangle(linePen, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
                                 break;
                             case PointType.FillRectangle:
-                                g.DrawRectangle(p, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
-                                g.FillRectangle(this.sol, REgend1);
+                                g.DrawRectangle(p, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
+                                g.FillRectangle(this.sol, iconRect);
                                 break;
                             case PointType.Triangle:
-                                PointF[] trian = { new PointF(REgend1.X + REgend1.Width / 2, REgend1.Y), 
-											new PointF (REgend1.X, REgend1.Y + REgend1.Height),
-											new PointF (REgend1.X + REgend1.Width, REgend1.Y + REgend1.Height)};
+                                PointF[] trian = { new PointF(iconRect.X + iconRect.Width / 2, iconRect.Y), 
+											new PointF (iconRect.X, iconRect.Y + iconRect.Height),
+											new PointF (iconRect.X + iconRect.Width, iconRect.Y + iconRect.Height)};
                                 g.DrawPolygon(linePen, trian);
                                 break;
                             case PointType.FillTriangle:
-                                PointF[] fillTrian = { new PointF (REgend1.X + REgend1.Width / 2, REgend1.Y), 
-											new PointF (REgend1.X, REgend1.Y + REgend1.Height),
-											new PointF (REgend1.X + REgend1.Width, REgend1.Y + REgend1.Height)};
+                                PointF[] fillTrian = { new PointF (iconRect.X + iconRect.Width / 2, iconRect.Y), 
+											new PointF (iconRect.X, iconRect.Y + iconRect.Height),
+											new PointF (iconRect.X + iconRect.Width, iconRect.Y + iconRect.Height)};
                                 g.DrawPolygon(this.p, fillTrian);
                                 g.FillPolygon(this.sol, fillTrian);
                                 break;
@@ -1060,14 +1060,14 @@ namespace Hippo
                         // are captured at i = 0 and i = 4, and joined afterwards at each vertex.
                         for (int i = 0; i <= 4; i++)
                         {
-                            PointF tp1 = new PointF(REgend1.Left + i, REgend1.Top - i + REgend1.Height * 2 / 3);
-                            PointF tp2 = new PointF(REgend1.Left + i + REgend1.Width / 2, REgend1.Top - i + REgend1.Height * 2 / 3);
-                            PointF tp3 = new PointF(REgend1.Left + i + REgend1.Width / 2, REgend1.Bottom - i - REgend1.Height * 2 / 3);
-                            PointF tp4 = new PointF(REgend1.Right + i, REgend1.Bottom - i - REgend1.Height * 2 / 3);
+                            PointF tp1 = new PointF(iconRect.Left + i, iconRect.Top - i + iconRect.Height * 2 / 3);
+                            PointF tp2 = new PointF(iconRect.Left + i + iconRect.Width / 2, iconRect.Top - i + iconRect.Height * 2 / 3);
+                            PointF tp3 = new PointF(iconRect.Left + i + iconRect.Width / 2, iconRect.Bottom - i - iconRect.Height * 2 / 3);
+                            PointF tp4 = new PointF(iconRect.Right + i, iconRect.Bottom - i - iconRect.Height * 2 / 3);
 
                             if (i == 0 || i == 4)
                             {
-                                g.DrawLines(pp, new PointF[] { tp1, tp2, tp3, tp4 });
+                                g.DrawLines(outLinePen, new PointF[] { tp1, tp2, tp3, tp4 });
 
                                 if (i == 0)
                                 {
@@ -1091,10 +1091,10 @@ namespace Hippo
                             }
                         }
 
-                        g.DrawLine(pp, topsidepoints[0], undersidepoints[0]);
-                        g.DrawLine(pp, topsidepoints[1], undersidepoints[1]);
-                        g.DrawLine(pp, topsidepoints[2], undersidepoints[2]);
-                        g.DrawLine(pp, topsidepoints[3], undersidepoints[3]);
+                        g.DrawLine(outLinePen, topsidepoints[0], undersidepoints[0]);
+                        g.DrawLine(outLinePen, topsidepoints[1], undersidepoints[1]);
+                        g.DrawLine(outLinePen, topsidepoints[2], undersidepoints[2]);
+                        g.DrawLine(outLinePen, topsidepoints[3], undersidepoints[3]);
 
                     }
                     else
@@ -1103,9 +1103,9 @@ namespace Hippo
                         // The flat Kagi icon is a single step. It runs horizontally at two-thirds
                         // of the height, drops or rises at the centre, and then continues to the
                         // right edge.
-                        PointF p1 = new PointF(REgend1.Left, REgend1.Top + REgend1.Height * 2 / 3);
-                        PointF p2 = new PointF(REgend1.Left + REgend1.Width / 2, p1.Y);
-                        PointF p3 = new PointF(REgend1.Right, REgend1.Bottom - REgend1.Height * 2 / 3);
+                        PointF p1 = new PointF(iconRect.Left, iconRect.Top + iconRect.Height * 2 / 3);
+                        PointF p2 = new PointF(iconRect.Left + iconRect.Width / 2, p1.Y);
+                        PointF p3 = new PointF(iconRect.Right, iconRect.Bottom - iconRect.Height * 2 / 3);
                         PointF p4 = new PointF(p2.X, p3.Y);
 
                         g.DrawLines(this.linePen, new PointF[] { p1, p2, p4, p3 });
@@ -1121,51 +1121,51 @@ namespace Hippo
                     // The bitmap is loaded from disk every time the icon is drawn. A missing file
                     // makes the Bitmap constructor throw.
                     Bitmap bmp = new Bitmap(item.Column.ImagesBarPath);
-                    Rectangle recttemp = new Rectangle((int)REgend1.X, (int)REgend1.Y, (int)REgend1.Width, (int)REgend1.Height);
+                    Rectangle imageRect = new Rectangle((int)iconRect.X, (int)iconRect.Y, (int)iconRect.Width, (int)iconRect.Height);
                     // This interpolation mode stays set on the shared Graphics object after the
                     // icon is drawn.
                     g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-                    g.DrawImage(bmp, recttemp);
+                    g.DrawImage(bmp, imageRect);
                     bmp.Dispose();
 
                     break;
                 case ChartType.Radar:
 
-                    Pen ppe = new Pen(item.IconColor);
-                    ppe.Width = 2;
+                    Pen radarPen = new Pen(item.IconColor);
+                    radarPen.Width = 2;
                     switch (item.Point.PointType)
                     {
                         case PointType.Circle:
-                            g.DrawEllipse(ppe, REgend1);
+                            g.DrawEllipse(radarPen, iconRect);
                             break;
                         case PointType.FillCircle:
-                            g.DrawEllipse(p, REgend1);
-                            g.FillEllipse(sol, REgend1);
+                            g.DrawEllipse(p, iconRect);
+                            g.FillEllipse(sol, iconRect);
                             break;
                         case PointType.Rectangle:
-                            g.DrawRectangle(ppe, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
+                            g.DrawRectangle(radarPen, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
                             break;
                         case PointType.FillRectangle:
-                            g.DrawRectangle(p, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
-                            g.FillRectangle(sol, REgend1);
+                            g.DrawRectangle(p, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
+                            g.FillRectangle(sol, iconRect);
                             break;
                         case PointType.Triangle:
-                            PointF[] trian = { new PointF (REgend1.X + REgend1.Width / 2, REgend1.Y), 
-											new PointF (REgend1.X, REgend1.Y + REgend1.Height),
-											new PointF (REgend1.X + REgend1.Width, REgend1.Y + REgend1.Height)};
-                            g.DrawPolygon(ppe, trian);
+                            PointF[] trian = { new PointF (iconRect.X + iconRect.Width / 2, iconRect.Y), 
+											new PointF (iconRect.X, iconRect.Y + iconRect.Height),
+											new PointF (iconRect.X + iconRect.Width, iconRect.Y + iconRect.Height)};
+                            g.DrawPolygon(radarPen, trian);
                             break;
                         case PointType.FillTriangle:
-                            PointF[] fillTrian = { new PointF (REgend1.X + REgend1.Width / 2, REgend1.Y), 
-											new PointF (REgend1.X, REgend1.Y + REgend1.Height),
-											new PointF (REgend1.X + REgend1.Width, REgend1.Y + REgend1.Height)};
+                            PointF[] fillTrian = { new PointF (iconRect.X + iconRect.Width / 2, iconRect.Y), 
+											new PointF (iconRect.X, iconRect.Y + iconRect.Height),
+											new PointF (iconRect.X + iconRect.Width, iconRect.Y + iconRect.Height)};
                             g.DrawPolygon(p, fillTrian);
                             g.FillPolygon(sol, fillTrian);
                             break;
                         case PointType.None:
                             break;
                     }
-                    ppe.Dispose();
+                    radarPen.Dispose();
 
 
                     break;
@@ -1174,13 +1174,13 @@ namespace Hippo
                     // header's width, inset 10 units at each end, rather than inside the icon box.
                     if (this.box.Location == LegendLocation.Bottom || this.box.Location == LegendLocation.Left)
                     {
-                        g.DrawLine(linePen, new PointF(RecHeader.Left + 10, REgend1.Y + REgend1.Height / 2),
-                                       new PointF(RecHeader.Right - 10, REgend1.Y + REgend1.Height / 2));
+                        g.DrawLine(linePen, new PointF(RecHeader.Left + 10, iconRect.Y + iconRect.Height / 2),
+                                       new PointF(RecHeader.Right - 10, iconRect.Y + iconRect.Height / 2));
                     }
                     break;
                 default:
-                    g.DrawRectangle(p, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
-                    g.FillRectangle(sol, REgend1.X, REgend1.Y, REgend1.Width, REgend1.Height);
+                    g.DrawRectangle(p, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
+                    g.FillRectangle(sol, iconRect.X, iconRect.Y, iconRect.Width, iconRect.Height);
                     break;
             }
         }
@@ -1189,8 +1189,8 @@ namespace Hippo
         /// 绘制数据点
         /// </summary>
         /// <param name="pointsobj"></param>
-        /// <param name="PointREc"></param>
-        private void DrawPoint(Points pointsobj, RectangleF PointREc)
+        /// <param name="pointRect"></param>
+        private void DrawPoint(Points pointsobj, RectangleF pointRect)
         {
             // The marker brush copies the series colour, and it is replaced on every call without
             // being disposed.
@@ -1200,29 +1200,29 @@ namespace Hippo
             {
                 case PointType.Circle:
 
-                    g.DrawEllipse(p, PointREc);
-                    g.FillEllipse(WhiteSol, PointREc);
+                    g.DrawEllipse(p, pointRect);
+                    g.FillEllipse(WhiteSol, pointRect);
                     break;
                 case PointType.FillCircle:
-                    g.DrawEllipse(p, PointREc);
-                    g.FillEllipse(this.SolPoint, PointREc);
+                    g.DrawEllipse(p, pointRect);
+                    g.FillEllipse(this.SolPoint, pointRect);
                     break;
                 case PointType.Rectangle:
 
-                    g.DrawRectangle(p, PointREc.X, PointREc.Y, PointREc.Width, PointREc.Height);
-                    g.FillRectangle(WhiteSol, PointREc);
+                    g.DrawRectangle(p, pointRect.X, pointRect.Y, pointRect.Width, pointRect.Height);
+                    g.FillRectangle(WhiteSol, pointRect);
                     break;
                 case PointType.FillRectangle:
 
-                    g.DrawRectangle(p, PointREc.X, PointREc.Y, PointREc.Width, PointREc.Height);
-                    g.FillRectangle(SolPoint, PointREc);
+                    g.DrawRectangle(p, pointRect.X, pointRect.Y, pointRect.Width, pointRect.Height);
+                    g.FillRectangle(SolPoint, pointRect);
                     break;
                 case PointType.Triangle:
 
                     PointF[] points = {
-                                          new PointF(PointREc.X + PointREc.Width / 2, PointREc.Y),
-                                          new PointF(PointREc.X, PointREc.Y + PointREc.Height),
-                                          new PointF(PointREc.X + PointREc.Width, PointREc.Y + PointREc.Height)};
+                                          new PointF(pointRect.X + pointRect.Width / 2, pointRect.Y),
+                                          new PointF(pointRect.X, pointRect.Y + pointRect.Height),
+                                          new PointF(pointRect.X + pointRect.Width, pointRect.Y + pointRect.Height)};
 
                     g.DrawPolygon(p, points);
                     g.FillPolygon(WhiteSol, points);
@@ -1230,9 +1230,9 @@ namespace Hippo
                 case PointType.FillTriangle:
 
                     PointF[] points1 = {
-                                           new PointF (PointREc.X + PointREc.Width / 2, PointREc.Y),
-					                       new PointF (PointREc.X, PointREc.Y + PointREc.Height),
-					                       new PointF (PointREc.X + PointREc.Width, PointREc.Y + PointREc.Height)};
+                                           new PointF (pointRect.X + pointRect.Width / 2, pointRect.Y),
+					                       new PointF (pointRect.X, pointRect.Y + pointRect.Height),
+					                       new PointF (pointRect.X + pointRect.Width, pointRect.Y + pointRect.Height)};
 
                     g.DrawPolygon(p, points1);
                     g.FillPolygon(SolPoint, points1);
@@ -1247,12 +1247,12 @@ namespace Hippo
                         Image tempImge = new Bitmap(pointsobj.PointImage);
                         if (tempImge.Width > Figures.LegendBoxHeight || tempImge.Height > Figures.LegendBoxHeight)
                         {
-                            g.DrawEllipse(p, PointREc);
-                            g.FillEllipse(WhiteSol, PointREc);
+                            g.DrawEllipse(p, pointRect);
+                            g.FillEllipse(WhiteSol, pointRect);
                         }
                         else
-                            g.DrawImage(tempImge, new PointF(PointREc.X + PointREc.Width / 2 - tempImge.Width / 2,
-                                                         PointREc.Y + PointREc.Height / 2 - tempImge.Height / 2));
+                            g.DrawImage(tempImge, new PointF(pointRect.X + pointRect.Width / 2 - tempImge.Width / 2,
+                                                         pointRect.Y + pointRect.Height / 2 - tempImge.Height / 2));
                         tempImge.Dispose();
                     }
                     break;
@@ -1276,11 +1276,11 @@ namespace Hippo
             if (this.p != null)
                 this.p.Dispose();
 
-            if (this.pp != null)
-                this.pp.Dispose();
+            if (this.outLinePen != null)
+                this.outLinePen.Dispose();
 
-            if (this.ppp != null)
-                this.ppp.Dispose();
+            if (this.shadowPen != null)
+                this.shadowPen.Dispose();
 
             if (this.linePen != null)
                 this.linePen.Dispose();

@@ -30,15 +30,15 @@ namespace Hippo
                 edSvc = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
                 if (edSvc != null)
                 {
-                    PropertyEditorFormCore efom = new PropertyEditorFormCore(value);
+                    PropertyEditorFormCore editorForm = new PropertyEditorFormCore(value);
                     // Only OK raises the component-changed notice, so the designer stores the
                     // edit; the same value object is returned either way, so
                     // PropertyEditorFormCore must change it in place.
-                    if (edSvc.ShowDialog(efom) == DialogResult.OK)
+                    if (edSvc.ShowDialog(editorForm) == DialogResult.OK)
                     {
                         context.OnComponentChanged();
                     }
-                    efom.Dispose();
+                    editorForm.Dispose();
                 }
             }
             return value;

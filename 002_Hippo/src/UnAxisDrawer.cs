@@ -72,7 +72,7 @@ namespace Hippo
             // below SeriesCollection.Count. With an empty collection the loop body never runs, and
             // MakeEmptys is never asked to divide by zero.
             int j = 0;
-            IEnumerator<Series> sr = seriesList.SeriesCollection.GetEnumerator() as IEnumerator<Series>;
+            IEnumerator<Series> sr = seriesList.SeriesCollection.GetEnumerator();
             for (int i = 0; i < seriesList.SeriesCollection.Count; i++)
             {
                 if (sr.MoveNext())

@@ -49,7 +49,7 @@ namespace Hippo.charts
 			RectangleF[] rect = new RectangleF[tempseries.items.Count];
 			int BarCount = 0;
 
-			System.Collections.Generic.IEnumerator<Series> seriesEnumerator = (System.Collections.Generic.IEnumerator<Series>)_seriesList.SeriesCollection.GetEnumerator();
+			System.Collections.Generic.IEnumerator<Series> seriesEnumerator = _seriesList.SeriesCollection.GetEnumerator();
 			// Only series of type Bar are counted; BarCount sets how many bars share one category
 			// slot.
 			for(int si = 0; si < _seriesList.SeriesCollection.Count; si++)
@@ -98,7 +98,7 @@ namespace Hippo.charts
 			for (int timeStep = 0; timeStep < stepDepth; timeStep++)
 			{
 				count = 0;
-				System.Collections.Generic.IEnumerator<SeriesItem> itemEnumerator = (System.Collections.Generic.IEnumerator<SeriesItem>)tempseries.items.GetEnumerator();
+				System.Collections.Generic.IEnumerator<SeriesItem> itemEnumerator = tempseries.items.GetEnumerator();
 				for(int numItems = 0; numItems < tempseries.items.Count; numItems++)
 				{
 					if(itemEnumerator.MoveNext())
@@ -371,7 +371,7 @@ namespace Hippo.charts
 				// count did because every item advanced count once.
 				if (timeStep == stepDepth - 1)
 				{
-					itemEnumerator = (System.Collections.Generic.IEnumerator<SeriesItem>)tempseries.items.GetEnumerator();
+					itemEnumerator = tempseries.items.GetEnumerator();
 					for(int numItems = 0; numItems < tempseries.items.Count; numItems++)
 					{
 						if(itemEnumerator.MoveNext())

@@ -367,7 +367,7 @@ namespace Hippo.charts
 			varWidth = tempWidth * 3 / 5 / tempvalCount;
 			//类似条形状，只有在显示类型的逻辑
 
-			if((int)this.tempseries.Column.WidthType == 0)			//宽度类型
+			if(tempseries.Column.WidthType == ColumnWidthType.Default)			//宽度类型
 			{						
 				if(varWidth > Figures.ColumnValueRecWidth)
 					varWidth = Figures.ColumnValueRecWidth;

@@ -201,7 +201,7 @@ namespace Hippo.charts
                                 // width and moves one pixel left per layer. The (ColumnIndex -
                                 // Count) * depth term shifts each series diagonally. With 3 series
                                 // and depth 10, ColumnIndex 1 moves 20 px right and 20 px up.
-                                XFigure = (this.tempFactor.Zero.X + (tempFactor.XAxis.UnitPixel * ((float)index) + tempFactor.XAxis.UnitPixel / 2f) * tempFactor.FlagDirectionRight) - i - VarWidth / 2f - ((ColumnIndex - _seriesList.SeriesCollection.Count) * depth);
+                                XFigure = (this.tempFactor.Zero.X + (tempFactor.XAxis.UnitPixel * index + tempFactor.XAxis.UnitPixel / 2f) * tempFactor.FlagDirectionRight) - i - VarWidth / 2f - ((ColumnIndex - _seriesList.SeriesCollection.Count) * depth);
                                 if (ValueFigure < 0)
                                 {
                                     // A negative value hangs from the zero line. A positive one
@@ -220,7 +220,7 @@ namespace Hippo.charts
                                 // lane, and this series takes slot SameColumnIndex. With UnitPixel
                                 // 50 and two series of width 15, the lane center is 25, the group
                                 // starts at 10, and slot 1 starts at 25.
-                                XFigure = (tempFactor.XMinus.X + (tempFactor.XAxis.UnitPixel * ((float)index) + tempFactor.XAxis.UnitPixel / 2f) * tempFactor.FlagDirectionRight) - ((VarWidth * CountColumnChart) / 2f) + (SameColumnIndex) * VarWidth;
+                                XFigure = (tempFactor.XMinus.X + (tempFactor.XAxis.UnitPixel * index + tempFactor.XAxis.UnitPixel / 2f) * tempFactor.FlagDirectionRight) - ((VarWidth * CountColumnChart) / 2f) + (SameColumnIndex) * VarWidth;
                                 if (ValueFigure < 0)
                                 {
                                     YFigure = this.tempFactor.Zero.Y;

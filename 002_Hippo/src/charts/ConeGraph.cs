@@ -49,7 +49,7 @@ namespace Hippo.charts
             int same = 0;
             // The loop is bounded by Count and guarded by MoveNext, so a shorter enumeration just
             // skips the rest.
-            ig.IEnumerator<Series> it = (ig.IEnumerator<Series>)this._seriesList.SeriesCollection.GetEnumerator();
+            ig.IEnumerator<Series> it = this._seriesList.SeriesCollection.GetEnumerator();
             for (int l = 0; l < this._seriesList.SeriesCollection.Count; l++)
             {
                 if (it.MoveNext())
@@ -79,7 +79,7 @@ namespace Hippo.charts
             }
             #endregion
 
-            ig.IEnumerator<SeriesItem> it1 = (ig.IEnumerator<SeriesItem>)tempseries.items.GetEnumerator();
+            ig.IEnumerator<SeriesItem> it1 = tempseries.items.GetEnumerator();
 
             for (int i = 0; i < this.tempseries.items.Count; i++)
             {
@@ -296,9 +296,9 @@ namespace Hippo.charts
                                 // The shadow is the same triangle moved 5 pixels right and down,
                                 // drawn first so the cone covers it.
                                 PointF T1 = new PointF(Tri1.X + 5, Tri1.Y + 5), T2 = new PointF(Tri2.X + 5, Tri2.Y + 5), T3 = new PointF(Tri3.X + 5, Tri3.Y + 5);
-                                using (SolidBrush sadol = new SolidBrush(Color.FromArgb(50, Color.Black)))
+                                using (SolidBrush shadowBrush = new SolidBrush(Color.FromArgb(50, Color.Black)))
                                 {
-                                    g.FillPolygon(sadol, new PointF[] { T1, T2, T3 });
+                                    g.FillPolygon(shadowBrush, new PointF[] { T1, T2, T3 });
                                 }
                             }
                             g.FillPolygon(grdi, new PointF[] { Tri1, Tri2, Tri3 });
@@ -341,7 +341,7 @@ namespace Hippo.charts
             }
 
             // Balloons are drawn in a second pass so no later cone covers them.
-            ig.IEnumerator<SeriesItem> it2 = (ig.IEnumerator<SeriesItem>)tempseries.items.GetEnumerator();
+            ig.IEnumerator<SeriesItem> it2 = tempseries.items.GetEnumerator();
             for (int i = 0; i < tempseries.items.Count; i++)
             {
                 if (it2.MoveNext())

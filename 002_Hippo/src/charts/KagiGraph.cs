@@ -91,7 +91,7 @@ namespace Hippo.charts
 
                 i = 0;
 
-                IEnumerator<SeriesItem> SimpleSerialEnum = (IEnumerator<SeriesItem>)tempseries.items.GetEnumerator();
+                IEnumerator<SeriesItem> SimpleSerialEnum = tempseries.items.GetEnumerator();
 
                 for (int s = 0; s < this.tempseries.items.Count; s++)
                 {
@@ -239,7 +239,7 @@ namespace Hippo.charts
                 if (h == ThreeDGraphCounts - 1)
                 {
 
-                    IEnumerator<SeriesItem> SimpleSerialEnum1 = (IEnumerator<SeriesItem>)tempseries.items.GetEnumerator();
+                    IEnumerator<SeriesItem> SimpleSerialEnum1 = tempseries.items.GetEnumerator();
                     for (int s = 0; s < this.tempseries.items.Count; s++)
                     {
 

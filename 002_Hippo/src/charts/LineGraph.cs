@@ -128,12 +128,12 @@ namespace Hippo.charts
                 j = 0;
                 // The enumerator is advanced only as many times as items.Count, so j stays equal
                 // to the index of the point written.
-                IEnumerator<SeriesItem> Sie = (IEnumerator<SeriesItem>)tempseries.items.GetEnumerator();
+                IEnumerator<SeriesItem> Sie = tempseries.items.GetEnumerator();
                 for (int i = 0; i < tempseries.items.Count; i++)
                 {
                     if (Sie.MoveNext())
                     {
-                        SeriesItem s = (SeriesItem)Sie.Current;
+                        SeriesItem s = Sie.Current;
                         // An item label with no color takes the outline color, and this change
                         // stays on the item.
                         if (s.Label.ForeColor == System.Drawing.Color.Empty)
@@ -403,12 +403,12 @@ namespace Hippo.charts
                 }
 
                 j = 0;
-                IEnumerator<SeriesItem> PointsEnumerator = (IEnumerator<SeriesItem>)tempseries.items.GetEnumerator();
+                IEnumerator<SeriesItem> PointsEnumerator = tempseries.items.GetEnumerator();
                 for (int i = 0; i < tempseries.items.Count; i++)
                 {
                     if (PointsEnumerator.MoveNext())
                     {
-                        SeriesItem s = (SeriesItem)PointsEnumerator.Current;
+                        SeriesItem s = PointsEnumerator.Current;
                         // Marker square centered on the point with side Points.Width, e.g. width 8
                         // at (100,50) spans 96..104 and 46..54.
                         RectangleF PointArea = new RectangleF(YPoints[j].X - (s.Points.Width / 2), YPoints[j].Y - (s.Points.Width / 2), s.Points.Width, s.Points.Width);
@@ -488,12 +488,12 @@ namespace Hippo.charts
                 if (flg3dcount == flgThreeDstepDepth - 1)
                 {
                     //最後の座標の吹出項目を設定する部分
-                    IEnumerator<SeriesItem> BalloonEnumerator = (IEnumerator<SeriesItem>)tempseries.items.GetEnumerator();
+                    IEnumerator<SeriesItem> BalloonEnumerator = tempseries.items.GetEnumerator();
                     for (int i = 0; i < tempseries.items.Count; i++)
                     {
                         if (BalloonEnumerator.MoveNext())
                         {
-                            SeriesItem s = (SeriesItem)BalloonEnumerator.Current;
+                            SeriesItem s = BalloonEnumerator.Current;
                             RectangleF PointArea = new RectangleF(YPoints[i].X - (s.Points.Width / 2), YPoints[i].Y - (s.Points.Width / 2), s.Points.Width, s.Points.Width);
                             if (s.Balloon != null)
                             {

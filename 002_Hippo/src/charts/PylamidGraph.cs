@@ -92,7 +92,7 @@ namespace Hippo.charts
             CurrentHeight = new float[tempFactor.Percentages.Count];
 
 
-            IEnumerator percentageEnumerator = (IEnumerator)tempFactor.Percentages.GetEnumerator();
+            IEnumerator percentageEnumerator = tempFactor.Percentages.GetEnumerator();
             int i;
             for (i = 0; i < tempFactor.Percentages.Count; i++)
             {

@@ -52,12 +52,12 @@ namespace Hippo.charts
             this.tempSol = new SolidBrush(Colors.GraphColorItems.MainColor);
             WhiteSol = new SolidBrush(Color.White);
 
-            IEnumerator<SeriesItem> Sie = (IEnumerator<SeriesItem>)tempseries.items.GetEnumerator();
+            IEnumerator<SeriesItem> Sie = tempseries.items.GetEnumerator();
             for (int i = 0; i < tempseries.items.Count; i++)
             {
                 if (Sie.MoveNext())
                 {
-                    SeriesItem s = (SeriesItem)Sie.Current;
+                    SeriesItem s = Sie.Current;
                     if (s.Label.ForeColor == System.Drawing.Color.Empty)
                     {
                         s.Label.ForeColor = Colors.GraphColorItems.OutLineColor;

@@ -125,8 +125,7 @@ namespace Hippo.charts
                         float PreRange;
 
                    
-                        float yyy = item.YValue;
-                        sValueY  = ChartUtility.CheckDataValidation(yyy.ToString());
+                        sValueY  = ChartUtility.CheckDataValidation(item.YValue.ToString());
                         sValueX  = ChartUtility.CheckDataValidation(item.XValue.ToString());
 
                         // A Y value becomes pixels through UnitPixel/Interval; for example, an

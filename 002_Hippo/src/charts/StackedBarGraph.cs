@@ -43,7 +43,7 @@ namespace Hippo.charts
             if (ColumnIndex != 0) return g;
 
             int itemCount = 0;
-            System.Collections.Generic.IEnumerator<Series> emun1 = (System.Collections.Generic.IEnumerator<Series>)this._seriesList.SeriesCollection.GetEnumerator();
+            System.Collections.Generic.IEnumerator<Series> emun1 = this._seriesList.SeriesCollection.GetEnumerator();
             // itemCount becomes the largest item count across all series. Shorter series throw on
             // s.items[count], and the empty catch below skips those segments.
             for (int i = 0; i < _seriesList.SeriesCollection.Count; i++)
@@ -170,7 +170,7 @@ namespace Hippo.charts
                         // Converts a data value into pixels: the value times the pixels per axis
                         // interval, signed by the direction flag. For example, value 30, UnitPixel
                         // 50 and Interval 10 give 150 px.
-                        barValue = (float)tempFactor.FlagDirectionRight * (float.Parse(Values) * ((float)tempFactor.YAxis.UnitPixel / (float)tempFactor.YAxis.Interval));
+                        barValue = tempFactor.FlagDirectionRight * (float.Parse(Values) * ((float)tempFactor.YAxis.UnitPixel / (float)tempFactor.YAxis.Interval));
 
                         #region ScaleBreak Value
                         // Under scale breaks, the value is remapped onto the compressed axis.
@@ -203,12 +203,12 @@ namespace Hippo.charts
                                 if (item.YValue >= ranges.RangeStart && item.YValue <= ranges.RangeEnd)
                                 {
                                     Values = ChartUtility.CheckDataValidation(previewMaxY.ToString());
-                                    barValue = (float)tempFactor.FlagDirectionRight * (float.Parse(Values) * ((float)tempFactor.YAxis.UnitPixel / (float)tempFactor.YAxis.Interval));
+                                    barValue = tempFactor.FlagDirectionRight * (float.Parse(Values) * ((float)tempFactor.YAxis.UnitPixel / (float)tempFactor.YAxis.Interval));
                                 }
                                 else if (item.YValue > ranges.RangeEnd)
                                 {
                                     Values = ChartUtility.CheckDataValidation(Convert.ToString((previewMaxY + (item.YValue - ranges.RangeEnd))));
-                                    barValue = (float)tempFactor.FlagDirectionRight * (float.Parse(Values) * ((float)tempFactor.YAxis.UnitPixel / (float)tempFactor.YAxis.Interval));
+                                    barValue = tempFactor.FlagDirectionRight * (float.Parse(Values) * ((float)tempFactor.YAxis.UnitPixel / (float)tempFactor.YAxis.Interval));
                                 }
                                 forCount++;
                             }
@@ -252,7 +252,7 @@ namespace Hippo.charts
                             // half the bar height centres the bar; adding j and subtracting depth
                             // offsets the layer. For example, UnitPixel 40, count 2 and lheight 24
                             // give a centre 100 px from the origin and a top edge 12 px above it.
-                            y = rpoint.Y - ((float)tempFactor.XAxis.UnitPixel * (float)count + ((float)tempFactor.XAxis.UnitPixel / 2f)) * tempFactor.FlagDirectionTop + j - (lheight / 2f) - depth;
+                            y = rpoint.Y - ((float)tempFactor.XAxis.UnitPixel * count + ((float)tempFactor.XAxis.UnitPixel / 2f)) * tempFactor.FlagDirectionTop + j - (lheight / 2f) - depth;
                             if (j == (depth - 1))
                             {
                                 // The running stack total is advanced only on the last layer, so
@@ -265,7 +265,7 @@ namespace Hippo.charts
                         else
                         {
                             PointF rpoint = tempFactor.XMinus;
-                            y = rpoint.Y - (float)(((float)tempFactor.XAxis.UnitPixel * (float)count) + ((float)tempFactor.XAxis.UnitPixel / 2f)) * tempFactor.FlagDirectionTop - (lheight / 2f);
+                            y = rpoint.Y - (float)(((float)tempFactor.XAxis.UnitPixel * count) + ((float)tempFactor.XAxis.UnitPixel / 2f)) * tempFactor.FlagDirectionTop - (lheight / 2f);
 
                             if (tempFactor.FlagDirectionRight == -1)
                             {
@@ -443,7 +443,7 @@ namespace Hippo.charts
                     if (j == depth - 1)
                     {
                         #region Ballon Drawing
-                        System.Collections.Generic.IEnumerator<SeriesItem> iEnum3 = (System.Collections.Generic.IEnumerator<SeriesItem>)s.items.GetEnumerator();
+                        System.Collections.Generic.IEnumerator<SeriesItem> iEnum3 = s.items.GetEnumerator();
                         for (int balloonIndex = 0; balloonIndex < s.items.Count; balloonIndex++)
                         {
                             if (iEnum3.MoveNext() == true)

@@ -57,7 +57,7 @@ namespace Hippo.charts
             }
              
             int itemCount = 0;
-            IEnumerator<Series> sr = _seriesList.SeriesCollection.GetEnumerator()as IEnumerator<Series>;
+            IEnumerator<Series> sr = _seriesList.SeriesCollection.GetEnumerator();
             for (int i = 0; i < _seriesList.SeriesCollection.Count; i++)
             {
                 if (sr.MoveNext())
@@ -394,7 +394,7 @@ namespace Hippo.charts
 
                     if (i == LoopCount - 1)
                     {
-                        IEnumerator<SeriesItem> items = tempseries.items.GetEnumerator() as IEnumerator<SeriesItem>;
+                        IEnumerator<SeriesItem> items = tempseries.items.GetEnumerator();
                         for (int jj = 0; jj < tempseries.items.Count; jj++)
                         {
                             if (items.MoveNext())

@@ -226,7 +226,7 @@ namespace Hippo.charts
                                 // For any non-zero StackType the depth shift n is dropped. Only
                                 // the first series then adds a full depth step u to its front
                                 // base.
-                                if((int)_seriesList.StackType!=0)
+                                if(_seriesList.StackType != StackType.None)
                                 {
                                     z3=0;
                                     if( ColumnIndex>0)
@@ -289,7 +289,7 @@ namespace Hippo.charts
                                         if(tempFactor.XAxis.Direction ==AxisDirection.Top 
                                             ||tempFactor.YAxis.MinUnitValue<0 ||tempFactor.YAxis.MaxUnitValue<0) 
                                         {
-                                            if((int)_seriesList.StackType==0)
+                                            if(_seriesList.StackType == StackType.None)
                                             {	
                                                 g.FillPolygon(tempShadowSol, side, FillMode.Winding);
                                             }

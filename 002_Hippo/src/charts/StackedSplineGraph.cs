@@ -159,7 +159,7 @@ namespace Hippo.charts
                         {
                             // Centers the point in its lane. With UnitPixel 40, item 2 is 40 * 2 +
                             // 20 = 100 px from zero.
-                            FigureX = (this.tempFactor.Zero.X + (tempFactor.XAxis.UnitPixel * ((float)index) + tempFactor.XAxis.UnitPixel / 2f) * tempFactor.FlagDirectionRight) + depth;
+                            FigureX = (this.tempFactor.Zero.X + (tempFactor.XAxis.UnitPixel * index + tempFactor.XAxis.UnitPixel / 2f) * tempFactor.FlagDirectionRight) + depth;
                             // PreStackarr holds, per item, the summed pixel height of the series
                             // stacked below. Adding YFigure puts this curve on top of them.
                             FigureY = this.tempFactor.Zero.Y - ((this.PreStackarr[j] + YFigure - i + depth));

@@ -253,11 +253,11 @@ namespace Hippo.specialcharts
 						}
 					}
 
-					double ffff = 0;
+					double minValueOffset = 0;
 					// もし 0 より大きければ
 					if(tempFactor.Axis.MinUnitValue >= 0)
 					{
-						ffff = tempFactor.Axis.UnitPixel*(tempFactor.Axis.MinUnitValue/tempFactor.Axis.Interval);
+						minValueOffset = tempFactor.Axis.UnitPixel*(tempFactor.Axis.MinUnitValue/tempFactor.Axis.Interval);
 					}
 					else
 					{
@@ -266,13 +266,13 @@ namespace Hippo.specialcharts
 
 					// ゲージの原点をセット
 					float VerPointx = DrawingRectangle.Left;
-					float VerPointy = DrawingRectangle.Bottom - tv + (float)ffff;
+					float VerPointy = DrawingRectangle.Bottom - tv + (float)minValueOffset;
 
 					tempDrawingRectangle = new RectangleF( new PointF( VerPointx, VerPointy ), 
 						new SizeF( DrawingRectangle.Width, tv + ThermometerStratWidth ) );
 					if(tempseries.Gauge.GaugeType == GaugeType.Horizontal)
 					{
-						VerPointx = DrawingRectangle.Left - (float)ffff;
+						VerPointx = DrawingRectangle.Left - (float)minValueOffset;
 						VerPointy = DrawingRectangle.Top;
 						tempDrawingRectangle = new RectangleF( new PointF( VerPointx, VerPointy ), 
 							new SizeF( tv + ThermometerStratWidth , DrawingRectangle.Height ) );
@@ -376,23 +376,23 @@ namespace Hippo.specialcharts
 						float CIRCLELENGTH = tempDrawingRectangle.Width*1.3f;
 						float CIRCLECENTERLENGTH = (CIRCLELENGTH - tempDrawingRectangle.Width)/2;
 						RectangleF TempCircleRect = new RectangleF( tempDrawingRectangle.Left-CIRCLECENTERLENGTH, DrawingRectangle.Bottom - (CIRCLELENGTH/6) + ThermometerStratWidth, CIRCLELENGTH, CIRCLELENGTH );
-						RectangleF TempCircleRect_Hikari = new RectangleF( TempCircleRect.Left+7, TempCircleRect.Top+7, CIRCLELENGTH, CIRCLELENGTH );
+						RectangleF GlowCircleRect = new RectangleF( TempCircleRect.Left+7, TempCircleRect.Top+7, CIRCLELENGTH, CIRCLELENGTH );
 						if(tempseries.Gauge.GaugeType == GaugeType.Horizontal)
 						{
 							CIRCLELENGTH = tempDrawingRectangle.Height*1.3f;
 							CIRCLECENTERLENGTH = (CIRCLELENGTH - tempDrawingRectangle.Height)/2;
 							TempCircleRect = new RectangleF( DrawingRectangle.Left - (CIRCLELENGTH*5/6), DrawingRectangle.Top-CIRCLECENTERLENGTH, CIRCLELENGTH, CIRCLELENGTH );
-							TempCircleRect_Hikari = new RectangleF( GaugeBackRectangle.Left+CIRCLECENTERLENGTH+7, GaugeBackRectangle.Top+(CIRCLELENGTH/6)+7, CIRCLELENGTH, CIRCLELENGTH );
+							GlowCircleRect = new RectangleF( GaugeBackRectangle.Left+CIRCLECENTERLENGTH+7, GaugeBackRectangle.Top+(CIRCLELENGTH/6)+7, CIRCLELENGTH, CIRCLELENGTH );
 						}
 						// 光ることを示すイメージ
-						GraphicsPath PATH_TEST = new GraphicsPath();
-						PATH_TEST.AddPie(TempCircleRect_Hikari.X, 
-							TempCircleRect_Hikari.Y,
-							TempCircleRect_Hikari.Width,
-							TempCircleRect_Hikari.Height,
+						GraphicsPath glowPath = new GraphicsPath();
+						glowPath.AddPie(GlowCircleRect.X, 
+							GlowCircleRect.Y,
+							GlowCircleRect.Width,
+							GlowCircleRect.Height,
 							0, 360);
-						PathGradientBrush PGB_TEST = new PathGradientBrush(PATH_TEST);
-						PGB_TEST.CenterColor = Color.FromArgb(110, Color.White);
+						PathGradientBrush glowBrush = new PathGradientBrush(glowPath);
+						glowBrush.CenterColor = Color.FromArgb(110, Color.White);
 
 						// FlameRectangleで描画し、その後にFlameRectangleの中を
 						// クリップして描画して端を処理
@@ -423,21 +423,21 @@ namespace Hippo.specialcharts
 						SolidBrush tempSol3 = tempSol;
 						if(tempItem.Column.DesignType == AreaDesignType.Gradation)
 						{
-							PGB_TEST.SurroundColors = new Color[] { this.Colors.GraphColorItems.MainColor };
+							glowBrush.SurroundColors = new Color[] { this.Colors.GraphColorItems.MainColor };
 						}
 						else if(tempItem.Column.DesignType == AreaDesignType.Dark)
 						{
-							PGB_TEST.SurroundColors = new Color[] { this.Colors.GraphColorItems.ShadowColor };
+							glowBrush.SurroundColors = new Color[] { this.Colors.GraphColorItems.ShadowColor };
 							tempSol3 = tempShadowSol;
 						}
 						else
 						{
-							PGB_TEST.SurroundColors = new Color[] { this.Colors.GraphColorItems.MainColor };
+							glowBrush.SurroundColors = new Color[] { this.Colors.GraphColorItems.MainColor };
 						}
 						g.FillEllipse( tempSol3, TempCircleRect );
-						g.FillEllipse( PGB_TEST, TempCircleRect );
-						PGB_TEST.Dispose();
-						PATH_TEST.Dispose();
+						g.FillEllipse( glowBrush, TempCircleRect );
+						glowBrush.Dispose();
+						glowPath.Dispose();
 
 						// 温度計の中身の棒
 						g.SetClip(FlameRectangle);
