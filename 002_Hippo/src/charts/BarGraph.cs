@@ -404,7 +404,7 @@ namespace Hippo.charts
 									ViewObject.Balloon.Y = rect[numItems].Top ;
 								}
 						
-								BallonoDrawer bd = new BallonoDrawer(ViewObject.Balloon);
+								BalloonDrawer bd = new BalloonDrawer(ViewObject.Balloon);
 								g = bd.DrawBalloon(g);
 							}
 						}

@@ -340,7 +340,7 @@ namespace Hippo.charts
 								{
 									value.Balloon.Y = _PreRenderingXY[i].Top;
 								}
-								BallonoDrawer ballondrawer = new BallonoDrawer(value.Balloon);
+								BalloonDrawer ballondrawer = new BalloonDrawer(value.Balloon);
 								g = ballondrawer.DrawBalloon(g);
 							}
 						}

@@ -442,7 +442,7 @@ namespace Hippo.charts
                                         // Any other axis direction falls back to the top edge.
                                         item.Balloon.Y = squares[j2].Top;
                                     }
-                                    BallonoDrawer drawer = new BallonoDrawer(item.Balloon);
+                                    BalloonDrawer drawer = new BalloonDrawer(item.Balloon);
                                     g = drawer.DrawBalloon(g);
                                 }
                             }

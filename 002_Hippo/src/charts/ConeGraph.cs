@@ -375,7 +375,7 @@ namespace Hippo.charts
                             items.Balloon.Y = recs[i].Top;
                         }
 
-                        BallonoDrawer balendrawer = new BallonoDrawer(items.Balloon);
+                        BalloonDrawer balendrawer = new BalloonDrawer(items.Balloon);
                         g = balendrawer.DrawBalloon(g);
                     }
 

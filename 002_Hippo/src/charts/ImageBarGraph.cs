@@ -305,7 +305,7 @@ namespace Hippo.charts
                                 }
 
 
-                                BallonoDrawer dr = new BallonoDrawer(item.Balloon);
+                                BalloonDrawer dr = new BalloonDrawer(item.Balloon);
                                 g = dr.DrawBalloon(g);
 
                             }

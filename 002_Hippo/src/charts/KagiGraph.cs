@@ -254,7 +254,7 @@ namespace Hippo.charts
                             {
                                 SimpleItem.Balloon.X = RealRec.Left + RealRec.Width / 2;
                                 SimpleItem.Balloon.Y = RealRec.Top + RealRec.Height / 2;
-                                BallonoDrawer BalloonoGraph = new BallonoDrawer(SimpleItem.Balloon);
+                                BalloonDrawer BalloonoGraph = new BalloonDrawer(SimpleItem.Balloon);
                                 g = BalloonoGraph.DrawBalloon(g);
                             }
                         }

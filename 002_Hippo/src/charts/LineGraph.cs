@@ -499,7 +499,7 @@ namespace Hippo.charts
                             {
                                 s.Balloon.X = PointArea.Left + PointArea.Width / 2;
                                 s.Balloon.Y = PointArea.Top + PointArea.Height / 2;
-                                BallonoDrawer balDrawer = new BallonoDrawer(s.Balloon);
+                                BalloonDrawer balDrawer = new BalloonDrawer(s.Balloon);
                                 g = balDrawer.DrawBalloon(g);
 
                             }

@@ -119,7 +119,7 @@ namespace Hippo.charts
                     {
                         s.Balloon.X = DrawX;
                         s.Balloon.Y = DrawY;
-                        BallonoDrawer balDrawer = new BallonoDrawer(s.Balloon);
+                        BalloonDrawer balDrawer = new BalloonDrawer(s.Balloon);
                         g = balDrawer.DrawBalloon(g);
                     }
                     j++;

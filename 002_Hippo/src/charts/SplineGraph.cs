@@ -347,7 +347,7 @@ namespace Hippo.charts
                                 item.Balloon.X = rf.Left+rf.Width/2;
                                 item.Balloon.Y= rf.Top+rf.Height/2;
 
-                                BallonoDrawer dr = new BallonoDrawer(item.Balloon);
+                                BalloonDrawer dr = new BalloonDrawer(item.Balloon);
                                 g = dr.DrawBalloon(g);
 
                             }

@@ -473,7 +473,7 @@ namespace Hippo.charts
                                         item3.Balloon.Y = recs[balloonIndex].Top;
                                     }
 
-                                    BallonoDrawer ballonDrawer = new BallonoDrawer(item3.Balloon);
+                                    BalloonDrawer ballonDrawer = new BalloonDrawer(item3.Balloon);
                                     this.g = ballonDrawer.DrawBalloon(this.g);
                                 }
                             }

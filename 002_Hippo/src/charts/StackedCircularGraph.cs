@@ -39,7 +39,7 @@ namespace Hippo.charts
 			// current draw; it must be set before GetVarWidth is called.
 			tempFactor = _seriesList.AxisFactor;
 			float gap = 0;
-			int xunittemp = 1;
+			int xSlot = 1;
 
 			// One slot per item in this series, indexed by x position; the balloon pass reads back
 			// the rectangles stored here.
@@ -48,8 +48,8 @@ namespace Hippo.charts
 			float parXpos = 0;
 			float parYpos = 0;
 			float parYpos2 = 0;
-			RectangleF tempffValue = new RectangleF();
-			RectangleF tempffValueShadow = new RectangleF();
+			RectangleF valueRect = new RectangleF();
+			RectangleF shadowRect = new RectangleF();
 
 			// This loop only advances an enumerator over the series collection; nothing it reads
 			// is used afterwards.
@@ -83,9 +83,9 @@ namespace Hippo.charts
 					{
 						SeriesItem item = (SeriesItem)enumerator.Current;
 
-						// xunittemp starts at 1 and indexes fStackarr as xunittemp - 1, so
+						// xSlot starts at 1 and indexes fStackarr as xSlot - 1, so
 						// stopping past Count keeps that index in range.
-						if (xunittemp > tempseries.items.Count) break;
+						if (xSlot > tempseries.items.Count) break;
 						if (item.ItemColor == Color.Empty)
 							Colors = new GraphColor(tempseries.SeriesColor, tempseries.Transparency, ColumnIndex);
 						else
@@ -171,9 +171,9 @@ namespace Hippo.charts
 								depth = gap;
 							
 
-							// Centre of x slot (xunittemp - 1), mirrored by FlagDirectionRight,
+							// Centre of x slot (xSlot - 1), mirrored by FlagDirectionRight,
 							// then moved left by half the bar width.
-							parXpos = (tempFactor.XMinus.X + (tempFactor.XAxis.UnitPixel * (xunittemp - 1) + tempFactor.XAxis.UnitPixel / 2f) * tempFactor.FlagDirectionRight) - varWidth / 2;
+							parXpos = (tempFactor.XMinus.X + (tempFactor.XAxis.UnitPixel * (xSlot - 1) + tempFactor.XAxis.UnitPixel / 2f) * tempFactor.FlagDirectionRight) - varWidth / 2;
 							// PreStackarr[k] holds the height already stacked at slot k, so each
 							// series starts where the previous one ended.
 							parYpos = tempFactor.Zero.Y - PreStackarr[0 + k] - (gap);
@@ -182,21 +182,21 @@ namespace Hippo.charts
 							item.FigurePoint=new PointF(parXpos, parYpos2);
 							
 
-							tempffValue = new RectangleF(new PointF(parXpos, parYpos), new SizeF(size.Width, depth));
-							tempffValueShadow = new RectangleF(new PointF(parXpos, parYpos2+a), new SizeF(size.Width, depth));
+							valueRect = new RectangleF(new PointF(parXpos, parYpos), new SizeF(size.Width, depth));
+							shadowRect = new RectangleF(new PointF(parXpos, parYpos2+a), new SizeF(size.Width, depth));
 
 							// Side edges run through the vertical middle of the top and bottom
 							// ellipses, which makes the cylinder outline.
-							PointF leftup = new PointF(tempffValue.X, tempFactor.Zero.Y - PreStackarr[0 + k] + tempffValue.Height/2 - (gap));
-							PointF leftdown = new PointF(tempffValue.X, tempFactor.Zero.Y - height - PreStackarr[0 + k] + tempffValue.Height/2 - (gap));
+							PointF leftup = new PointF(valueRect.X, tempFactor.Zero.Y - PreStackarr[0 + k] + valueRect.Height/2 - (gap));
+							PointF leftdown = new PointF(valueRect.X, tempFactor.Zero.Y - height - PreStackarr[0 + k] + valueRect.Height/2 - (gap));
 
-							PointF rightup = new PointF(tempffValue.X + tempffValueShadow.Width, tempFactor.Zero.Y - PreStackarr[0 + k] + tempffValueShadow.Height/2 - (gap));
-							PointF rightdown = new PointF(tempffValue.X + tempffValueShadow.Width, tempFactor.Zero.Y - height - PreStackarr[0 + k] + tempffValueShadow.Height/2 - (gap));
+							PointF rightup = new PointF(valueRect.X + shadowRect.Width, tempFactor.Zero.Y - PreStackarr[0 + k] + shadowRect.Height/2 - (gap));
+							PointF rightdown = new PointF(valueRect.X + shadowRect.Width, tempFactor.Zero.Y - height - PreStackarr[0 + k] + shadowRect.Height/2 - (gap));
 							
 
 							// The top ellipse rectangle is stored for the balloon pass, so a 3D
 							// balloon anchors on the cap and not on the body.
-							fStackarr.SetValue(tempffValueShadow, xunittemp - 1);
+							fStackarr.SetValue(shadowRect, xSlot - 1);
 
 							// Positions must start at 0 and end at 1 and match Factors in length,
 							// or assigning the Blend throws. The dip near 0.4 gives the highlight
@@ -224,13 +224,13 @@ namespace Hippo.charts
 							// the body, and ff is the near cap painted last on top.
 							if(tempFactor.XAxis.Direction == AxisDirection.Bottom)
 							{
-								ff2 = tempffValue;
-								ff = tempffValueShadow;
+								ff2 = valueRect;
+								ff = shadowRect;
 							}
 							else if(tempFactor.XAxis.Direction == AxisDirection.Top)
 							{
-								ff2 = tempffValueShadow;
-								ff = tempffValue;
+								ff2 = shadowRect;
+								ff = valueRect;
 							}
 
 							// A zero-height item draws no caps or edges, but the fill call below
@@ -244,9 +244,9 @@ namespace Hippo.charts
 								g.DrawLine(tempOutLinePen,rightup,rightdown);								
 							}
 							if (height >= 0)
-								g.FillRectangle(bb,leftdown.X,leftdown.Y, tempffValue.Width,height*a);
+								g.FillRectangle(bb,leftdown.X,leftdown.Y, valueRect.Width,height*a);
 							else
-								g.FillRectangle(bb,leftup.X,leftup.Y, tempffValue.Width,height*a);
+								g.FillRectangle(bb,leftup.X,leftup.Y, valueRect.Width,height*a);
 							bb.Dispose();
 
 							// The stack is accumulated after the body is drawn and before the top
@@ -264,7 +264,7 @@ namespace Hippo.charts
 						}
 						else
 						{
-							parXpos = (tempFactor.XMinus.X + (tempFactor.XAxis.UnitPixel * (xunittemp - 1) + tempFactor.XAxis.UnitPixel / 2f) * tempFactor.FlagDirectionRight) - varWidth / 2;
+							parXpos = (tempFactor.XMinus.X + (tempFactor.XAxis.UnitPixel * (xSlot - 1) + tempFactor.XAxis.UnitPixel / 2f) * tempFactor.FlagDirectionRight) - varWidth / 2;
 
 							if (height >= 0)
 								parYpos = tempFactor.Zero.Y - (height + PreStackarr[0 + k]);
@@ -276,8 +276,8 @@ namespace Hippo.charts
 							PreStackarr[0 + k] = PreStackarr[0 + k] + height + 1;
 
 
-							tempffValue = new RectangleF(new PointF(parXpos, parYpos), size);
-							fStackarr.SetValue(tempffValue, xunittemp - 1);
+							valueRect = new RectangleF(new PointF(parXpos, parYpos), size);
+							fStackarr.SetValue(valueRect, xSlot - 1);
 							float[] relativeIntensities = {0.8F, 0.2F, 0.7F, 0.8F, 0.9F, 1.0F};
 							float[] relativePositions = {	0.0F, 0.2F, 0.4F,
 															0.6F, 0.8F, 1.0F};
@@ -285,16 +285,16 @@ namespace Hippo.charts
 							Blend myBlend = new Blend();
 							myBlend.Factors = relativeIntensities;
 							myBlend.Positions = relativePositions;
-							LinearGradientBrush bb=new LinearGradientBrush(new PointF(tempffValue.Left,tempffValue.Top+tempffValue.Height/2),new PointF(tempffValue.Left+tempffValue.Width,tempffValue.Top+tempffValue.Height/2),Color.White,tempSol.Color);
+							LinearGradientBrush bb=new LinearGradientBrush(new PointF(valueRect.Left,valueRect.Top+valueRect.Height/2),new PointF(valueRect.Left+valueRect.Width,valueRect.Top+valueRect.Height/2),Color.White,tempSol.Color);
 							if(tempseries.Column.DesignType== AreaDesignType.Dark)
 							{
 								bb.Dispose();
-								bb=new LinearGradientBrush(new PointF(tempffValue.Left,tempffValue.Top+tempffValue.Height/2),new PointF(tempffValue.Left+tempffValue.Width,tempffValue.Top+tempffValue.Height/2),tempSol.Color,tempShadowSol.Color);
+								bb=new LinearGradientBrush(new PointF(valueRect.Left,valueRect.Top+valueRect.Height/2),new PointF(valueRect.Left+valueRect.Width,valueRect.Top+valueRect.Height/2),tempSol.Color,tempShadowSol.Color);
 							}
 							bb.Blend = myBlend;
 							
-							g.DrawRectangle(tempShadowPen,fStackarr[xunittemp - 1].X,fStackarr[xunittemp - 1].Y,fStackarr[xunittemp - 1].Width,fStackarr[xunittemp - 1].Height);
-							g.FillRectangle(bb,fStackarr[xunittemp - 1]);
+							g.DrawRectangle(tempShadowPen,fStackarr[xSlot - 1].X,fStackarr[xSlot - 1].Y,fStackarr[xSlot - 1].Width,fStackarr[xSlot - 1].Height);
+							g.FillRectangle(bb,fStackarr[xSlot - 1]);
 							bb.Dispose();
 
 							// The figure point takes the visual top of the bar, which depends on
@@ -305,7 +305,7 @@ namespace Hippo.charts
 								item.FigurePoint=new PointF(parXpos, parYpos);
 						}
 
-						xunittemp = xunittemp + 1;
+						xSlot = xSlot + 1;
 					}
 				}
 				// Balloons are placed in a second pass so they paint over every bar of this
@@ -342,7 +342,7 @@ namespace Hippo.charts
 								{
 									item.Balloon.Y = fStackarr[k].Top;
 								}
-								BallonoDrawer balDrawer = new BallonoDrawer(item.Balloon);
+								BalloonDrawer balDrawer = new BalloonDrawer(item.Balloon);
 								g = balDrawer.DrawBalloon(g);
 
 							}

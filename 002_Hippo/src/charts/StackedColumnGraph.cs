@@ -427,7 +427,7 @@ namespace Hippo.charts
                                     {
                                         tItem.Balloon.Y = BarRects[jj].Top;
                                     }
-                                    BallonoDrawer _BDrawer = new BallonoDrawer(tItem.Balloon);
+                                    BalloonDrawer _BDrawer = new BalloonDrawer(tItem.Balloon);
                                     g = _BDrawer.DrawBalloon(g);
                                 }
                             }

@@ -445,7 +445,7 @@ namespace Hippo.charts
                                 ser.Balloon.X = r.Left + r.Width/2;
                                 ser.Balloon.Y = r.Top + r.Height/2;
 
-                                BallonoDrawer balloonDrawer = new BallonoDrawer(ser.Balloon);
+                                BalloonDrawer balloonDrawer = new BalloonDrawer(ser.Balloon);
                                 g = balloonDrawer.DrawBalloon(g);
                             }
                         }

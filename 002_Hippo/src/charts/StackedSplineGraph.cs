@@ -301,7 +301,7 @@ namespace Hippo.charts
                                     // which is the curve point itself.
                                     item.Balloon.X = recBalloon.Left + recBalloon.Width / 2f;
                                     item.Balloon.Y = recBalloon.Top + recBalloon.Height / 2f;
-                                    BallonoDrawer drawer = new BallonoDrawer(item.Balloon);
+                                    BalloonDrawer drawer = new BalloonDrawer(item.Balloon);
                                     g = drawer.DrawBalloon(g);
                                 }
                             }

@@ -318,7 +318,7 @@ namespace Hippo.specialcharts
                                 else
                                     item.Balloon.Y = rectangles[itemIndex].Top;
 
-                                BallonoDrawer myBallon = new BallonoDrawer(item.Balloon);
+                                BalloonDrawer myBallon = new BalloonDrawer(item.Balloon);
                                 // DrawBalloon hands back the same Graphics it was given, so g
                                 // stays the same object.
                                 g = myBallon.DrawBalloon(g);

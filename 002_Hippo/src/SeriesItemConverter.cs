@@ -14,7 +14,7 @@ namespace Hippo
 	/// Lets the form designer write a SeriesList into generated code as a call to its
 	/// twelve-argument constructor.
 	/// </summary>
-	internal class SereisItemConverter : TypeConverter 
+	internal class SeriesItemConverter : TypeConverter 
 	{
 		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
 		{

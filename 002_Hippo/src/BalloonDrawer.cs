@@ -7,7 +7,7 @@ namespace Hippo
     /// <summary>
     /// 气球标签类
     /// </summary>
-    internal class BallonoDrawer
+    internal class BalloonDrawer
     {
         /// <summary>
         /// 对应的气泡标签实体
@@ -32,7 +32,7 @@ namespace Hippo
         /// </summary>
         private SolidBrush solBackcolor;
         private SizeF postitSize;
-        public BallonoDrawer(Balloon balloon)
+        public BalloonDrawer(Balloon balloon)
         {
             this.Balloon = balloon;
         }

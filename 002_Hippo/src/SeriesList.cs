@@ -15,7 +15,7 @@ namespace Hippo
 	[Serializable()]
 	[System.Web.UI.PersistChildren(false)]
     [System.Web.UI.ParseChildren(true,"SeriesCollection")]
-	[TypeConverter(typeof(Hippo.SereisItemConverter))]
+	[TypeConverter(typeof(Hippo.SeriesItemConverter))]
 	public  class SeriesList
 	{
 		private ChartType _chartType;
