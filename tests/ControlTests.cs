@@ -109,7 +109,7 @@ namespace Tests
             Assert.Equal(ChartType.Kagi, chart.SeriesListDictionary[0].ChartType);
             Click(chart, "is3dToolStripMenuItem");
             Assert.True(chart.SeriesListDictionary[0].IsShow3D);
-            Click(chart, "folderToolStripMenuItem");
+            Click(chart, "flatToolStripMenuItem");
             Assert.Equal(ChartDesignType.Flat, chart.DesignType);
             Click(chart, "legendViewToolStripMenuItem");
             Assert.False(chart.LegendBox.Visible);

@@ -14,7 +14,7 @@ namespace Hippo.ChartControl
         /// Set only in Initialize, so OnRefresh assumes Initialize already ran and the designed
         /// component is an hElvoLio.
         /// </summary>
-        private hElvoLio ElvoLios;
+        private hElvoLio chart;
 
         private DesignerVerbCollection verbs;
 
@@ -31,7 +31,7 @@ namespace Hippo.ChartControl
             base.Initialize(component);
             // A direct cast, so a component of any other type throws InvalidCastException here
             // instead of yielding null.
-            ElvoLios = (hElvoLio)component;
+            chart = (hElvoLio)component;
             verbs = new DesignerVerbCollection();
             // The ampersand marks R as the access key for the designer's Refresh command.
             verbs.Add(new DesignerVerb("&Refresh", new EventHandler(OnRefresh)));
@@ -40,7 +40,7 @@ namespace Hippo.ChartControl
 
         private void OnRefresh(object sender, EventArgs args)
         {
-            ElvoLios.DrawSampleChart();
+            chart.DrawSampleChart();
         }
     }
 }

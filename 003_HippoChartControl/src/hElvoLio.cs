@@ -31,7 +31,7 @@ namespace Hippo.ChartControl
         private System.Windows.Forms.ToolStripMenuItem chartsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem lineToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem columnToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem ganttToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem barToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem circularToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem pieToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem starToolStripMenuItem;
@@ -39,13 +39,13 @@ namespace Hippo.ChartControl
         private System.Windows.Forms.ToolStripMenuItem stepToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem scatterToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem doughnutToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem ganttToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem ganttToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem coneToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem designTypeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem desinableToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem defaultToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem classicToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem folderToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem flatToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem legendToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem legendViewToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem legendLocationToolStripMenuItem;
@@ -117,7 +117,7 @@ namespace Hippo.ChartControl
             this.lineToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.splineToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.columnToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ganttToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.barToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.circularToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pieToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.starToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -125,13 +125,13 @@ namespace Hippo.ChartControl
             this.stepToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.scatterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.doughnutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ganttToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.ganttToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.coneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.designTypeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.desinableToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.defaultToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.classicToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.folderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.flatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.noneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.simpleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.legendToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -225,7 +225,7 @@ namespace Hippo.ChartControl
             this.lineToolStripMenuItem,
             this.splineToolStripMenuItem,
             this.columnToolStripMenuItem,
-            this.ganttToolStripMenuItem,
+            this.barToolStripMenuItem,
             this.circularToolStripMenuItem,
             this.pieToolStripMenuItem,
             this.starToolStripMenuItem,
@@ -233,7 +233,7 @@ namespace Hippo.ChartControl
             this.stepToolStripMenuItem,
             this.scatterToolStripMenuItem,
             this.doughnutToolStripMenuItem,
-            this.ganttToolStripMenuItem1,
+            this.ganttToolStripMenuItem,
             this.coneToolStripMenuItem});
             this.chartsToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("chartsToolStripMenuItem.Image")));
             this.chartsToolStripMenuItem.Name = "chartsToolStripMenuItem";
@@ -262,12 +262,12 @@ namespace Hippo.ChartControl
             this.columnToolStripMenuItem.Text = "컬럼";
             this.columnToolStripMenuItem.Click += new System.EventHandler(this.columnToolStripMenuItem_Click);
             // 
-            // ganttToolStripMenuItem
+            // barToolStripMenuItem
             // 
-            this.ganttToolStripMenuItem.Name = "ganttToolStripMenuItem";
-            this.ganttToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
-            this.ganttToolStripMenuItem.Text = "바(Bar)";
-            this.ganttToolStripMenuItem.Click += new System.EventHandler(this.ganttToolStripMenuItem_Click);
+            this.barToolStripMenuItem.Name = "barToolStripMenuItem";
+            this.barToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
+            this.barToolStripMenuItem.Text = "바(Bar)";
+            this.barToolStripMenuItem.Click += new System.EventHandler(this.barToolStripMenuItem_Click);
             // 
             // circularToolStripMenuItem
             // 
@@ -318,12 +318,12 @@ namespace Hippo.ChartControl
             this.doughnutToolStripMenuItem.Text = "도우넛";
             this.doughnutToolStripMenuItem.Visible = false;
             // 
-            // ganttToolStripMenuItem1
+            // ganttToolStripMenuItem
             // 
-            this.ganttToolStripMenuItem1.Name = "ganttToolStripMenuItem1";
-            this.ganttToolStripMenuItem1.Size = new System.Drawing.Size(124, 22);
-            this.ganttToolStripMenuItem1.Text = "Gantt";
-            this.ganttToolStripMenuItem1.Visible = false;
+            this.ganttToolStripMenuItem.Name = "ganttToolStripMenuItem";
+            this.ganttToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
+            this.ganttToolStripMenuItem.Text = "Gantt";
+            this.ganttToolStripMenuItem.Visible = false;
             // 
             // coneToolStripMenuItem
             // 
@@ -338,7 +338,7 @@ namespace Hippo.ChartControl
             this.desinableToolStripMenuItem,
             this.defaultToolStripMenuItem,
             this.classicToolStripMenuItem,
-            this.folderToolStripMenuItem,
+            this.flatToolStripMenuItem,
             this.noneToolStripMenuItem,
             this.simpleToolStripMenuItem});
             this.designTypeToolStripMenuItem.Name = "designTypeToolStripMenuItem";
@@ -367,12 +367,12 @@ namespace Hippo.ChartControl
             this.classicToolStripMenuItem.Text = "Classic";
             this.classicToolStripMenuItem.Click += new System.EventHandler(this.classicToolStripMenuItem_Click);
             // 
-            // folderToolStripMenuItem
+            // flatToolStripMenuItem
             // 
-            this.folderToolStripMenuItem.Name = "folderToolStripMenuItem";
-            this.folderToolStripMenuItem.Size = new System.Drawing.Size(132, 22);
-            this.folderToolStripMenuItem.Text = "Flat";
-            this.folderToolStripMenuItem.Click += new System.EventHandler(this.folderToolStripMenuItem_Click);
+            this.flatToolStripMenuItem.Name = "flatToolStripMenuItem";
+            this.flatToolStripMenuItem.Size = new System.Drawing.Size(132, 22);
+            this.flatToolStripMenuItem.Text = "Flat";
+            this.flatToolStripMenuItem.Click += new System.EventHandler(this.flatToolStripMenuItem_Click);
             // 
             // noneToolStripMenuItem
             // 
@@ -933,35 +933,35 @@ namespace Hippo.ChartControl
                     desinableToolStripMenuItem.Checked = true;
                     defaultToolStripMenuItem.Checked = false;
                     classicToolStripMenuItem.Checked = false;
-                    folderToolStripMenuItem.Checked = false;
+                    flatToolStripMenuItem.Checked = false;
                     noneToolStripMenuItem.Checked = false;
                     break;
                 case ChartDesignType.Default:
                     desinableToolStripMenuItem.Checked = false;
                     defaultToolStripMenuItem.Checked = true;
                     classicToolStripMenuItem.Checked = false;
-                    folderToolStripMenuItem.Checked = false;
+                    flatToolStripMenuItem.Checked = false;
                     noneToolStripMenuItem.Checked = false;
                     break;
                 case ChartDesignType.Classic:
                     desinableToolStripMenuItem.Checked = false;
                     defaultToolStripMenuItem.Checked = false;
                     classicToolStripMenuItem.Checked = true;
-                    folderToolStripMenuItem.Checked = false;
+                    flatToolStripMenuItem.Checked = false;
                     noneToolStripMenuItem.Checked = false;
                     break;
                 case ChartDesignType.Flat:
                     desinableToolStripMenuItem.Checked = false;
                     defaultToolStripMenuItem.Checked = false;
                     classicToolStripMenuItem.Checked = false;
-                    folderToolStripMenuItem.Checked = true;
+                    flatToolStripMenuItem.Checked = true;
                     noneToolStripMenuItem.Checked = false;
                     break;
                 case ChartDesignType.None:
                     desinableToolStripMenuItem.Checked = false;
                     defaultToolStripMenuItem.Checked = false;
                     classicToolStripMenuItem.Checked = false;
-                    folderToolStripMenuItem.Checked = false;
+                    flatToolStripMenuItem.Checked = false;
                     noneToolStripMenuItem.Checked = true;
                     break;
 
@@ -1646,7 +1646,7 @@ namespace Hippo.ChartControl
             desinableToolStripMenuItem.Checked = true;
             defaultToolStripMenuItem.Checked = false;
             classicToolStripMenuItem.Checked = false;
-            folderToolStripMenuItem.Checked = false;
+            flatToolStripMenuItem.Checked = false;
             noneToolStripMenuItem.Checked = false;
             simpleToolStripMenuItem.Checked = false;
             DesignType = ChartDesignType.Designable;
@@ -1661,7 +1661,7 @@ namespace Hippo.ChartControl
             desinableToolStripMenuItem.Checked = false;
             defaultToolStripMenuItem.Checked = true;
             classicToolStripMenuItem.Checked = false;
-            folderToolStripMenuItem.Checked = false;
+            flatToolStripMenuItem.Checked = false;
             noneToolStripMenuItem.Checked = false;
             simpleToolStripMenuItem.Checked = false;
             DesignType = ChartDesignType.Default;
@@ -1674,7 +1674,7 @@ namespace Hippo.ChartControl
             desinableToolStripMenuItem.Checked = false;
             defaultToolStripMenuItem.Checked = false;
             classicToolStripMenuItem.Checked = true;
-            folderToolStripMenuItem.Checked = false;
+            flatToolStripMenuItem.Checked = false;
             noneToolStripMenuItem.Checked = false;
             simpleToolStripMenuItem.Checked = false;
             DesignType = ChartDesignType.Classic;
@@ -1683,12 +1683,12 @@ namespace Hippo.ChartControl
 
         }
 
-        private void folderToolStripMenuItem_Click(object sender, EventArgs e)
+        private void flatToolStripMenuItem_Click(object sender, EventArgs e)
         {
             desinableToolStripMenuItem.Checked = false;
             defaultToolStripMenuItem.Checked = false;
             classicToolStripMenuItem.Checked = false;
-            folderToolStripMenuItem.Checked = true;
+            flatToolStripMenuItem.Checked = true;
             noneToolStripMenuItem.Checked = false;
             simpleToolStripMenuItem.Checked = false;
             DesignType = ChartDesignType.Flat;
@@ -1702,7 +1702,7 @@ namespace Hippo.ChartControl
             desinableToolStripMenuItem.Checked = false;
             defaultToolStripMenuItem.Checked = false;
             classicToolStripMenuItem.Checked = false;
-            folderToolStripMenuItem.Checked = false;
+            flatToolStripMenuItem.Checked = false;
             noneToolStripMenuItem.Checked = true;
             simpleToolStripMenuItem.Checked = false;
             DesignType = ChartDesignType.None;
@@ -1716,7 +1716,7 @@ namespace Hippo.ChartControl
             desinableToolStripMenuItem.Checked = false;
             defaultToolStripMenuItem.Checked = false;
             classicToolStripMenuItem.Checked = false;
-            folderToolStripMenuItem.Checked = false;
+            flatToolStripMenuItem.Checked = false;
             noneToolStripMenuItem.Checked = false;
             simpleToolStripMenuItem.Checked = true;
             DesignType = ChartDesignType.Simple;
@@ -2290,7 +2290,7 @@ namespace Hippo.ChartControl
 
         }
 
-        private void ganttToolStripMenuItem_Click(object sender, EventArgs e)
+        private void barToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ChangeChartTypes(ChartType.Bar);
 
