@@ -119,9 +119,9 @@ namespace APMMonitor
 
 			appContextMenu.MenuItems.Add("-");
 
-			MenuItem gohomeItem = new MenuItem("로컬호스트 접속");
-			gohomeItem.Click += new EventHandler(GoLocalhost_Click);
-			appContextMenu.MenuItems.Add(gohomeItem);
+			MenuItem goLocalhostItem = new MenuItem("로컬호스트 접속");
+			goLocalhostItem.Click += new EventHandler(GoLocalhost_Click);
+			appContextMenu.MenuItems.Add(goLocalhostItem);
 			
 			appContextMenu.MenuItems.Add("-");
 

@@ -129,7 +129,7 @@ namespace APMMonitor
             // over. Index 1 after the split is the link.
             if (File.Exists(instdir + @"\Server\Monitor\" + BANNER_FILENAME))
             {
-                using (StreamReader sr = File.OpenText(instdir + @"\Server\Monitor\partner.db"))
+                using (StreamReader sr = File.OpenText(instdir + @"\Server\Monitor\" + BANNER_FILENAME))
                 {
                     string line;
                     int i = 0;
@@ -625,7 +625,7 @@ namespace APMMonitor
             {
                 // Quoted with forward slashes, the form DocumentRoot takes for a path that may
                 // contain spaces.
-                txtOptionApacheDocumentRoot.Text = "\"" + fbd.SelectedPath.Replace('\\', '/').ToString() + "\"";
+                txtOptionApacheDocumentRoot.Text = "\"" + fbd.SelectedPath.Replace('\\', '/') + "\"";
             }
         }
 
@@ -686,11 +686,11 @@ namespace APMMonitor
 
             if (!ErrorCheck)
             {
-                sTextFileContent = containsPatternSave("Listen", sTextFileContent, txtOptionApachePort.Text.Trim().ToString());
-                sTextFileContent = containsPatternSave("ServerAdmin", sTextFileContent, txtOptionApacheServerAdmin.Text.Trim().ToString());
-                sTextFileContent = containsPatternSave("ServerName", sTextFileContent, txtOptionApacheServerName.Text.Trim().ToString());
-                sTextFileContent = containsPatternSave("DocumentRoot", sTextFileContent, txtOptionApacheDocumentRoot.Text.Trim().ToString());
-                sTextFileContent = containsPatternSave("DirectoryIndex", sTextFileContent, txtOptionApacheDirectoryIndex.Text.Trim().ToString());
+                sTextFileContent = containsPatternSave("Listen", sTextFileContent, txtOptionApachePort.Text.Trim());
+                sTextFileContent = containsPatternSave("ServerAdmin", sTextFileContent, txtOptionApacheServerAdmin.Text.Trim());
+                sTextFileContent = containsPatternSave("ServerName", sTextFileContent, txtOptionApacheServerName.Text.Trim());
+                sTextFileContent = containsPatternSave("DocumentRoot", sTextFileContent, txtOptionApacheDocumentRoot.Text.Trim());
+                sTextFileContent = containsPatternSave("DirectoryIndex", sTextFileContent, txtOptionApacheDirectoryIndex.Text.Trim());
                 PutFileContent(filenm, sTextFileContent, out ErrorCheck);
             }
             else
