@@ -30,4 +30,4 @@ pgrep -f "ipcheck ${APM_IPCHECK_PORT:-18089}" >/dev/null || ("$repo/stubs/native
 
 # Mono's named mutexes are per process, so this lock keeps a second copy from starting, as the
 # program's "Service Monitor" mutex does on Windows.
-exec flock -n "$work/APMMonitor.lock" mono "$repo/001_APMMonitor/bin/Debug/net48/APMMonitor.exe" "$@"
+exec flock -n "$work/APMMonitor.lock" mono "$repo/APMMonitor/bin/Debug/net48/APMMonitor.exe" "$@"
