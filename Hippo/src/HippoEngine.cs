@@ -268,12 +268,11 @@ namespace Hippo
 			// comes from column name and the Y value from that series' column. A null or
 			// non-numeric cell makes float.Parse throw, so no partial list comes back.
 			SeriesList sourceList = new SeriesList();
-			DataTable dt = source;
 			for(int i = 0 ;i < values.Length;i++)
 			{
 				Series data = new Series();
 				data.Name = values[i];
-				foreach(DataRow dr in dt.Rows)
+				foreach(DataRow dr in source.Rows)
 				{
 					SeriesItem item = new SeriesItem();
 					item.Name = dr[name].ToString();
@@ -289,13 +288,12 @@ namespace Hippo
 		{
 			SeriesList sourceList = new SeriesList();
 			sourceList.AxisFactor.XAxis.DataType = datatype;
-			DataTable dt = source;
 			//Construct series and set series value
 			for(int i = 0 ;i < values.Length;i++)
 			{
 				Series data = new Series();
 				data.Name = values[i];
-				foreach(DataRow dr in dt.Rows)
+				foreach(DataRow dr in source.Rows)
 				{
 					SeriesItem item = new SeriesItem();
 
@@ -321,13 +319,12 @@ namespace Hippo
 		public SeriesList GetSeriesList(DataTable source, bool IsShowFigures, string name, params string[] values)
 		{
 			SeriesList sourceList = new SeriesList();
-			DataTable dt = source;
 			//Construct series and set series value
 			for(int i = 0 ;i < values.Length;i++)
 			{
 				Series data = new Series();
 				data.Name = values[i];
-				foreach(DataRow dr in dt.Rows)
+				foreach(DataRow dr in source.Rows)
 				{
 					SeriesItem item = new SeriesItem();
 					item.Name = dr[name].ToString();
@@ -344,13 +341,12 @@ namespace Hippo
 		{
 			SeriesList sourceList = new SeriesList();
 			sourceList.AxisFactor.XAxis.DataType = datatype;
-			DataTable dt = source;
 			//Construct series and set series value
 			for(int i = 0 ;i < values.Length;i++)
 			{
 				Series data = new Series();
 				data.Name = values[i];
-				foreach(DataRow dr in dt.Rows)
+				foreach(DataRow dr in source.Rows)
 				{
 					SeriesItem item = new SeriesItem();
 					if(datatype == AxisDataType.String)
@@ -484,13 +480,12 @@ namespace Hippo
 		public SeriesList GetSeriesListOfGantt(DataTable source, AxisDataType dataFormat, string name, params string[] values)//do not show figures in the Gantt cahrt by default
 		{
 			SeriesList sourceList = new SeriesList();
-			DataTable dt = source;
 			//Construct series and set series value
 			for(int i = 0 ;i < values.Length;i+=2)
 			{
 				Series data = new Series();
 				data.Name = values[i];
-				foreach(DataRow dr in dt.Rows)
+				foreach(DataRow dr in source.Rows)
 				{
 					SeriesItem item = new SeriesItem();
 					item.Name = dr[name].ToString();
@@ -516,13 +511,12 @@ namespace Hippo
 		public SeriesList GetSeriesListOfGantt(DataTable source, bool IsShowFigures, AxisDataType dataFormat, string name, params string[] values)
 		{
 			SeriesList sourceList = new SeriesList();
-			DataTable dt = source;
 			//Construct series and set series value
 			for(int i = 0 ;i < values.Length;i+=2)
 			{
 				Series data = new Series();
 				data.Name = values[i];
-				foreach(DataRow dr in dt.Rows)
+				foreach(DataRow dr in source.Rows)
 				{
 					SeriesItem item = new SeriesItem();
 					item.Name = dr[name].ToString();

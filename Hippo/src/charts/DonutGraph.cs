@@ -24,10 +24,7 @@ namespace Hippo.charts
         /// </summary>
         public Graphics DrawGraph(Graphics graphic, AxisFactors Factors, Series series)
         {
-
-            Graphics g = graphic;
-
-            return g;
+            return graphic;
         }
 
     }

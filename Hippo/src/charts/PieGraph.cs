@@ -252,22 +252,21 @@ namespace Hippo.charts
         /// Writes one slice label at the angle halfway through the slice, inside or outside the pie
         /// according to TextLocation.
         /// </summary>
-        private Graphics DrawStringFigures(RectangleF graArea, float AngleSum, float Angle, int adx,
+        private Graphics DrawStringFigures(RectangleF graArea, float AngleSum, float Angle, int itemIndex,
             Graphics ChartGraphic, bool isUse3D, Color forecolor, Color linecolor)
         {
             float X = 0;
             float Y = 0;
             float curAngle = 0;
             float Seed = 0;
-            RectangleF tgrpArea = graArea;
-            PointF OldPoint = new PointF(tgrpArea.Left + tgrpArea.Width / 2, tgrpArea.Top + tgrpArea.Height / 2);
+            PointF OldPoint = new PointF(graArea.Left + graArea.Width / 2, graArea.Top + graArea.Height / 2);
             PointF CurCoodi = new PointF(0, 0);
 
             Seed = Angle;//seed는 종자돈 즉 개개의 컬럼 각도값을 의미하는 것이다.
             // Mid-slice angle: a slice that starts at 90 and sweeps 60 degrees is labelled at 120.
             curAngle = curAngle + AngleSum + Seed / 2;
-            double rW = (double)tgrpArea.Width;
-            double rH = (double)tgrpArea.Height;
+            double rW = (double)graArea.Width;
+            double rH = (double)graArea.Height;
 
             // Distance from the centre to the ellipse edge at that angle: r = ab / sqrt(b²cos² +
             // a²sin²), with half-axes a = W/2 and b = H/2. For a 200x200 circle, r = 100 at every
@@ -289,14 +288,14 @@ namespace Hippo.charts
 
             string displayname = string.Empty;
 
-            float curPercent = tempFactor.Percentages[adx];
+            float curPercent = tempFactor.Percentages[itemIndex];
             string strPercent = curPercent.ToString(ValueFormatString, new System.Globalization.CultureInfo(_seriesList.CultureInfo.Name)) + "%";
 
-            string strItemName = tempFactor.ItemNames[adx].ToString();
+            string strItemName = tempFactor.ItemNames[itemIndex].ToString();
 
-            float curValue = tempFactor.PieFigures[adx];
+            float curValue = tempFactor.PieFigures[itemIndex];
             string strValue = curValue.ToString(ValueFormatString, new System.Globalization.CultureInfo(_seriesList.CultureInfo.Name));
-            string strAngles = tempFactor.Angles[adx].ToString(ValueFormatString, new System.Globalization.CultureInfo(_seriesList.CultureInfo.Name)) + "。";
+            string strAngles = tempFactor.Angles[itemIndex].ToString(ValueFormatString, new System.Globalization.CultureInfo(_seriesList.CultureInfo.Name)) + "。";
 
             switch (tempFactor.UnAxisDisplayItemType)
             {
@@ -335,15 +334,15 @@ namespace Hippo.charts
             {
                 // Auto mode: a slice whose percentage is at or below PercentLineDisplayValue gets
                 // an outer label with a leader line. Larger slices are labelled inside.
-                if (tempFactor.Percentages[adx] <= tempFactor.PercentLineDisplayValue)
+                if (tempFactor.Percentages[itemIndex] <= tempFactor.PercentLineDisplayValue)
                 {
-                    this.DrawTextOuter(ChartGraphic, displayname, adx, CurCoodi, curAngle, forecolor, linecolor);
+                    this.DrawTextOuter(ChartGraphic, displayname, itemIndex, CurCoodi, curAngle, forecolor, linecolor);
                 }
                 else
                 {
                     using (SolidBrush sol = new SolidBrush(forecolor))
                     {
-                        ChartGraphic.DrawString(displayname, tempseries.items[adx].Label.Font, sol, X, Y);
+                        ChartGraphic.DrawString(displayname, tempseries.items[itemIndex].Label.Font, sol, X, Y);
                     }
                 }
             }
@@ -351,12 +350,12 @@ namespace Hippo.charts
             {
                 using (SolidBrush sol = new SolidBrush(forecolor))
                 {
-                    ChartGraphic.DrawString(displayname, tempseries.items[adx].Label.Font, sol, X, Y);
+                    ChartGraphic.DrawString(displayname, tempseries.items[itemIndex].Label.Font, sol, X, Y);
                 }
             }
             else if (this.tempFactor.TextLocation == UnAxisFigureTextLocation.Outer)
             {
-                this.DrawTextOuter(ChartGraphic, displayname, adx, CurCoodi, curAngle, forecolor, linecolor);
+                this.DrawTextOuter(ChartGraphic, displayname, itemIndex, CurCoodi, curAngle, forecolor, linecolor);
             }
 
             // A TextLocation other than Auto, Inner or Outer draws no label.
@@ -369,10 +368,9 @@ namespace Hippo.charts
         /// left edge of InnerRectangles. All other angles, including any at 360 or above, put it
         /// flush with the right edge.
         /// </summary>
-        private void DrawTextOuter(Graphics ChartGraphic, string displayname, int adx, PointF CurCoodi, float strAngle, Color foreColor, Color linecolor)
+        private void DrawTextOuter(Graphics ChartGraphic, string displayname, int itemIndex, PointF CurCoodi, float strAngle, Color foreColor, Color linecolor)
         {
             PointF CurCoodi2 = new PointF();
-            PointF CurCoodi_bk = CurCoodi;
             PointF CurCoodi4 = new PointF();
             int interval = 5;
             int xDirection = 1;
@@ -382,9 +380,9 @@ namespace Hippo.charts
             float X;
             //adjusting location and direction
 
-            SizeF sz = g.MeasureString(displayname, tempseries.items[adx].Label.Font);
+            SizeF sz = g.MeasureString(displayname, tempseries.items[itemIndex].Label.Font);
             TotalFigureLen = sz.Width;
-            FigureHeight = g.MeasureString(displayname, tempseries.items[adx].Label.Font).Height;
+            FigureHeight = g.MeasureString(displayname, tempseries.items[itemIndex].Label.Font).Height;
             X = 0;
             // GDI+ angles run clockwise with y pointing down, so 0-90 is the lower right and
             // 90-180 the lower left.
@@ -394,7 +392,7 @@ namespace Hippo.charts
                 {
                     yDirection = -1;
                 }
-                CurCoodi4 = new PointF(tempFactor.InnerRectangles.Left + TotalFigureLen, CurCoodi_bk.Y);
+                CurCoodi4 = new PointF(tempFactor.InnerRectangles.Left + TotalFigureLen, CurCoodi.Y);
                 X = tempFactor.InnerRectangles.Left;
 
             }
@@ -409,22 +407,22 @@ namespace Hippo.charts
                 {
                     xDirection = -1;
                 }
-                CurCoodi4 = new PointF(tempFactor.InnerRectangles.Right - TotalFigureLen, CurCoodi_bk.Y);
+                CurCoodi4 = new PointF(tempFactor.InnerRectangles.Right - TotalFigureLen, CurCoodi.Y);
                 X = tempFactor.InnerRectangles.Right - TotalFigureLen;
 
             }
             // The tick's start is offset from the edge point by interval in both x and y, with the
             // signs chosen per quadrant above.
-            CurCoodi2 = new PointF(CurCoodi_bk.X + interval * xDirection, CurCoodi_bk.Y + interval * yDirection);
+            CurCoodi2 = new PointF(CurCoodi.X + interval * xDirection, CurCoodi.Y + interval * yDirection);
             
                 using (Pen linep = new Pen(linecolor))
                 {
-                    ChartGraphic.DrawLine(linep, CurCoodi2, CurCoodi_bk);
-                    ChartGraphic.DrawLine(linep, CurCoodi_bk, CurCoodi4);
+                    ChartGraphic.DrawLine(linep, CurCoodi2, CurCoodi);
+                    ChartGraphic.DrawLine(linep, CurCoodi, CurCoodi4);
                 }
                 using (SolidBrush sol = new SolidBrush(foreColor))
                 {
-                    ChartGraphic.DrawString(displayname, tempseries.items[adx].Label.Font, sol, X, CurCoodi4.Y - (FigureHeight / 2));
+                    ChartGraphic.DrawString(displayname, tempseries.items[itemIndex].Label.Font, sol, X, CurCoodi4.Y - (FigureHeight / 2));
                 }
         }
 
