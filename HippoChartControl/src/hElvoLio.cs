@@ -1323,9 +1323,6 @@ namespace Hippo.ChartControl
         internal void DrawRealTimeChart(SeriesItem data, Int32 SeriesListIndex, Int32 SeriesIndex)
         {
 
-            SeriesItem AddData = data;
-
-
             // Unfilled slots start as blank SeriesItem instances so the series can be rebuilt
             // before the window is full. The same size rule as the double overload applies.
             if (_RealTimeList[SeriesListIndex].SeriesItemArray == null || _RealTimeList[SeriesListIndex].SeriesItemArray.Length != _RealTimeList[SeriesListIndex].RealTimeMaxDataCount)
@@ -1344,7 +1341,7 @@ namespace Hippo.ChartControl
                 _RealTimeList[SeriesListIndex].SeriesItemArray.SetValue(_RealTimeList[SeriesListIndex].SeriesItemArray[i], i - 1);
             }
 
-            _RealTimeList[SeriesListIndex].SeriesItemArray[_RealTimeList[SeriesListIndex].RealTimeMaxDataCount - 1] = AddData;
+            _RealTimeList[SeriesListIndex].SeriesItemArray[_RealTimeList[SeriesListIndex].RealTimeMaxDataCount - 1] = data;
 
             SeriesListDictionary[SeriesListIndex].SeriesCollection[SeriesIndex].items.Clear();
 
