@@ -105,7 +105,7 @@ namespace Tests
             chart.DrawChart(EngineTests.Sales(ChartType.Column));
             Click(chart, "pieToolStripMenuItem");
             Assert.Equal(ChartType.Pie, chart.SeriesListDictionary[0].ChartType);
-            Click(chart, "stepToolStripMenuItem");
+            Click(chart, "kagiToolStripMenuItem");
             Assert.Equal(ChartType.Kagi, chart.SeriesListDictionary[0].ChartType);
             Click(chart, "is3dToolStripMenuItem");
             Assert.True(chart.SeriesListDictionary[0].IsShow3D);

@@ -36,7 +36,7 @@ namespace Hippo.ChartControl
         private System.Windows.Forms.ToolStripMenuItem pieToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem starToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem pylamidToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem stepToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem kagiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem scatterToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem doughnutToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ganttToolStripMenuItem;
@@ -122,7 +122,7 @@ namespace Hippo.ChartControl
             this.pieToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.starToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pylamidToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.stepToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.kagiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.scatterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.doughnutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ganttToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -230,7 +230,7 @@ namespace Hippo.ChartControl
             this.pieToolStripMenuItem,
             this.starToolStripMenuItem,
             this.pylamidToolStripMenuItem,
-            this.stepToolStripMenuItem,
+            this.kagiToolStripMenuItem,
             this.scatterToolStripMenuItem,
             this.doughnutToolStripMenuItem,
             this.ganttToolStripMenuItem,
@@ -297,12 +297,12 @@ namespace Hippo.ChartControl
             this.pylamidToolStripMenuItem.Text = "피라미드";
             this.pylamidToolStripMenuItem.Click += new System.EventHandler(this.pylamidToolStripMenuItem_Click);
             // 
-            // stepToolStripMenuItem
+            // kagiToolStripMenuItem
             // 
-            this.stepToolStripMenuItem.Name = "stepToolStripMenuItem";
-            this.stepToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
-            this.stepToolStripMenuItem.Text = "Kagi";
-            this.stepToolStripMenuItem.Click += new System.EventHandler(this.stepToolStripMenuItem_Click);
+            this.kagiToolStripMenuItem.Name = "kagiToolStripMenuItem";
+            this.kagiToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
+            this.kagiToolStripMenuItem.Text = "Kagi";
+            this.kagiToolStripMenuItem.Click += new System.EventHandler(this.kagiToolStripMenuItem_Click);
             // 
             // scatterToolStripMenuItem
             // 
@@ -2263,7 +2263,7 @@ namespace Hippo.ChartControl
 
         }
 
-        private void stepToolStripMenuItem_Click(object sender, EventArgs e)
+        private void kagiToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ChangeChartTypes(ChartType.Kagi);
 
